@@ -1,0 +1,16 @@
+namespace IxveTro.UserCtl
+{
+    /// <summary>
+    /// Plain holder with no defaults: both values start at zero.
+    /// </summary>
+    public class RunArgs
+    {
+        public int BeginStep { get; set; }
+        public int TargetPercentage { get; set; }
+
+        public RunArgs()
+        {
+
+        }
+    }
+}
