@@ -29,12 +29,20 @@ namespace XLog4CLR
                 // the result outlives the native buffer.
                 return new string(NativeMethods.GetPrefix(m_pLog));
             }
+            set {
+                // The native side copies the characters.
+                fixed (char* p = value) { NativeMethods.SetPrefix(m_pLog, p); }
+            }
         }
 
         public unsafe string Extension
         { 
             get {
                 return new string(NativeMethods.GetExtension(m_pLog));
+            }
+            set {
+                // The native side copies the characters.
+                fixed (char* p = value) { NativeMethods.SetExtension(m_pLog, p); }
             }
         }
         public unsafe int KeepDay
@@ -46,6 +54,10 @@ namespace XLog4CLR
         { 
             get {
                 return new string(NativeMethods.GetDirectory(m_pLog));
+            }
+            set {
+                // The native side copies the characters.
+                fixed (char* p = value) { NativeMethods.SetDirectory(m_pLog, p); }
             }
         }
         public unsafe bool DailyLog
