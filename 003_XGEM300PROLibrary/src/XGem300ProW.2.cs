@@ -6,7 +6,7 @@ namespace XGEM300PRO.Library {
             // The delegate field is read once into a local, so an unsubscribe on another thread
             // between the null check and the call cannot cause a null invocation. Every Fire_
             // method in this file follows this pattern.
-            OnGEMCommStateChanged onGEMCommStateChanged = this.m_OnGEMCommStateChanged;
+            OnGEMCommStateChanged onGEMCommStateChanged = this.OnGEMCommStateChanged;
             if (onGEMCommStateChanged != null) {
                 // With no subscriber, the notification is dropped silently and nothing is queued.
                 onGEMCommStateChanged(nState);
@@ -14,7 +14,7 @@ namespace XGEM300PRO.Library {
         }
 
         private void Fire_GEMControlStateChanged(int nState) {
-            OnGEMControlStateChanged onGEMControlStateChanged = this.m_OnGEMControlStateChanged;
+            OnGEMControlStateChanged onGEMControlStateChanged = this.OnGEMControlStateChanged;
             if (onGEMControlStateChanged != null) {
                 onGEMControlStateChanged(nState);
             }
@@ -49,28 +49,28 @@ namespace XGEM300PRO.Library {
             }
             // The handler is looked up only after the copy has finished. If the copy throws on a
             // bad count, no partial arrays reach a subscriber.
-            OnGEMECVChanged onGEMECVChanged = this.m_OnGEMECVChanged;
+            OnGEMECVChanged onGEMECVChanged = this.OnGEMECVChanged;
             if (onGEMECVChanged != null) {
                 onGEMECVChanged(num2, numArray, strArray);
             }
         }
 
         private void Fire_GEMErrorEvent(string sInterfaceName, int nErrorCode) {
-            OnGEMErrorEvent onGEMErrorEvent = this.m_OnGEMErrorEvent;
+            OnGEMErrorEvent onGEMErrorEvent = this.OnGEMErrorEvent;
             if (onGEMErrorEvent != null) {
                 onGEMErrorEvent(sInterfaceName, nErrorCode);
             }
         }
 
         private void Fire_GEMNotifyPerformanceWarning(int nLevel) {
-            OnGEMNotifyPerformanceWarning onGEMNotifyPerformanceWarning = this.m_OnGEMNotifyPerformanceWarning;
+            OnGEMNotifyPerformanceWarning onGEMNotifyPerformanceWarning = this.OnGEMNotifyPerformanceWarning;
             if (onGEMNotifyPerformanceWarning != null) {
                 onGEMNotifyPerformanceWarning(nLevel);
             }
         }
 
         private void Fire_GEMReportedEvent(int nEventID) {
-            OnGEMReportedEvent onGEMReportedEvent = this.m_OnGEMReportedEvent;
+            OnGEMReportedEvent onGEMReportedEvent = this.OnGEMReportedEvent;
             if (onGEMReportedEvent != null) {
                 onGEMReportedEvent(nEventID);
             }
@@ -97,42 +97,42 @@ namespace XGEM300PRO.Library {
                 while (i < num2);
             }
             // The delegate is snapshotted in a local, as in Fire_GEMCommStateChanged.
-            OnGEMReqChangeECV onGEMReqChangeECV = this.m_OnGEMReqChangeECV;
+            OnGEMReqChangeECV onGEMReqChangeECV = this.OnGEMReqChangeECV;
             if (onGEMReqChangeECV != null) {
                 onGEMReqChangeECV(nMsgId, num2, numArray, strArray);
             }
         }
 
         private void Fire_GEMReqDateTime(int nMsgId, string sSystemTime) {
-            OnGEMReqDateTime onGEMReqDateTime = this.m_OnGEMReqDateTime;
+            OnGEMReqDateTime onGEMReqDateTime = this.OnGEMReqDateTime;
             if (onGEMReqDateTime != null) {
                 onGEMReqDateTime(nMsgId, sSystemTime);
             }
         }
 
         private void Fire_GEMReqGetDateTime(int nMsgId) {
-            OnGEMReqGetDateTime onGEMReqGetDateTime = this.m_OnGEMReqGetDateTime;
+            OnGEMReqGetDateTime onGEMReqGetDateTime = this.OnGEMReqGetDateTime;
             if (onGEMReqGetDateTime != null) {
                 onGEMReqGetDateTime(nMsgId);
             }
         }
 
         private void Fire_GEMReqOffline(int nMsgId, int nFromState, int nToState) {
-            OnGEMReqOffline onGEMReqOffline = this.m_OnGEMReqOffline;
+            OnGEMReqOffline onGEMReqOffline = this.OnGEMReqOffline;
             if (onGEMReqOffline != null) {
                 onGEMReqOffline(nMsgId, nFromState, nToState);
             }
         }
 
         private void Fire_GEMReqOnline(int nMsgId, int nFromState, int nToState) {
-            OnGEMReqOnline onGEMReqOnline = this.m_OnGEMReqOnline;
+            OnGEMReqOnline onGEMReqOnline = this.OnGEMReqOnline;
             if (onGEMReqOnline != null) {
                 onGEMReqOnline(nMsgId, nFromState, nToState);
             }
         }
 
         private void Fire_GEMReqPP(int nMsgId, string sPpid) {
-            OnGEMReqPP onGEMReqPP = this.m_OnGEMReqPP;
+            OnGEMReqPP onGEMReqPP = this.OnGEMReqPP;
             if (onGEMReqPP != null) {
                 onGEMReqPP(nMsgId, sPpid);
             }
@@ -153,21 +153,21 @@ namespace XGEM300PRO.Library {
                 strArray[i] = new string(chPtr[i]);
             }
             // The delegate is snapshotted before invocation to avoid a race with unsubscription.
-            OnGEMReqPPDelete onGEMReqPPDelete = this.m_OnGEMReqPPDelete;
+            OnGEMReqPPDelete onGEMReqPPDelete = this.OnGEMReqPPDelete;
             if (onGEMReqPPDelete != null) {
                 onGEMReqPPDelete(nMsgId, num2, strArray);
             }
         }
 
         private void Fire_GEMReqPPEx(int nMsgId, string sPpid, string sRecipePath) {
-            OnGEMReqPPEx onGEMReqPPEx = this.m_OnGEMReqPPEx;
+            OnGEMReqPPEx onGEMReqPPEx = this.OnGEMReqPPEx;
             if (onGEMReqPPEx != null) {
                 onGEMReqPPEx(nMsgId, sPpid, sRecipePath);
             }
         }
 
         private void Fire_GEMReqPPFmt(int nMsgId, string sPpid) {
-            OnGEMReqPPFmt onGEMReqPPFmt = this.m_OnGEMReqPPFmt;
+            OnGEMReqPPFmt onGEMReqPPFmt = this.OnGEMReqPPFmt;
             if (onGEMReqPPFmt != null) {
                 onGEMReqPPFmt(nMsgId, sPpid);
             }
@@ -222,7 +222,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num4 < num6);
             }
-            OnGEMReqPPFmtSend onGEMReqPPFmtSend = this.m_OnGEMReqPPFmtSend;
+            OnGEMReqPPFmtSend onGEMReqPPFmtSend = this.OnGEMReqPPFmtSend;
             if (onGEMReqPPFmtSend != null) {
                 onGEMReqPPFmtSend(nMsgId, sPpid, sMdln, sSoftRev, num2, strArray, numArray2, strArray2);
             }
@@ -269,7 +269,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num2 < num4);
             }
-            OnGEMReqPPFmtSend2 onGEMReqPPFmtSend = this.m_OnGEMReqPPFmtSend2;
+            OnGEMReqPPFmtSend2 onGEMReqPPFmtSend = this.OnGEMReqPPFmtSend2;
             if (onGEMReqPPFmtSend != null) {
                 // nCount is passed instead of num2 because num2 was overwritten by the flat-array
                 // loop above. Passing num2 would report the name total instead of the code count.
@@ -278,14 +278,14 @@ namespace XGEM300PRO.Library {
         }
 
         private void Fire_GEMReqPPList(int nMsgId) {
-            OnGEMReqPPList onGEMReqPPList = this.m_OnGEMReqPPList;
+            OnGEMReqPPList onGEMReqPPList = this.OnGEMReqPPList;
             if (onGEMReqPPList != null) {
                 onGEMReqPPList(nMsgId);
             }
         }
 
         private void Fire_GEMReqPPLoadInquire(int nMsgId, string sPpid, int nLength) {
-            OnGEMReqPPLoadInquire onGEMReqPPLoadInquire = this.m_OnGEMReqPPLoadInquire;
+            OnGEMReqPPLoadInquire onGEMReqPPLoadInquire = this.OnGEMReqPPLoadInquire;
             if (onGEMReqPPLoadInquire != null) {
                 onGEMReqPPLoadInquire(nMsgId, sPpid, nLength);
             }
@@ -310,14 +310,14 @@ namespace XGEM300PRO.Library {
                 while (i < num2);
             }
             // The snapshot pattern is the same as in the other Fire_ methods.
-            OnGEMReqPPSend onGEMReqPPSend = this.m_OnGEMReqPPSend;
+            OnGEMReqPPSend onGEMReqPPSend = this.OnGEMReqPPSend;
             if (onGEMReqPPSend != null) {
                 onGEMReqPPSend(nMsgId, sPpid, buffer);
             }
         }
 
         private void Fire_GEMReqPPSendEx(int nMsgId, string sPpid, string sRecipePath) {
-            OnGEMReqPPSendEx onGEMReqPPSendEx = this.m_OnGEMReqPPSendEx;
+            OnGEMReqPPSendEx onGEMReqPPSendEx = this.OnGEMReqPPSendEx;
             if (onGEMReqPPSendEx != null) {
                 onGEMReqPPSendEx(nMsgId, sPpid, sRecipePath);
             }
@@ -344,7 +344,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnGEMReqRemoteCommand onGEMReqRemoteCommand = this.m_OnGEMReqRemoteCommand;
+            OnGEMReqRemoteCommand onGEMReqRemoteCommand = this.OnGEMReqRemoteCommand;
             if (onGEMReqRemoteCommand != null) {
                 onGEMReqRemoteCommand(nMsgId, sRcmd, num2, strArray, strArray2);
             }
@@ -388,14 +388,14 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnGEMRspAllECInfo onGEMRspAllECInfo = this.m_OnGEMRspAllECInfo;
+            OnGEMRspAllECInfo onGEMRspAllECInfo = this.OnGEMRspAllECInfo;
             if (onGEMRspAllECInfo != null) {
                 onGEMRspAllECInfo(num2, numArray, strArray, strArray2, strArray3, strArray4, strArray5, strArray6);
             }
         }
 
         private void Fire_GEMRspGetDateTime(string sSystemTime) {
-            OnGEMRspGetDateTime onGEMRspGetDateTime = this.m_OnGEMRspGetDateTime;
+            OnGEMRspGetDateTime onGEMRspGetDateTime = this.OnGEMRspGetDateTime;
             if (onGEMRspGetDateTime != null) {
                 onGEMRspGetDateTime(sSystemTime);
             }
@@ -419,7 +419,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnGEMRspLoopback onGEMRspLoopback = this.m_OnGEMRspLoopback;
+            OnGEMRspLoopback onGEMRspLoopback = this.OnGEMRspLoopback;
             if (onGEMRspLoopback != null) {
                 onGEMRspLoopback(num2, numArray);
             }
@@ -442,14 +442,14 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnGEMRspPP onGEMRspPP = this.m_OnGEMRspPP;
+            OnGEMRspPP onGEMRspPP = this.OnGEMRspPP;
             if (onGEMRspPP != null) {
                 onGEMRspPP(sPpid, buffer);
             }
         }
 
         private void Fire_GEMRspPPEx(string sPpid, string sRecipePath) {
-            OnGEMRspPPEx onGEMRspPPEx = this.m_OnGEMRspPPEx;
+            OnGEMRspPPEx onGEMRspPPEx = this.asi;
             if (onGEMRspPPEx != null) {
                 onGEMRspPPEx(sPpid, sRecipePath);
             }
@@ -492,7 +492,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num5 < num4);
             }
-            OnGEMRspPPFmt onGEMRspPPFmt = this.m_OnGEMRspPPFmt;
+            OnGEMRspPPFmt onGEMRspPPFmt = this.asj;
             if (onGEMRspPPFmt != null) {
                 onGEMRspPPFmt(sPpid, sMdln, sSoftRev, num2, strArray, numArray, strArray2);
             }
@@ -537,7 +537,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num2 < num4);
             }
-            OnGEMRspPPFmt2 onGEMRspPPFmt = this.m_OnGEMRspPPFmt2;
+            OnGEMRspPPFmt2 onGEMRspPPFmt = this.ask;
             if (onGEMRspPPFmt != null) {
                 // nCount, not num2, carries the command-code count here, because num2 was reused
                 // as a loop index above.
@@ -546,56 +546,56 @@ namespace XGEM300PRO.Library {
         }
 
         private void Fire_GEMRspPPFmtSend(string sPpid, int nResult) {
-            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.m_OnGEMRspPPFmtSend;
+            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.asl;
             if (onGEMRspPPFmtSend != null) {
                 onGEMRspPPFmtSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPFmtVerification(string sPpid, int nResult) {
-            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.m_OnGEMRspPPFmtVerification;
+            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.asm;
             if (onGEMRspPPFmtVerification != null) {
                 onGEMRspPPFmtVerification(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPLoadInquire(string sPpid, int nResult) {
-            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.m_OnGEMRspPPLoadInquire;
+            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.asn;
             if (onGEMRspPPLoadInquire != null) {
                 onGEMRspPPLoadInquire(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPSend(string sPpid, int nResult) {
-            OnGEMRspPPSend onGEMRspPPSend = this.m_OnGEMRspPPSend;
+            OnGEMRspPPSend onGEMRspPPSend = this.aso;
             if (onGEMRspPPSend != null) {
                 onGEMRspPPSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPSendEx(string sPpid, string sRecipePath, int nResult) {
-            OnGEMRspPPSendEx onGEMRspPPSendEx = this.m_OnGEMRspPPSendEx;
+            OnGEMRspPPSendEx onGEMRspPPSendEx = this.asp;
             if (onGEMRspPPSendEx != null) {
                 onGEMRspPPSendEx(sPpid, sRecipePath, nResult);
             }
         }
 
         private void Fire_GEMSecondaryMsgReceived(int nS, int nF, int nSysbyte, string sParam1, string sParam2, string sParam3) {
-            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.m_OnGEMSecondaryMsgReceived;
+            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.asq;
             if (onGEMSecondaryMsgReceived != null) {
                 onGEMSecondaryMsgReceived(nS, nF, nSysbyte, sParam1, sParam2, sParam3);
             }
         }
 
         private void Fire_GEMSpoolStateChanged(int nState, int nLoadState, int nUnloadState, string sFullTime, int nMaxTransmit, int nMsgNum, int nTotalNum, int nTransmitFail) {
-            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.m_OnGEMSpoolStateChanged;
+            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.asr;
             if (onGEMSpoolStateChanged != null) {
                 onGEMSpoolStateChanged(nState, nLoadState, nUnloadState, sFullTime, nMaxTransmit, nMsgNum, nTotalNum, nTransmitFail);
             }
         }
 
         private void Fire_GEMTerminalMessage(int nTid, string sMsg) {
-            OnGEMTerminalMessage onGEMTerminalMessage = this.m_OnGEMTerminalMessage;
+            OnGEMTerminalMessage onGEMTerminalMessage = this.ass;
             if (onGEMTerminalMessage != null) {
                 onGEMTerminalMessage(nTid, sMsg);
             }
@@ -614,70 +614,70 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.m_OnGEMTerminalMultiMessage;
+            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.ast;
             if (onGEMTerminalMultiMessage != null) {
                 onGEMTerminalMultiMessage(nTid, num2, strArray);
             }
         }
 
         private void Fire_SECSMessageReceived(int nObjectID, int nStream, int nFunction, int nSysbyte) {
-            OnSECSMessageReceived onSECSMessageReceived = this.m_OnSECSMessageReceived;
+            OnSECSMessageReceived onSECSMessageReceived = this.asu;
             if (onSECSMessageReceived != null) {
                 onSECSMessageReceived(nObjectID, nStream, nFunction, nSysbyte);
             }
         }
 
         private void Fire_XGEMStateEvent(int nState) {
-            OnXGEMStateEvent onXGEMStateEvent = this.m_OnXGEMStateEvent;
+            OnXGEMStateEvent onXGEMStateEvent = this.asv;
             if (onXGEMStateEvent != null) {
                 onXGEMStateEvent(nState);
             }
         }
 
         private void Fire_GEMReportedEvent2(int nEventID, int nSysbyte) {
-            OnGEMReportedEvent2 onGEMReportedEvent = this.m_OnGEMReportedEvent2;
+            OnGEMReportedEvent2 onGEMReportedEvent = this.asw;
             if (onGEMReportedEvent != null) {
                 onGEMReportedEvent(nEventID, nSysbyte);
             }
         }
 
         private void Fire_RecvSignal(string sFrom, string sSignal, int nObjectID) {
-            OnRecvSignal onRecvSignal = this.m_OnRecvSignal;
+            OnRecvSignal onRecvSignal = this.asx;
             if (onRecvSignal != null) {
                 onRecvSignal(sFrom, sSignal, nObjectID);
             }
         }
 
         private void Fire_GEMReqEnhancedPPSend(int nMsgId, string sPpPath, string sPpid, int nLength, string sVersion) {
-            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.m_OnGEMReqEnhancedPPSend;
+            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.asy;
             if (onGEMReqEnhancedPPSend != null) {
                 onGEMReqEnhancedPPSend(nMsgId, sPpPath, sPpid, nLength, sVersion);
             }
         }
 
         private void Fire_GEMRspEnhancedPPSend(string sPpid, int nResult) {
-            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.m_OnGEMRspEnhancedPPSend;
+            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.asz;
             if (onGEMRspEnhancedPPSend != null) {
                 onGEMRspEnhancedPPSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMReqEnhancedPP(int nMsgId, string sPpid) {
-            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.m_OnGEMReqEnhancedPP;
+            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.ata;
             if (onGEMReqEnhancedPP != null) {
                 onGEMReqEnhancedPP(nMsgId, sPpid);
             }
         }
 
         private void Fire_GEMRspEnhancedPP(int nResult, string sPpPath, string sPpid, int nLength, string sVersion) {
-            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.m_OnGEMRspEnhancedPP;
+            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.atb;
             if (onGEMRspEnhancedPP != null) {
                 onGEMRspEnhancedPP(nResult, sPpPath, sPpid, nLength, sVersion);
             }
         }
 
         private void Fire_GEMReqEnhancedPPList(int nMsgId) {
-            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.m_OnGEMReqEnhancedPPList;
+            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.atc;
             if (onGEMReqEnhancedPPList != null) {
                 onGEMReqEnhancedPPList(nMsgId);
             }
@@ -696,21 +696,21 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.m_OnGEMReqEnhancedPPDelete;
+            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.atd;
             if (onGEMReqEnhancedPPDelete != null) {
                 onGEMReqEnhancedPPDelete(nMsgId, num2, strArray);
             }
         }
 
         private void Fire_CMSAccessModeStateChanged(string sLocID, int nState) {
-            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.m_OnCMSAccessModeStateChanged;
+            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.ate;
             if (onCMSAccessModeStateChanged != null) {
                 onCMSAccessModeStateChanged(sLocID, nState);
             }
         }
 
         private void Fire_CMSAssociationStateChanged(string sLocID, int nState) {
-            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.m_OnCMSAssociationStateChanged;
+            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.atf;
             if (onCMSAssociationStateChanged != null) {
                 onCMSAssociationStateChanged(sLocID, nState);
             }
@@ -721,56 +721,56 @@ namespace XGEM300PRO.Library {
         /// it fired.
         /// </summary>
         private void Fire_CMSCancelAllCarrierOut() {
-            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.m_OnCMSCancelAllCarrierOut;
+            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.atg;
             if (onCMSCancelAllCarrierOut != null) {
                 onCMSCancelAllCarrierOut();
             }
         }
 
         private void Fire_CMSCarrierAccessStatusChanged(string sLocID, int nState, string sCarrierID) {
-            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.m_OnCMSCarrierAccessStatusChanged;
+            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.ath;
             if (onCMSCarrierAccessStatusChanged != null) {
                 onCMSCarrierAccessStatusChanged(sLocID, nState, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierDeleted(string sCarrierID) {
-            OnCMSCarrierDeleted onCMSCarrierDeleted = this.m_OnCMSCarrierDeleted;
+            OnCMSCarrierDeleted onCMSCarrierDeleted = this.ati;
             if (onCMSCarrierDeleted != null) {
                 onCMSCarrierDeleted(sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierIDStatusChanged(string sLocID, int nState, string sCarrierID) {
-            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.m_OnCMSCarrierIDStatusChanged;
+            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.atj;
             if (onCMSCarrierIDStatusChanged != null) {
                 onCMSCarrierIDStatusChanged(sLocID, nState, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierIDVerifyDisplay(string sLocID, string sCarrierID, int nType, int nResult) {
-            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.m_OnCMSCarrierIDVerifyDisplay;
+            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.atk;
             if (onCMSCarrierIDVerifyDisplay != null) {
                 onCMSCarrierIDVerifyDisplay(sLocID, sCarrierID, nType, nResult);
             }
         }
 
         private void Fire_CMSCarrierInStart(string sLocID, string sCarrierID) {
-            OnCMSCarrierInStart onCMSCarrierInStart = this.m_OnCMSCarrierInStart;
+            OnCMSCarrierInStart onCMSCarrierInStart = this.atl;
             if (onCMSCarrierInStart != null) {
                 onCMSCarrierInStart(sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierReCreated(string sLocID, string sCarrierID) {
-            OnCMSCarrierReCreated onCMSCarrierReCreated = this.m_OnCMSCarrierReCreated;
+            OnCMSCarrierReCreated onCMSCarrierReCreated = this.atm;
             if (onCMSCarrierReCreated != null) {
                 onCMSCarrierReCreated(sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierVerifyFailed(int nVerifyType, string sLocID, string sCarrierID, int nFailReason) {
-            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.m_OnCMSCarrierVerifyFailed;
+            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.atn;
             if (onCMSCarrierVerifyFailed != null) {
                 onCMSCarrierVerifyFailed(nVerifyType, sLocID, sCarrierID, nFailReason);
             }
@@ -797,63 +797,63 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.m_OnCMSCarrierVerifySucceeded;
+            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.ato;
             if (onCMSCarrierVerifySucceeded != null) {
                 onCMSCarrierVerifySucceeded(nVerifyType, sLocID, sCarrierID, sSlotMap, num2, strArray, strArray2, sUsage);
             }
         }
 
         private void Fire_CMSReqCancelCarrier(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.m_OnCMSReqCancelCarrier;
+            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.atp;
             if (onCMSReqCancelCarrier != null) {
                 onCMSReqCancelCarrier(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCancelCarrierAtPort(int nMsgId, string sLocID) {
-            OnCMSReqCancelCarrierAtPort onCMSReqCancelCarrierAtPort = this.m_OnCMSReqCancelCarrierAtPort;
+            OnCMSReqCancelCarrierAtPort onCMSReqCancelCarrierAtPort = this.atq;
             if (onCMSReqCancelCarrierAtPort != null) {
                 onCMSReqCancelCarrierAtPort(nMsgId, sLocID);
             }
         }
 
         private void Fire_CMSReqCancelCarrierOut(int nMsgId, string sCarrierID) {
-            OnCMSReqCancelCarrierOut onCMSReqCancelCarrierOut = this.m_OnCMSReqCancelCarrierOut;
+            OnCMSReqCancelCarrierOut onCMSReqCancelCarrierOut = this.atr;
             if (onCMSReqCancelCarrierOut != null) {
                 onCMSReqCancelCarrierOut(nMsgId, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierIn(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierIn onCMSReqCarrierIn = this.m_OnCMSReqCarrierIn;
+            OnCMSReqCarrierIn onCMSReqCarrierIn = this.ats;
             if (onCMSReqCarrierIn != null) {
                 onCMSReqCarrierIn(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierOut(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierOut onCMSReqCarrierOut = this.m_OnCMSReqCarrierOut;
+            OnCMSReqCarrierOut onCMSReqCarrierOut = this.att;
             if (onCMSReqCarrierOut != null) {
                 onCMSReqCarrierOut(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierRelease(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierRelease onCMSReqCarrierRelease = this.m_OnCMSReqCarrierRelease;
+            OnCMSReqCarrierRelease onCMSReqCarrierRelease = this.atu;
             if (onCMSReqCarrierRelease != null) {
                 onCMSReqCarrierRelease(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierTagReadData(int nMsgId, string sLocID, string sCarrierID, string sDataSeg, int nLength) {
-            OnCMSReqCarrierTagReadData onCMSReqCarrierTagReadData = this.m_OnCMSReqCarrierTagReadData;
+            OnCMSReqCarrierTagReadData onCMSReqCarrierTagReadData = this.atv;
             if (onCMSReqCarrierTagReadData != null) {
                 onCMSReqCarrierTagReadData(nMsgId, sLocID, sCarrierID, sDataSeg, nLength);
             }
         }
 
         private void Fire_CMSReqCarrierTagWriteData(int nMsgId, string sLocID, string sCarrierID, string sDataSeg, int nLength, string sData) {
-            OnCMSReqCarrierTagWriteData onCMSReqCarrierTagWriteData = this.m_OnCMSReqCarrierTagWriteData;
+            OnCMSReqCarrierTagWriteData onCMSReqCarrierTagWriteData = this.atw;
             if (onCMSReqCarrierTagWriteData != null) {
                 onCMSReqCarrierTagWriteData(nMsgId, sLocID, sCarrierID, sDataSeg, nLength, sData);
             }
@@ -871,77 +871,77 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnCMSReqChangeAccess onCMSReqChangeAccess = this.m_OnCMSReqChangeAccess;
+            OnCMSReqChangeAccess onCMSReqChangeAccess = this.atx;
             if (onCMSReqChangeAccess != null) {
                 onCMSReqChangeAccess(nMsgId, nMode, num2, strArray);
             }
         }
 
         private void Fire_CMSReqChangeServiceStatus(int nMsgId, string sLocID, int nState) {
-            OnCMSReqChangeServiceStatus onCMSReqChangeServiceStatus = this.m_OnCMSReqChangeServiceStatus;
+            OnCMSReqChangeServiceStatus onCMSReqChangeServiceStatus = this.aty;
             if (onCMSReqChangeServiceStatus != null) {
                 onCMSReqChangeServiceStatus(nMsgId, sLocID, nState);
             }
         }
 
         private void Fire_CMSReservationStateChanged(string sLocID, int nState) {
-            OnCMSReservationStateChanged onCMSReservationStateChanged = this.m_OnCMSReservationStateChanged;
+            OnCMSReservationStateChanged onCMSReservationStateChanged = this.atz;
             if (onCMSReservationStateChanged != null) {
                 onCMSReservationStateChanged(sLocID, nState);
             }
         }
 
         private void Fire_CMSRspBind(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspBind onCMSRspBind = this.m_OnCMSRspBind;
+            OnCMSRspBind onCMSRspBind = this.aua;
             if (onCMSRspBind != null) {
                 onCMSRspBind(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCancelBind(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCancelBind onCMSRspCancelBind = this.m_OnCMSRspCancelBind;
+            OnCMSRspCancelBind onCMSRspCancelBind = this.aub;
             if (onCMSRspCancelBind != null) {
                 onCMSRspCancelBind(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCancelCarrier(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCancelCarrier onCMSRspCancelCarrier = this.m_OnCMSRspCancelCarrier;
+            OnCMSRspCancelCarrier onCMSRspCancelCarrier = this.auc;
             if (onCMSRspCancelCarrier != null) {
                 onCMSRspCancelCarrier(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierIn(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierIn onCMSRspCarrierIn = this.m_OnCMSRspCarrierIn;
+            OnCMSRspCarrierIn onCMSRspCarrierIn = this.aud;
             if (onCMSRspCarrierIn != null) {
                 onCMSRspCarrierIn(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierOut(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierOut onCMSRspCarrierOut = this.m_OnCMSRspCarrierOut;
+            OnCMSRspCarrierOut onCMSRspCarrierOut = this.aue;
             if (onCMSRspCarrierOut != null) {
                 onCMSRspCarrierOut(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierReCreate(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierReCreate onCMSRspCarrierReCreate = this.m_OnCMSRspCarrierReCreate;
+            OnCMSRspCarrierReCreate onCMSRspCarrierReCreate = this.auf;
             if (onCMSRspCarrierReCreate != null) {
                 onCMSRspCarrierReCreate(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspChangeAccess(int nMode, string sLocID, int nResult) {
-            OnCMSRspChangeAccess onCMSRspChangeAccess = this.m_OnCMSRspChangeAccess;
+            OnCMSRspChangeAccess onCMSRspChangeAccess = this.aug;
             if (onCMSRspChangeAccess != null) {
                 onCMSRspChangeAccess(nMode, sLocID, nResult);
             }
         }
 
         private void Fire_CMSRspChangeServiceStatus(string sLocID, int nState, int nResult) {
-            OnCMSRspChangeServiceStatus onCMSRspChangeServiceStatus = this.m_OnCMSRspChangeServiceStatus;
+            OnCMSRspChangeServiceStatus onCMSRspChangeServiceStatus = this.auh;
             if (onCMSRspChangeServiceStatus != null) {
                 onCMSRspChangeServiceStatus(sLocID, nState, nResult);
             }
@@ -968,7 +968,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnCMSRspProceedCarrier onCMSRspProceedCarrier = this.m_OnCMSRspProceedCarrier;
+            OnCMSRspProceedCarrier onCMSRspProceedCarrier = this.aui;
             if (onCMSRspProceedCarrier != null) {
                 // num2 still equals nCount here, because this method never reuses it as an index.
                 onCMSRspProceedCarrier(sLocID, sCarrierID, num2, strArray, strArray2, sUsage, nResult);

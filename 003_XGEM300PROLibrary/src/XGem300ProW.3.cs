@@ -30,7 +30,7 @@ namespace XGEM300PRO.Library
 
 			// The delegate is copied to a local first, so a handler removed on another thread
 			// between the null check and the call cannot cause a NullReferenceException.
-			OnCMSServiceReceived onCMSServiceReceived = this.OnCMSServiceReceived;
+			OnCMSServiceReceived onCMSServiceReceived = this.auj;
 			// The arrays are built even when nobody is subscribed, so the native data is always
 			// read.
 			if (onCMSServiceReceived != null)
@@ -47,7 +47,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_CMSSlotMapStatusChanged(string sLocID, int nState, string sCarrierID)
 		{
-			OnCMSSlotMapStatusChanged onCMSSlotMapStatusChanged = this.OnCMSSlotMapStatusChanged;
+			OnCMSSlotMapStatusChanged onCMSSlotMapStatusChanged = this.auk;
 			if (onCMSSlotMapStatusChanged != null)
 			{
 				onCMSSlotMapStatusChanged(sLocID, nState, sCarrierID);
@@ -56,7 +56,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSSlotMapVerifyDisplay(string sLocID, string sCarrierID, int nType, string sSlotMap, string sRealMap, int nResult)
 		{
-			OnCMSSlotMapVerifyDisplay onCMSSlotMapVerifyDisplay = this.OnCMSSlotMapVerifyDisplay;
+			OnCMSSlotMapVerifyDisplay onCMSSlotMapVerifyDisplay = this.aul;
 			if (onCMSSlotMapVerifyDisplay != null)
 			{
 				onCMSSlotMapVerifyDisplay(sLocID, sCarrierID, nType, sSlotMap, sRealMap, nResult);
@@ -65,7 +65,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSSuIntPtrateCountChanged(string sCarrierID, int nSubstCount)
 		{
-			OnCMSSubstrateCountChanged onCMSSubstrateCountChanged = this.OnCMSSubstrateCountChanged;
+			OnCMSSubstrateCountChanged onCMSSubstrateCountChanged = this.aum;
 			if (onCMSSubstrateCountChanged != null)
 			{
 				onCMSSubstrateCountChanged(sCarrierID, nSubstCount);
@@ -74,7 +74,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSTransferStateChanged(string sLocID, int nState)
 		{
-			OnCMSTransferStateChanged onCMSTransferStateChanged = this.OnCMSTransferStateChanged;
+			OnCMSTransferStateChanged onCMSTransferStateChanged = this.aun;
 			if (onCMSTransferStateChanged != null)
 			{
 				onCMSTransferStateChanged(sLocID, nState);
@@ -83,7 +83,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSUsageChanged(string sCarrierID, string sUsage)
 		{
-			OnCMSUsageChanged onCMSUsageChanged = this.OnCMSUsageChanged;
+			OnCMSUsageChanged onCMSUsageChanged = this.auo;
 			if (onCMSUsageChanged != null)
 			{
 				onCMSUsageChanged(sCarrierID, sUsage);
@@ -116,7 +116,7 @@ namespace XGEM300PRO.Library
 				array3[j] = new string(ptr3[j]);
 				array4[j] = new string(ptr4[j]);
 			}
-			OnPJCreated onPJCreated = this.OnPJCreated;
+			OnPJCreated onPJCreated = this.aup;
 			if (onPJCreated != null)
 			{
 				onPJCreated(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -148,7 +148,7 @@ namespace XGEM300PRO.Library
 				array3[j] = new string(ptr3[j]);
 				array4[j] = ptr4[j];
 			}
-			OnPJCreatedEx onPJCreatedEx = this.OnPJCreatedEx;
+			OnPJCreatedEx onPJCreatedEx = this.auq;
 			if (onPJCreatedEx != null)
 			{
 				onPJCreatedEx(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -157,7 +157,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJDeleted(string sPJobID)
 		{
-			OnPJDeleted onPJDeleted = this.OnPJDeleted;
+			OnPJDeleted onPJDeleted = this.aur;
 			if (onPJDeleted != null)
 			{
 				onPJDeleted(sPJobID);
@@ -166,7 +166,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJManualStartDisplay(string sPJobID)
 		{
-			OnPJManualStartDisplay onPJManualStartDisplay = this.OnPJManualStartDisplay;
+			OnPJManualStartDisplay onPJManualStartDisplay = this.aus;
 			if (onPJManualStartDisplay != null)
 			{
 				onPJManualStartDisplay(sPJobID);
@@ -175,7 +175,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJReqCommand(int nMsgId, string sPJobID, int nCommand)
 		{
-			OnPJReqCommand onPJReqCommand = this.OnPJReqCommand;
+			OnPJReqCommand onPJReqCommand = this.aut;
 			if (onPJReqCommand != null)
 			{
 				onPJReqCommand(nMsgId, sPJobID, nCommand);
@@ -184,7 +184,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJReqSetMtrlOrder(int nMsgId, int nMtrlOrder)
 		{
-			OnPJReqSetMtrlOrder onPJReqSetMtrlOrder = this.OnPJReqSetMtrlOrder;
+			OnPJReqSetMtrlOrder onPJReqSetMtrlOrder = this.auu;
 			if (onPJReqSetMtrlOrder != null)
 			{
 				onPJReqSetMtrlOrder(nMsgId, nMtrlOrder);
@@ -207,7 +207,7 @@ namespace XGEM300PRO.Library
 				array2[i] = new string(ptr2[i]);
 			}
 
-			OnPJReqSetRecipeVariable onPJReqSetRecipeVariable = this.OnPJReqSetRecipeVariable;
+			OnPJReqSetRecipeVariable onPJReqSetRecipeVariable = this.auv;
 			if (onPJReqSetRecipeVariable != null)
 			{
 				onPJReqSetRecipeVariable(nMsgId, sPJobID, nRcpCount, array, array2);
@@ -229,7 +229,7 @@ namespace XGEM300PRO.Library
 				array2[i] = ptr2[i];
 			}
 
-			OnPJReqSetRecipeVariableEx onPJReqSetRecipeVariableEx = this.OnPJReqSetRecipeVariableEx;
+			OnPJReqSetRecipeVariableEx onPJReqSetRecipeVariableEx = this.auw;
 			if (onPJReqSetRecipeVariableEx != null)
 			{
 				onPJReqSetRecipeVariableEx(nMsgId, sPJobID, nRcpCount, array, array2);
@@ -249,7 +249,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnPJReqSetStartMethod onPJReqSetStartMethod = this.OnPJReqSetStartMethod;
+			OnPJReqSetStartMethod onPJReqSetStartMethod = this.aux;
 			if (onPJReqSetStartMethod != null)
 			{
 				onPJReqSetStartMethod(nMsgId, nPJobCount, array, nProcessStart);
@@ -320,7 +320,7 @@ namespace XGEM300PRO.Library
 				array11[k] = new string(ptr5[k]);
 				array12[k] = new string(ptr6[k]);
 			}
-			OnPJReqVerify onPJReqVerify = this.OnPJReqVerify;
+			OnPJReqVerify onPJReqVerify = this.auy;
 			if (onPJReqVerify != null)
 			{
 				// Handlers get the flat material and parameter arrays without per-job offsets.
@@ -389,7 +389,7 @@ namespace XGEM300PRO.Library
 				array12[k] = ptr6[k];
 			}
 
-			OnPJReqVerifyEx onPJReqVerifyEx = this.OnPJReqVerifyEx;
+			OnPJReqVerifyEx onPJReqVerifyEx = this.auz;
 			if (onPJReqVerifyEx != null)
 			{
 				onPJReqVerifyEx(nMsgId, nPJobCount, array, array2, array3, array4, array5, array9, array10, array6, array7, array8, array11, array12);
@@ -398,7 +398,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJRspCommand(string sPRJobID, int nCommand, int nResult)
 		{
-			OnPJRspCommand onPJRspCommand = this.OnPJRspCommand;
+			OnPJRspCommand onPJRspCommand = this.ava;
 			if (onPJRspCommand != null)
 			{
 				onPJRspCommand(sPRJobID, nCommand, nResult);
@@ -407,7 +407,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJRspCreate(string sPJobID, int nResult)
 		{
-			OnPJRspCreate onPJRspCreate = this.OnPJRspCreate;
+			OnPJRspCreate onPJRspCreate = this.avb;
 			if (onPJRspCreate != null)
 			{
 				onPJRspCreate(sPJobID, nResult);
@@ -426,7 +426,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnPJRspGetAllJobID onPJRspGetAllJobID = this.OnPJRspGetAllJobID;
+			OnPJRspGetAllJobID onPJRspGetAllJobID = this.avc;
 			if (onPJRspGetAllJobID != null)
 			{
 				onPJRspGetAllJobID(nPJobCount, array);
@@ -457,7 +457,7 @@ namespace XGEM300PRO.Library
 				array4[j] = new string(ptr4[j]);
 			}
 
-			OnPJRspGetJob onPJRspGetJob = this.OnPJRspGetJob;
+			OnPJRspGetJob onPJRspGetJob = this.avd;
 			if (onPJRspGetJob != null)
 			{
 				onPJRspGetJob(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -488,7 +488,7 @@ namespace XGEM300PRO.Library
 				array4[j] = ptr4[j];
 			}
 
-			OnPJRspGetJobEx onPJRspGetJobEx = this.OnPJRspGetJobEx;
+			OnPJRspGetJobEx onPJRspGetJobEx = this.ave;
 			if (onPJRspGetJobEx != null)
 			{
 				onPJRspGetJobEx(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -497,7 +497,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJSettingUpStart(string sPJobID)
 		{
-			OnPJSettingUpStart onPJSettingUpStart = this.OnPJSettingUpStart;
+			OnPJSettingUpStart onPJSettingUpStart = this.avf;
 			if (onPJSettingUpStart != null)
 			{
 				onPJSettingUpStart(sPJobID);
@@ -506,7 +506,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJStateChanged(string sPJobID, int nState)
 		{
-			OnPJStateChanged onPJStateChanged = this.OnPJStateChanged;
+			OnPJStateChanged onPJStateChanged = this.avg;
 			if (onPJStateChanged != null)
 			{
 				onPJStateChanged(sPJobID, nState);
@@ -525,7 +525,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJCreated onCJCreated = this.OnCJCreated;
+			OnCJCreated onCJCreated = this.avh;
 			if (onCJCreated != null)
 			{
 				onCJCreated(sCJobID, nStartMethod, nCountPRJob, array);
@@ -534,7 +534,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJDeleted(string sCJobID)
 		{
-			OnCJDeleted onCJDeleted = this.OnCJDeleted;
+			OnCJDeleted onCJDeleted = this.avi;
 			if (onCJDeleted != null)
 			{
 				onCJDeleted(sCJobID);
@@ -543,7 +543,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJGetHOQJob(string sCJobID)
 		{
-			OnCJGetHOQJob onCJGetHOQJob = this.OnCJGetHOQJob;
+			OnCJGetHOQJob onCJGetHOQJob = this.avj;
 			if (onCJGetHOQJob != null)
 			{
 				onCJGetHOQJob(sCJobID);
@@ -552,7 +552,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJHOQJobChanged(string sCJobID)
 		{
-			OnCJHOQJobChanged onCJHOQJobChanged = this.OnCJHOQJobChanged;
+			OnCJHOQJobChanged onCJHOQJobChanged = this.avk;
 			if (onCJHOQJobChanged != null)
 			{
 				onCJHOQJobChanged(sCJobID);
@@ -561,7 +561,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJManualStartDisplay(string sCJobID)
 		{
-			OnCJManualStartDisplay onCJManualStartDisplay = this.OnCJManualStartDisplay;
+			OnCJManualStartDisplay onCJManualStartDisplay = this.avl;
 			if (onCJManualStartDisplay != null)
 			{
 				onCJManualStartDisplay(sCJobID);
@@ -570,7 +570,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJReqCommand(int nMsgId, string sCJobID, int nCommand, string sCPName, string sCPVal)
 		{
-			OnCJReqCommand onCJReqCommand = this.OnCJReqCommand;
+			OnCJReqCommand onCJReqCommand = this.avm;
 			if (onCJReqCommand != null)
 			{
 				onCJReqCommand(nMsgId, sCJobID, nCommand, sCPName, sCPVal);
@@ -596,7 +596,7 @@ namespace XGEM300PRO.Library
 				array2[j] = new string(ptr2[j]);
 			}
 
-			OnCJReqVerify onCJReqVerify = this.OnCJReqVerify;
+			OnCJReqVerify onCJReqVerify = this.avn;
 			if (onCJReqVerify != null)
 			{
 				onCJReqVerify(nMsgId, sCJobID, nCarrierCount, array, nPJobCount, array2, nProcessOrderMgmt, nStartMethod);
@@ -605,7 +605,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspCommand(string sCJobID, int nCommand, int nResult)
 		{
-			OnCJRspCommand onCJRspCommand = this.OnCJRspCommand;
+			OnCJRspCommand onCJRspCommand = this.avo;
 			if (onCJRspCommand != null)
 			{
 				onCJRspCommand(sCJobID, nCommand, nResult);
@@ -614,7 +614,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspCreate(string sCJobID, int nResult)
 		{
-			OnCJRspCreate onCJRspCreate = this.OnCJRspCreate;
+			OnCJRspCreate onCJRspCreate = this.avp;
 			if (onCJRspCreate != null)
 			{
 				onCJRspCreate(sCJobID, nResult);
@@ -633,7 +633,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJRspGetAllJobID onCJRspGetAllJobID = this.OnCJRspGetAllJobID;
+			OnCJRspGetAllJobID onCJRspGetAllJobID = this.avq;
 			if (onCJRspGetAllJobID != null)
 			{
 				onCJRspGetAllJobID(nCountCJob, array);
@@ -652,7 +652,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJRspGetJob onCJRspGetJob = this.OnCJRspGetJob;
+			OnCJRspGetJob onCJRspGetJob = this.avr;
 			if (onCJRspGetJob != null)
 			{
 				onCJRspGetJob(sCJobID, nStartMethod, nCountPRJob, array, nResult);
@@ -661,7 +661,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspHOQJob(string sCJobID, int nResult)
 		{
-			OnCJRspHOQJob onCJRspHOQJob = this.OnCJRspHOQJob;
+			OnCJRspHOQJob onCJRspHOQJob = this.avs;
 			if (onCJRspHOQJob != null)
 			{
 				onCJRspHOQJob(sCJobID, nResult);
@@ -670,7 +670,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspSelect(string sCJobID, int nResult)
 		{
-			OnCJRspSelect onCJRspSelect = this.OnCJRspSelect;
+			OnCJRspSelect onCJRspSelect = this.avt;
 			if (onCJRspSelect != null)
 			{
 				onCJRspSelect(sCJobID, nResult);
@@ -679,7 +679,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJStateChanged(string sCJobID, int nState)
 		{
-			OnCJStateChanged onCJStateChanged = this.OnCJStateChanged;
+			OnCJStateChanged onCJStateChanged = this.avu;
 			if (onCJStateChanged != null)
 			{
 				onCJStateChanged(sCJobID, nState);
@@ -688,7 +688,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSBatchLocStateChanged(string sBatchLocID, int nState)
 		{
-			OnSTSBatchLocStateChanged onSTSBatchLocStateChanged = this.OnSTSBatchLocStateChanged;
+			OnSTSBatchLocStateChanged onSTSBatchLocStateChanged = this.avv;
 			if (onSTSBatchLocStateChanged != null)
 			{
 				onSTSBatchLocStateChanged(sBatchLocID, nState);
@@ -701,7 +701,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSConfirmDisplay(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
 		{
-			OnSTSConfirmDisplay onSTSConfirmDisplay = this.OnSTSConfirmDisplay;
+			OnSTSConfirmDisplay onSTSConfirmDisplay = this.avw;
 			if (onSTSConfirmDisplay != null)
 			{
 				onSTSConfirmDisplay(sSubstLocID, sSuIntPtrateID, sReadSubstID);
@@ -710,7 +710,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSConfirmFailed(string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSConfirmFailed onSTSConfirmFailed = this.OnSTSConfirmFailed;
+			OnSTSConfirmFailed onSTSConfirmFailed = this.avx;
 			if (onSTSConfirmFailed != null)
 			{
 				onSTSConfirmFailed(sSubstLocID, sSuIntPtrateID);
@@ -719,7 +719,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSConfirmSucceeded(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
 		{
-			OnSTSConfirmSucceeded onSTSConfirmSucceeded = this.OnSTSConfirmSucceeded;
+			OnSTSConfirmSucceeded onSTSConfirmSucceeded = this.avy;
 			if (onSTSConfirmSucceeded != null)
 			{
 				onSTSConfirmSucceeded(sSubstLocID, sSuIntPtrateID, sReadSubstID);
@@ -728,7 +728,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSProcessingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
 		{
-			OnSTSProcessingChanged onSTSProcessingChanged = this.OnSTSProcessingChanged;
+			OnSTSProcessingChanged onSTSProcessingChanged = this.avz;
 			if (onSTSProcessingChanged != null)
 			{
 				onSTSProcessingChanged(sSubstLocID, sSuIntPtrateID, nState);
@@ -737,7 +737,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReadingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
 		{
-			OnSTSReadingChanged onSTSReadingChanged = this.OnSTSReadingChanged;
+			OnSTSReadingChanged onSTSReadingChanged = this.awa;
 			if (onSTSReadingChanged != null)
 			{
 				onSTSReadingChanged(sSubstLocID, sSuIntPtrateID, nState);
@@ -750,7 +750,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSReqCancelSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqCancelSubstrate onSTSReqCancelSubstrate = this.OnSTSReqCancelSubstrate;
+			OnSTSReqCancelSubstrate onSTSReqCancelSubstrate = this.awb;
 			if (onSTSReqCancelSubstrate != null)
 			{
 				onSTSReqCancelSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -759,7 +759,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReqCreateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqCreateSubstrate onSTSReqCreateSubstrate = this.OnSTSReqCreateSubstrate;
+			OnSTSReqCreateSubstrate onSTSReqCreateSubstrate = this.awc;
 			if (onSTSReqCreateSubstrate != null)
 			{
 				onSTSReqCreateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -768,7 +768,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReqDeleteSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqDeleteSubstrate onSTSReqDeleteSubstrate = this.OnSTSReqDeleteSubstrate;
+			OnSTSReqDeleteSubstrate onSTSReqDeleteSubstrate = this.awd;
 			if (onSTSReqDeleteSubstrate != null)
 			{
 				onSTSReqDeleteSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -780,7 +780,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSReqUpdateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID, int nSubstType, int nTransportState, int nProcessingState)
 		{
-			OnSTSReqUpdateSubstrate onSTSReqUpdateSubstrate = this.OnSTSReqUpdateSubstrate;
+			OnSTSReqUpdateSubstrate onSTSReqUpdateSubstrate = this.awe;
 			if (onSTSReqUpdateSubstrate != null)
 			{
 				onSTSReqUpdateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID, nSubstType, nTransportState, nProcessingState);
@@ -789,7 +789,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSRspCancelSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
 		{
-			OnSTSRspCancelSubstrate onSTSRspCancelSubstrate = this.OnSTSRspCancelSubstrate;
+			OnSTSRspCancelSubstrate onSTSRspCancelSubstrate = this.awf;
 			if (onSTSRspCancelSubstrate != null)
 			{
 				onSTSRspCancelSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
@@ -798,7 +798,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSRspCreateSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
 		{
-			OnSTSRspCreateSubstrate onSTSRspCreateSubstrate = this.OnSTSRspCreateSubstrate;
+			OnSTSRspCreateSubstrate onSTSRspCreateSubstrate = this.awg;
 			if (onSTSRspCreateSubstrate != null)
 			{
 				onSTSRspCreateSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
