@@ -16,7 +16,7 @@ namespace IxveTro.UserCtl
            
             // The data context is assigned before InitializeComponent, so bindings declared in the
             // XAML resolve against it as soon as they are created.
-            this.DataContext = back.GetInfo();
+            this.DataContext = AppInfo.GetInfo();
             InitializeComponent();
         }
 
