@@ -24,40 +24,9 @@ namespace IxveTro
     public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         #region Variables
-        public Dialog.ImportExportFrm _excelForm;
         
-        private DataManager _dataManager;
         #endregion
 
-        public string Version { get { return _dataManager.AppVersion; } }
-
-        public SvDvValViewer SvDvValViewer { get; set; }
-
-        public EcValViewer EcValViewer { get; set; }
-
-        public ReportViewer ReportViewer { get; set; }
-
-        public CollectionEventViewer CollectionEventViewer { get; set; }
-
-        public AlarmViewer AlarmViewer { get; set; }
-
-        public SpoolViewer SpoolViewer { get; set; }
-
-        public RcmdViewer RcmdViewer { get; set; }
-
-        public UnitViewer UnitViewer { get; set; }
-
-        public DataItemDicViewer DataItemDicViewer { get; set; }
-
-        public SecsMsgViewer SecsMsgViewer { get; set; }
-
-        public UserDefineMsgViewer UserDefineMsgViewer { get; set; }
-
-        public ModelingViewer ModelingViewer { get; set; }
-
-        public EptModelViewer EptModelViewer { get; set; }
-
-        public ViewerBase LastViewer { get; set; }
 
         #region Project
 
@@ -766,7 +735,7 @@ namespace IxveTro
                 });
             _dataManager.SetLog("[Project] Project Close is completed.");
 
-            UpdateApplicationCaption(false);
+            LanguageConvert_MainForm_Hook_2(false);
         }
 
         #endregion
