@@ -6,19 +6,14 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 
-using LPC_API.IPC;
 using System.Windows.Forms.Integration;
 using System.Windows.Threading;
-using IxveTro.WPF;
 using System.Threading;
-using XLogger;
 using IxveTro.DataClasses;
 using IxveTro.UserCtl;
 using IxveTro.UIModules;
 using System.Diagnostics;
 using IxveTro.Dialog;
-using XMS_API;
-using MessageBoxManager;
 
 namespace IxveTro
 {
@@ -771,7 +766,7 @@ namespace IxveTro
 
                     // The caption is updated before the login. A failed or cancelled login then
                     // closes the project.
-                    UpdateApplicationCaption(true);
+                    LanguageConvert_MainForm_Hook_2(true);
                     if (_dataManager.EnablePassword)
                     {
                         FrmLogin login = new FrmLogin();

@@ -32,6 +32,7 @@ using DevExpress.XtraSpreadsheet.Commands.Internal;
 using DevExpress.XtraNavBar;
 
 using IxveTro.DataClasses;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro
 {
@@ -376,7 +377,7 @@ namespace IxveTro
                 // under ECV or SV according to the item's Classification.
                 foreach (GemData.VIDData data in dataList)
                 {
-                    emCheckGroup = (data.Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV;
+                    emCheckGroup = (data.Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV_DVVAL;
 
                     // An empty name is flagged on the item itself through CheckWhiteSpace, in
                     // addition to the result row, so the editor grid can mark the cell.
@@ -476,7 +477,7 @@ namespace IxveTro
 
                     if (duplicateDictionary_VID.ContainsKey(dataList[ii].VID))
                     {
-                        emCheckGroup = (dataList[ii].Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV;
+                        emCheckGroup = (dataList[ii].Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV_DVVAL;
 
                         sMsg = string.Format("Found duplicated VID in the variable settings.'{0}/{1}'", dataList[ii].VID, dataList[ii].Name);
                         AddValidationError_CheckDuplicated(emCheckGroup, eValidationErrorType.ID_Duplicated, sMsg, dataList[ii]);
@@ -489,7 +490,7 @@ namespace IxveTro
 
                     if (duplicateDictionary_Name.ContainsKey(dataList[ii].Name))
                     {
-                        emCheckGroup = (dataList[ii].Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV;
+                        emCheckGroup = (dataList[ii].Classification == "ECV") ? eEditControlType.ECV : eEditControlType.SV_DVVAL;
 
                         sMsg = string.Format("Found duplicated name in the variable settings.'{0}/{1}'", dataList[ii].VID, dataList[ii].Name);
                         AddValidationError_CheckDuplicated(emCheckGroup, eValidationErrorType.ID_Duplicated, sMsg, dataList[ii]);

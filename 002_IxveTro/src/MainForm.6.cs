@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 
 using IxveTro.DataClasses;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro
 {

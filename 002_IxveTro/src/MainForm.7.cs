@@ -15,15 +15,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraVerticalGrid;
-using Ecs.Gem300Config.Model;
-using Ecs.Gem300Config.Utility;
-using Ecs.Gem300Config.View;
-using Ecs.Gem300Config.ViewModel;
-using ErrRpt;
-using MessageBoxManager;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.Management;
 namespace IxveTro
 {
     public partial class MainForm : RibbonForm

@@ -13,16 +13,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using IxveTro;
 using IxveTro.UIModules;
-using IxveTro.Validations;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.Dialog;
 using IxveTro.Database;
-using IxveTro.MsgBox;
-using IxveTro.Library;
-using IxveTro.Analysis;
-using IxveTro.Security;
-using XLog_C40_01_32;
 
 namespace IxveTro
 {
@@ -129,7 +123,7 @@ namespace IxveTro
 
             if(_dataManager.ProjectName != null && _dataManager.ProjectName != "")
             {
-                string captionStr = LanguageConvert("Save");
+                string captionStr = LanguageConvert_MainForm_Hook_1();
 
                 DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, string.Format("{0} project data, save it? ", _dataManager.ProjectName), captionStr, MessageBoxButtons.YesNoCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);

@@ -14,18 +14,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraTreeList;
 using IxveTro.DataClasses;
-using IxveTro.Controls;
 using IxveTro.UserCtl;
 using IxveTro.DataClasses.GemData;
-using MessageBoxManager = System.Windows.Forms.MessageBoxManager;
-using ViewClearCommand = IxveTro.UserCtl.ViewClearCommand;
-using IxveTro.UserForm;
-using IxveTro.UserCtl.Views;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using IxveTro.Delete;
-using IxveTro.DataClasses.XValue;
-using Ext = System.Collections.Generic.List<IxveTro.DataClasses.Host_Dll.SimulatorDllData>;
+using static IxveTro.DataClasses.XValue;
 using System.ComponentModel;
 
 namespace IxveTro

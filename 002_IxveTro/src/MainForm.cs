@@ -25,7 +25,6 @@ using IxveTro.Dialog;
 using IxveTro.UserCtl;
 using System.Collections.ObjectModel;
 
-using IxveTro.ViewCommon;
 namespace IxveTro
 {
     public partial class MainForm : RibbonForm
@@ -70,9 +69,11 @@ namespace IxveTro
 
 
         public frmInfo frmInfo = new frmInfo();
+        public static MainForm This;
 
         public MainForm()
         {
+            This = this;
             _dataManager.SetLog("XGem300 Configuration Tool Start.....");
             InitializeComponent();
 
@@ -366,7 +367,7 @@ namespace IxveTro
             gridControl_Output.DataSource = _outputDataSource;
             gridControl_ValidationResult.DataSource = _validationResultDataSource;
             dockPanel_Log.Show();
-            UpdateApplicationCaption(false);
+            LanguageConvert_MainForm_Hook_2(false);
         }
 
 
@@ -402,7 +403,7 @@ namespace IxveTro
                 // The row is read with "as" and used without a null check, so every row in this
                 // grid must be OutputData. Only the second column is coloured, and any other
                 // output type keeps the default colour.
-                if ((gridView_Output.GetRow(e.RowHandle) as OutputData).Type == eOutputType.Normal) //2016.09.19
+                if ((gridView_Output.GetRow(e.RowHandle) as OutputData).Type == eOutputType.Information) //2016.09.19
                 {
                     e.Cell.Appearance.ForeColor = Color.Black;
                 }
@@ -454,7 +455,7 @@ namespace IxveTro
                 // null and fail on the next line.
                 ValidationResultData data = view.GetRow(info.RowHandle) as ValidationResultData;
                 ViewerBase viewer = null;
-                if (data.ControlType == eEditControlType.SV)
+                if (data.ControlType == eEditControlType.SV_DVVAL)
                 {
                     viewer = SvDvValViewer;
                     // The ribbon handler is called directly with null arguments to switch the

@@ -14,7 +14,7 @@ using DevExpress.Office.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using IxveTro.DataClasses;
-using XLog_C40_01_32;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro.Dialog
 {
@@ -935,7 +935,7 @@ namespace IxveTro.Dialog
             
             if (this.ImportMode)
             {
-                if (CurrentType == eEditControlType.SVDVVAL)
+                if (CurrentType == eEditControlType.SV_DVVAL)
                 {
                     try
                     {
@@ -1452,7 +1452,7 @@ namespace IxveTro.Dialog
 
                 if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (CurrentType == eEditControlType.SVDVVAL)
+                    if (CurrentType == eEditControlType.SV_DVVAL)
                     {
                         try
                         {
