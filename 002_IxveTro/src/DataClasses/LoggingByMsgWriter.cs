@@ -38,9 +38,7 @@ namespace IxveTro.DataClasses
                         {
                             using (StreamWriter sw = new StreamWriter(fs, Encoding.Default))
                             {
-                                // Every file logs by default, so only the exclusion list is
-                                // written; do-log entries held in memory are not saved.
-                                sw.WriteLine("log_default=true");
+                                sw.WriteLine("log_default={0}", _dataManager.XComLbmManager.m_LogDefault ? "true" : "false");
 
                                 if (_dataManager.XComLbmManager.m_ColNoLogList.Count > 0)
                                 {
@@ -56,6 +54,9 @@ namespace IxveTro.DataClasses
 
                                      sw.WriteLine("{0}", sLine);
                                 }
+
+                                if (_dataManager.XComLbmManager.m_ColDoLogList.Count > 0)
+                                    sw.WriteLine("log_list={0} {1}", _dataManager.XComLbmManager.m_ColDoLogList.Count, string.Join(" ", _dataManager.XComLbmManager.m_ColDoLogList));
                             }
                         }
                     }
@@ -70,7 +71,7 @@ namespace IxveTro.DataClasses
                         {
                             using (StreamWriter sw = new StreamWriter(fs, Encoding.Default))
                             {
-                                sw.WriteLine("log_default=true");
+                                sw.WriteLine("log_default={0}", _dataManager.XComTraceLbmManager.m_LogDefault ? "true" : "false");
 
                                 if (_dataManager.XComTraceLbmManager.m_ColNoLogList.Count > 0)
                                 {
@@ -83,6 +84,9 @@ namespace IxveTro.DataClasses
 
                                      sw.WriteLine("{0}", sLine);
                                 }
+
+                                if (_dataManager.XComTraceLbmManager.m_ColDoLogList.Count > 0)
+                                    sw.WriteLine("log_list={0} {1}", _dataManager.XComTraceLbmManager.m_ColDoLogList.Count, string.Join(" ", _dataManager.XComTraceLbmManager.m_ColDoLogList));
                             }
                         }
                     }

@@ -372,7 +372,7 @@ namespace IxveTro.DataClasses
         public bool ChkSecsMsgId(int nId)
         {
             bool bResult = false;
-            int nCount = 0;
+            int nCount = m_lstSecsMsg.Count;
             int i = 0;
             LSecsMessage od;
 

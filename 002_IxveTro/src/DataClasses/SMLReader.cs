@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using DevExpress.XtraBars;
 
 
 namespace IxveTro.DataClasses
@@ -55,6 +54,7 @@ namespace IxveTro.DataClasses
             {
                 // Failures, including a missing file, are only logged here and not rethrown.
                 dataManager.SetLog(string.Format("[Exception] SMLReader Read_File : {0},{1},{2}", sFileName, sType, ex.Message));
+                return -10000;
             }
 
             return Result;

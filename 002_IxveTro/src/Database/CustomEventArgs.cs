@@ -5,7 +5,7 @@ namespace IxveTro.Database
     /// </summary>
     public enum DBTypes
     {
-        SQL,
+        SqlServer,
         Access,
         Other
     }

@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
-using VBN_ATOM_XGCoreInterface;
 
 namespace IxveTro.Database
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 
 using IxveTro.DataClasses;
+using GemData = IxveTro.DataClasses.GemData;
 
 
 namespace IxveTro.Database

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using XLog_C40_01_32;
 
 namespace IxveTro.DataClasses.GemData
 {
@@ -11,5 +10,6 @@ namespace IxveTro.DataClasses.GemData
         EQUIPMENT,
         PRODUCTION,
         EFEM_LOADPORT,
+        TASKS,
     }
 }

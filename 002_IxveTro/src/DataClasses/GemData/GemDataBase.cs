@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using XLog;
 using IxveTro.DataClasses.GemData;
 
 namespace IxveTro.DataClasses.GemData

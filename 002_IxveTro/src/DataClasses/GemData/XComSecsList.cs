@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 using IxveTro.DataClasses;
 
 namespace IxveTro.DataClasses.GemData

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using XLog;
 using System.Windows;
 
 namespace IxveTro.DataClasses.GemData

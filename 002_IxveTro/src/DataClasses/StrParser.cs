@@ -1,0 +1,26 @@
+using System.Globalization;
+
+namespace IxveTro.DataClasses
+{
+    /// <summary>
+    /// Text to number conversions that fall back to a default instead of throwing.
+    /// </summary>
+    public static class StrParser
+    {
+        /// <summary>
+        /// The number in the text, ignoring surrounding spaces, or nDefault when the text is null,
+        /// empty or not an int.
+        /// </summary>
+        public static int Convert_Int(string sValue, int nDefault)
+        {
+            int nValue;
+            return int.TryParse(sValue?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out nValue) ? nValue : nDefault;
+        }
+
+        public static uint Convert_UInt(string sValue, uint nDefault = 0)
+        {
+            uint nValue;
+            return uint.TryParse(sValue?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out nValue) ? nValue : nDefault;
+        }
+    }
+}
