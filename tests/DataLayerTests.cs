@@ -12,7 +12,7 @@ namespace IxveTro.Tests
     /// and written through the shared DataManager. One class, so the singleton is never shared
     /// by two tests at once.
     /// </summary>
-    public class DataLayerTests
+    public partial class DataLayerTests
     {
         private readonly DataManager _dm = DataManager.GetInstance();
 
