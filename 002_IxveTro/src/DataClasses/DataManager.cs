@@ -197,8 +197,10 @@ namespace IxveTro.DataClasses
                         SECSMessage.AddItemType(dic, itemType);
                 }
 
+                DICValue userDic = new DICValue();
+                userDic.SetInfo(dic);
                 SECSMessage.AddDic(dic);
-                UserDefineMessage.AddDic(dic);
+                UserDefineMessage.AddDic(userDic);
             }
 
             return SECSMessage.GetDicCount();
