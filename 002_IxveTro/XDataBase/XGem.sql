@@ -59,11 +59,11 @@ CREATE TABLE Link_Variable (KeyIndex INTEGER, Link TEXT COLLATE NOCASE, ModuleIn
   Init_VID INTEGER, Name TEXT COLLATE NOCASE, ValueFormat TEXT, Classification TEXT COLLATE NOCASE,
   Description TEXT COLLATE NOCASE, CarrierType TEXT COLLATE NOCASE, Modeling TEXT,
   Reserve1 TEXT, Reserve2 TEXT, Reserve3 INTEGER);
-CREATE TABLE GEM300_SV_DVVAL (KeyIndex INTEGER, ModuleInfo TEXT COLLATE NOCASE, VID INTEGER, Name TEXT COLLATE NOCASE,
+CREATE TABLE GEM300_SV_DVVAL (KeyIndex INTEGER, ModuleInfo TEXT COLLATE NOCASE, VID INTEGER, Init_VID INTEGER, Name TEXT COLLATE NOCASE,
   ValueFormat TEXT, ValueSize INTEGER, Classification TEXT COLLATE NOCASE, Description TEXT COLLATE NOCASE,
   MinValue TEXT, MaxValue TEXT, Unit TEXT COLLATE NOCASE, Used TEXT, CreateMode TEXT COLLATE NOCASE, UseFile TEXT,
   Modeling TEXT, Reserve1 TEXT, Reserve2 TEXT, Reserve3 INTEGER);
-CREATE TABLE GEM300_ECV (KeyIndex INTEGER, ModuleInfo TEXT COLLATE NOCASE, VID INTEGER, Name TEXT COLLATE NOCASE,
+CREATE TABLE GEM300_ECV (KeyIndex INTEGER, ModuleInfo TEXT COLLATE NOCASE, VID INTEGER, Init_VID INTEGER, Name TEXT COLLATE NOCASE,
   ValueFormat TEXT, ValueSize INTEGER, Classification TEXT COLLATE NOCASE, Description TEXT COLLATE NOCASE,
   MinValue TEXT, MaxValue TEXT, Unit TEXT COLLATE NOCASE, DefaultValue TEXT, Used TEXT, CreateMode TEXT COLLATE NOCASE,
   Modeling TEXT, Reserve1 TEXT, Reserve2 TEXT, Reserve3 INTEGER);
@@ -84,3 +84,40 @@ CREATE TABLE EPT_SV_DVVAL (KeyIndex INTEGER, ModuleInfo TEXT COLLATE NOCASE, VID
 -- The location ID prefixes and ID intervals (InitLocIDData), one row per member: Item = member name.
 CREATE TABLE LocationID (KeyIndex INTEGER, Item TEXT COLLATE NOCASE, ItemValue TEXT, Description TEXT COLLATE NOCASE,
   Reserve1 TEXT, Reserve2 TEXT, Reserve3 INTEGER);
+
+-- Rows a new project starts with.
+-- The pre-defined collection events, found by name with CreateMode Auto (DBManager.Read_CEID).
+INSERT INTO CEID VALUES (1, "E30", 1, "AlarmSet", "True", 1, "UINT4:", "An alarm was set", "Auto", "", "", 0);
+INSERT INTO CEID VALUES (2, "E30", 2, "AlarmClear", "True", 1, "UINT4:", "An alarm was cleared", "Auto", "", "", 0);
+INSERT INTO CEID VALUES (3, "E30", 3, "EventLimit", "True", 1, "UINT4:", "A limit was crossed", "Auto", "", "", 0);
+-- The communication constants the ECV editor locks and Get_XComParameter fills from Host.cfg.
+INSERT INTO ECV VALUES (1, "E30", 1, "DeviceID", "UINT2:0", 1, "ECV", "Device ID", "0", "32767", "", "0", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (2, "E30", 2, "IPAddress", "ASCII:127.0.0.1", 15, "ECV", "HSMS IP address", "", "", "", "127.0.0.1", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (3, "E30", 3, "PortNumber", "UINT2:6000", 1, "ECV", "HSMS port number", "0", "65535", "", "6000", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (4, "E30", 4, "ActiveMode", "BOOL:0", 1, "ECV", "HSMS active connect mode", "", "", "", "0", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (5, "E30", 5, "T3Timeout", "UINT1:45", 1, "ECV", "Reply timeout", "1", "120", "sec", "45", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (6, "E30", 6, "T5Timeout", "UINT1:10", 1, "ECV", "Connect separation timeout", "1", "240", "sec", "10", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (7, "E30", 7, "T6Timeout", "UINT1:5", 1, "ECV", "Control transaction timeout", "1", "240", "sec", "5", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (8, "E30", 8, "T7Timeout", "UINT1:10", 1, "ECV", "Not selected timeout", "1", "240", "sec", "10", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (9, "E30", 9, "T8Timeout", "UINT1:5", 1, "ECV", "Network intercharacter timeout", "1", "120", "sec", "5", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (10, "E30", 10, "LinkTestInterval", "UINT2:30", 1, "ECV", "Link test interval", "0", "3600", "sec", "30", "True", "Auto", "False", "False", "", 0);
+INSERT INTO ECV VALUES (11, "E30", 11, "RetryLimit", "UINT1:0", 1, "ECV", "Retry limit", "0", "31", "", "0", "True", "Auto", "False", "False", "", 0);
+-- The standard data items the GEM messages and the editors carry (Auto rows cannot be renamed).
+INSERT INTO DataItemDictionary VALUES (1, "ALCD", "BINARY", 1, "BINARY", "Alarm code", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (2, "ALID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Alarm identification", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (3, "ALTX", "ASCII", 120, "ASCII", "Alarm text", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (4, "CEID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Collection event ID", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (5, "RPTID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Report ID", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (6, "VID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Variable ID", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (7, "SVID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Status variable ID", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (8, "ECID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Equipment constant ID", 4, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (9, "SV", "ANY", -1, "ANY", "Status variable value", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (10, "ECV", "ANY", -1, "ANY", "Equipment constant value", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (11, "V", "ANY", -1, "ANY", "Variable data", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (12, "RCMD", "ASCII", -1, "ASCII", "Remote command", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (13, "CPNAME", "ASCII", -1, "ASCII", "Command parameter name", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (14, "CPVAL", "ANY", -1, "ANY", "Command parameter value", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (15, "TEXT", "ASCII", -1, "ASCII", "Terminal text", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (16, "MDLN", "ASCII", 20, "ASCII", "Equipment model type", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (17, "SOFTREV", "ASCII", 20, "ASCII", "Software revision", 1, "Auto", "", "", 0);
+INSERT INTO DataItemDictionary VALUES (18, "TIME", "ASCII", 16, "ASCII", "Time of day", 1, "Auto", "", "", 0);
