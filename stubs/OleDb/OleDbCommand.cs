@@ -5,7 +5,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbCommand : IDisposable
+    public sealed class OleDbCommand
     {
         public OleDbConnection Connection { get; set; }
         public OleDbTransaction Transaction { get; set; }
@@ -42,10 +42,6 @@ namespace System.Data.OleDb
             var cmd = Create();
             try { return new OleDbDataReader(cmd, cmd.ExecuteReader()); }
             catch { cmd.Dispose(); throw; }
-        }
-
-        public void Dispose()
-        {
         }
     }
 }

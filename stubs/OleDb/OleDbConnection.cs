@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbConnection : IDisposable
+    public sealed class OleDbConnection
     {
         readonly string _path;
         internal SqliteConnection Sqlite;
@@ -39,11 +39,6 @@ namespace System.Data.OleDb
         public void Close()
         {
             if (Sqlite != null) Sqlite.Close();
-        }
-
-        public void Dispose()
-        {
-            if (Sqlite != null) Sqlite.Dispose();
         }
 
         public OleDbTransaction BeginTransaction()

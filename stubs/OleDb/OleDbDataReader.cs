@@ -4,7 +4,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbDataReader : IDisposable
+    public sealed class OleDbDataReader
     {
         readonly SqliteCommand _cmd;
         readonly SqliteDataReader _reader;
@@ -26,8 +26,6 @@ namespace System.Data.OleDb
             _reader.Close();
             _cmd.Dispose();
         }
-
-        public void Dispose() { Close(); }
 
         public string GetName(int i) { return _reader.GetName(i); }
         public Type GetFieldType(int i) { return _reader.GetFieldType(i); }

@@ -1,6 +1,6 @@
 // Stand-in for System.Data.OleDb.OleDbParameter and OleDbParameterCollection (Jet OLE DB
-// provider). Input parameters are handed on to the SQLite command by name; OleDbType is
-// System.Data's enum.
+// provider). Input parameters are handed on to the SQLite command by name and value; SQLite
+// takes the type from the value. OleDbType is System.Data's enum.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -11,11 +11,9 @@ namespace System.Data.OleDb
         public OleDbParameter(string name, OleDbType dataType)
         {
             ParameterName = name;
-            OleDbType = dataType;
         }
 
         public string ParameterName { get; set; }
-        public OleDbType OleDbType { get; set; }
         public ParameterDirection Direction { get; set; } = ParameterDirection.Input;
         public int Size { get; set; }
         public object Value { get; set; }

@@ -4,7 +4,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbTransaction : IDisposable
+    public sealed class OleDbTransaction
     {
         internal readonly SqliteTransaction Sqlite;
         internal bool Completed;
@@ -26,11 +26,6 @@ namespace System.Data.OleDb
             CheckUsable();
             Sqlite.Rollback();
             Completed = true;
-        }
-
-        public void Dispose()
-        {
-            Sqlite.Dispose();
         }
 
         void CheckUsable()
