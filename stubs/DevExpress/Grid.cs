@@ -1,0 +1,1107 @@
+// Stand-in for the DevExpress WinForms suite (not served by any registry): the data grid. A
+// GridControl hosts one DataGridView bound to the DataSource; GridView maps its columns, row
+// handles (row indexes in the list), focus, selection, in-place editors from repository items,
+// hit testing, view info, custom drawing and the popup menu events onto it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.Drawing;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The DataGridView inside a GridControl; it hands drag and mouse events on to the grid control.</summary>
+    internal class GridHost : DataGridView
+    {
+        readonly GridControl owner;
+        internal GridHost(GridControl owner)
+        {
+            this.owner = owner;
+            Dock = DockStyle.Fill; AutoGenerateColumns = false; ReadOnly = true; AllowUserToAddRows = false; AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false; SelectionMode = DataGridViewSelectionMode.FullRowSelect; BackgroundColor = SystemColors.Window;
+            BorderStyle = BorderStyle.None; RowHeadersWidth = 24; EditMode = DataGridViewEditMode.EditProgrammatically; StandardTab = true;
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; ColumnHeadersHeight = 22;
+            RowTemplate.Height = 20; AllowUserToOrderColumns = false; ShowCellToolTips = false;
+        }
+        protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.Raise(c => c.OnDragEnterCore(e)); }
+        protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); owner.Raise(c => c.OnDragOverCore(e)); }
+        protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); owner.Raise(c => c.OnDragDropCore(e)); }
+        protected override void OnDragLeave(EventArgs e) { base.OnDragLeave(e); owner.Raise(c => c.OnDragLeaveCore(e)); }
+        protected override void OnGiveFeedback(GiveFeedbackEventArgs e) { base.OnGiveFeedback(e); owner.Raise(c => c.OnGiveFeedbackCore(e)); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); owner.Raise(c => c.OnClickCore(e)); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.Raise(c => c.OnDoubleClickCore(e)); }
+        protected override void OnMouseDown(MouseEventArgs e) { var v = owner.MainView as GridView; if (v == null || !v.HandleMouseDown(e)) base.OnMouseDown(e); owner.Raise(c => c.OnMouseDownCore(e)); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.Raise(c => c.OnMouseUpCore(e)); (owner.MainView as GridView)?.HandleMouseUp(e); }
+        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.Raise(c => c.OnMouseMoveCore(e)); (owner.MainView as GridView)?.RaiseMouse(e, false); }
+        protected override void OnKeyDown(KeyEventArgs e) { owner.Raise(c => c.OnKeyDownCore(e)); if (!e.Handled) (owner.MainView as GridView)?.HandleKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+    }
+
+    /// <summary>A grid: shows its MainView's columns over the rows of DataSource.</summary>
+    public class GridControl : Control, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        internal readonly GridHost Host;
+        readonly InfoCollection available = new InfoCollection();
+        object dataSource; BaseView mainView;
+        public GridControl()
+        {
+            Host = new GridHost(this);
+            Controls.Add(Host);
+            RegisterAvailableViewsCore(available);
+        }
+        internal void Raise(Action<GridControl> a) { a(this); }
+        internal void OnDragEnterCore(DragEventArgs e) { OnDragEnter(e); }
+        internal void OnDragOverCore(DragEventArgs e) { OnDragOver(e); }
+        internal void OnDragDropCore(DragEventArgs e) { OnDragDrop(e); }
+        internal void OnDragLeaveCore(EventArgs e) { OnDragLeave(e); }
+        internal void OnGiveFeedbackCore(GiveFeedbackEventArgs e) { OnGiveFeedback(e); }
+        internal void OnClickCore(EventArgs e) { OnClick(e); }
+        internal void OnDoubleClickCore(EventArgs e) { OnDoubleClick(e); }
+        internal void OnMouseDownCore(MouseEventArgs e) { OnMouseDown(e); }
+        internal void OnMouseUpCore(MouseEventArgs e) { OnMouseUp(e); }
+        internal void OnMouseMoveCore(MouseEventArgs e) { OnMouseMove(e); }
+        internal void OnKeyDownCore(KeyEventArgs e) { OnKeyDown(e); }
+        internal void OnKeyPressCore(KeyPressEventArgs e) { OnKeyPress(e); }
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; Host.AllowDrop = value; } }
+        public override bool Focused => ContainsFocus;
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; (MainView as ColumnView)?.Bind(); }
+        }
+        public BaseView MainView
+        {
+            get { return mainView ?? (mainView = CreateDefaultView()); }
+            set { mainView = value; if (value != null) { value.GridControl = this; (value as ColumnView)?.Bind(); } }
+        }
+        public BaseView FocusedView => MainView;
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public bool UseEmbeddedNavigator { get; set; }
+        protected virtual BaseView CreateDefaultView() { return CreateView("GridView"); }
+        protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
+        /// <summary>Creates a view by the name a registrator gives it.</summary>
+        public BaseView CreateView(string name)
+        {
+            for (int i = available.Count - 1; i >= 0; i--)
+                if (available[i].ViewName == name) { var v = available[i].CreateView(this); v.GridControl = this; return v; }
+            return new GridView(this);
+        }
+        public override void Refresh() { base.Refresh(); (MainView as ColumnView)?.RefreshData(); }
+        public void BeginInit() { }
+        public void EndInit() { (MainView as ColumnView)?.Bind(); }
+    }
+
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public class GridLevelNodeCollection : CollectionBase
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) List.Add(n); }
+    }
+    public class ViewRepositoryCollection : CollectionBase
+    {
+        public BaseView this[int index] => (BaseView)List[index];
+        public void AddRange(BaseView[] views) { foreach (var v in views) List.Add(v); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Registrator
+{
+    public class BaseInfoRegistrator
+    {
+        public virtual string ViewName => "BaseView";
+        public virtual BaseView CreateView(GridControl grid) { return new GridView(grid); }
+    }
+    public class GridInfoRegistrator : BaseInfoRegistrator
+    {
+        public override string ViewName => "GridView";
+        public override BaseView CreateView(GridControl grid) { return new GridView(grid); }
+    }
+    public class InfoCollection : CollectionBase
+    {
+        public BaseInfoRegistrator this[int index] => (BaseInfoRegistrator)List[index];
+        public int Add(BaseInfoRegistrator info) { return List.Add(info); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool FixedWidth { get; set; }
+        public bool AllowSort { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+    }
+    public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; }
+
+    /// <summary>A grid column: shows the FieldName property of each row.</summary>
+    public class GridColumn : Component
+    {
+        bool visible; int visibleIndex = -1, width = 75; string caption, fieldName = "";
+        internal ColumnView View;
+        internal DataGridViewColumn GridCol;
+        public GridColumn() { AppearanceCell.Changed += (s, e) => Update(); AppearanceHeader.Changed += (s, e) => Update(); }
+        public string Name { get; set; }
+        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Update(); } }
+        public string Caption { get { return caption ?? fieldName; } set { caption = value; Update(); } }
+        public string CustomizationCaption { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0) visibleIndex = int.MaxValue; if (!value) visibleIndex = -1; View?.Rebuild(); } }
+        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; View?.Rebuild(); } }
+        public int Width { get { return GridCol?.Width ?? width; } set { width = value; if (GridCol != null) GridCol.Width = Math.Max(5, value); } }
+        public int MinWidth { get; set; } = 20;
+        public int ColumnHandle => View?.Columns.IndexOf(this) ?? -1;
+        public int AbsoluteIndex => ColumnHandle;
+        public RepositoryItem ColumnEdit { get; set; }
+        public object Tag { get; set; }
+        public Type ColumnType { get; internal set; }
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public void BestFit() { GridCol?.DataGridView?.AutoResizeColumn(GridCol.Index, DataGridViewAutoSizeColumnMode.AllCells); }
+        public override string ToString() { return Caption; }
+        internal void Update()
+        {
+            var c = GridCol; if (c == null) return;
+            c.HeaderText = Caption; c.DataPropertyName = fieldName; c.Name = Name ?? fieldName;
+            c.Resizable = OptionsColumn.FixedWidth ? DataGridViewTriState.False : DataGridViewTriState.True;
+            c.MinimumWidth = Math.Max(2, MinWidth);
+            var st = c.DefaultCellStyle;
+            if (AppearanceCell.HasFont) st.Font = AppearanceCell.Font;
+            if (!AppearanceCell.ForeColor.IsEmpty) st.ForeColor = AppearanceCell.ForeColor;
+            if (!AppearanceCell.BackColor.IsEmpty) st.BackColor = AppearanceCell.BackColor;
+            if (AppearanceCell.Options.UseTextOptions) st.Alignment = ToAlign(AppearanceCell.TextOptions);
+            var hs = c.HeaderCell.Style;
+            if (AppearanceHeader.HasFont) hs.Font = AppearanceHeader.Font;
+            if (AppearanceHeader.Options.UseTextOptions) hs.Alignment = ToAlign(AppearanceHeader.TextOptions);
+            if (DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(DisplayFormat.FormatString)) st.Format = DisplayFormat.FormatString;
+        }
+        static DataGridViewContentAlignment ToAlign(TextOptions t)
+        {
+            int col = t.HAlignment == HorzAlignment.Center ? 1 : t.HAlignment == HorzAlignment.Far ? 2 : 0;
+            int row = t.VAlignment == VertAlignment.Top ? 0 : t.VAlignment == VertAlignment.Bottom ? 2 : 1;
+            return (DataGridViewContentAlignment)(1 << (row * 4 + col));
+        }
+    }
+
+    public class GridColumnCollection : CollectionBase
+    {
+        readonly ColumnView view;
+        internal GridColumnCollection(ColumnView view) { this.view = view; }
+        public GridColumn this[int index] => (GridColumn)List[index];
+        public GridColumn this[string fieldName] { get { foreach (GridColumn c in List) if (c.FieldName == fieldName) return c; return null; } }
+        public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
+        public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
+        public int Add(GridColumn c) { return List.Add(c); }
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) List.Add(c); }
+        public GridColumn AddVisible(string fieldName) { return AddVisible(fieldName, fieldName); }
+        public GridColumn AddVisible(string fieldName, string caption)
+        {
+            var c = new GridColumn { FieldName = fieldName, Caption = caption, Name = "col" + fieldName };
+            List.Add(c); c.VisibleIndex = Count - 1;
+            return c;
+        }
+        public int IndexOf(GridColumn c) { return List.IndexOf(c); }
+        public bool Contains(GridColumn c) { return List.Contains(c); }
+        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view.Rebuild(); }
+        protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).View = null; view.Rebuild(); }
+        protected override void OnClearComplete() { view.Rebuild(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Localization
+{
+    public enum GridStringId
+    {
+        FindControlFindButton, FindControlClearButton, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone,
+        MenuFooterSumFormat, MenuFooterMinFormat, MenuFooterMaxFormat, MenuFooterCountFormat, MenuFooterAverageFormat, MenuColumnSortAscending,
+        MenuColumnSortDescending, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnFilter,
+        MenuColumnClearFilter, MenuColumnBestFitAllColumns, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping,
+        MenuColumnGroupBox, MenuColumnAutoFilterRowHide, MenuColumnAutoFilterRowShow, MenuColumnFilterEditor, MenuColumnClearSorting,
+        MenuColumnFindFilterShow, MenuColumnFindFilterHide, MenuColumnRemoveColumn, MenuColumnHideColumn, MenuColumnCustomization,
+        MenuColumnGroupBy, MenuColumnUngroup, MenuFooterSortCount, GridGroupPanelText, GridNewRowText, GridOutlookIntervals,
+        PopupFilterAll, PopupFilterCustom, PopupFilterBlanks, PopupFilterNonBlanks, CustomizationCaption, CustomizationColumns,
+        CustomizationBands, FilterPanelCustomizeButton, ColumnViewExceptionMessage, CustomFilterDialogFormCaption, CustomFilterDialogCaption,
+        CustomFilterDialogRadioAnd, CustomFilterDialogRadioOr, CustomFilterDialogOkButton, CustomFilterDialogClearFilter, CustomFilterDialog2FieldCheck,
+        CustomFilterDialogCancelButton, CustomFilterDialogConditionEQU, CustomFilterDialogConditionNEQ, CustomFilterDialogConditionGT,
+        CustomFilterDialogConditionGTE, CustomFilterDialogConditionLT, CustomFilterDialogConditionLTE, CustomFilterDialogConditionBlanks,
+        CustomFilterDialogConditionNonBlanks, CustomFilterDialogConditionLike, CustomFilterDialogConditionNotLike, MenuFooterCustomFormat,
+        MenuFooterCountGroupFormat, MenuGroupPanelShow, MenuGroupPanelHide, MenuColumnShowColumn, MenuColumnFilterMode, MenuColumnFilterModeValue,
+        MenuColumnFilterModeDisplayText, WindowErrorCaption, LayoutViewButtonApply
+    }
+
+    /// <summary>Grid strings: the name of the id is the default text.</summary>
+    public class GridLocalizer
+    {
+        public static GridLocalizer Active { get; set; } = new GridLocalizer();
+        public virtual string GetLocalizedString(GridStringId id)
+        {
+            switch (id)
+            {
+                case GridStringId.MenuColumnSortAscending: return "Sort Ascending";
+                case GridStringId.MenuColumnSortDescending: return "Sort Descending";
+                case GridStringId.MenuColumnClearSorting: return "Clear Sorting";
+                case GridStringId.MenuColumnBestFit: return "Best Fit";
+                case GridStringId.MenuColumnBestFitAllColumns: return "Best Fit (all columns)";
+                case GridStringId.FindControlFindButton: return "Find";
+                case GridStringId.FindControlClearButton: return "Clear";
+                default: return id.ToString();
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public struct GridCell
+    {
+        public GridCell(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        internal RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, GridCellInfo cell)
+        { Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = value; Cell = cell; DisplayText = Convert.ToString(value); }
+        public GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public string DisplayText { get; set; }
+        public GridCellInfo Cell { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public class BaseView : Component, ISupportInitialize
+    {
+        GridControl grid;
+        public string Name { get; set; }
+        public virtual GridControl GridControl { get { return grid; } set { grid = value; } }
+        public object DataSource => grid?.DataSource;
+        public event EventHandler GotFocus;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event KeyEventHandler KeyDown;
+        public event EventHandler DoubleClick;
+        public event EventHandler Click;
+        internal void RaiseGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { MouseMove?.Invoke(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+        internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
+        public virtual void BeginDataUpdate() { }
+        public virtual void EndDataUpdate() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public virtual void RefreshData() { }
+        public virtual void CloseEditor() { }
+        public void Focus() { grid?.Host.Focus(); }
+        public void Invalidate() { grid?.Host.Invalidate(); }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+
+    /// <summary>
+    /// Columns over the rows of the grid's data source. A row handle is the row's index in the
+    /// list; negative handles are not data rows.
+    /// </summary>
+    public class ColumnView : BaseView
+    {
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle; bool binding;
+        public ColumnView() { Columns = new GridColumnCollection(this); }
+        internal GridHost Host => GridControl?.Host;
+        public GridColumnCollection Columns { get; }
+        public string FindPanelEmptyPrompt { get; set; }
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event EventHandler HiddenEditor;
+        public event EventHandler ShownEditor;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event CancelEventHandler ShowingEditor;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event EventHandler ColumnFilterChanged;
+
+        internal IList List => list;
+        /// <summary>Binds the DataGridView to the grid's data source, keeping the focused row.</summary>
+        internal void Bind()
+        {
+            var h = Host; if (h == null || binding) return;
+            binding = true;
+            try
+            {
+                int focus = h.CurrentCell?.RowIndex ?? -1, top = h.Rows.Count > 0 ? Math.Max(0, h.FirstDisplayedScrollingRowIndex) : 0;
+                var src = GridControl.DataSource;
+                list = src is IListSource ls ? ls.GetList() : src as IList;
+                if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
+                if (Columns.Count == 0 && list != null && AutoPopulate) PopulateColumns(src);
+                ApplyOptions();
+                Rebuild();
+                h.DataSource = null;
+                h.DataSource = list;
+                if (focus >= 0 && focus < h.Rows.Count) SetFocus(focus);
+                if (top < h.Rows.Count && top >= 0 && h.Rows.Count > 0) try { h.FirstDisplayedScrollingRowIndex = top; } catch (InvalidOperationException) { }
+            }
+            finally { binding = false; }
+            CheckFocusChanged();
+        }
+        internal virtual bool AutoPopulate => true;
+        internal virtual void ApplyOptions() { }
+        /// <summary>Recreates the DataGridView columns from the visible GridColumns in VisibleIndex order.</summary>
+        internal void Rebuild()
+        {
+            var h = Host; if (h == null) return;
+            var vis = new List<GridColumn>();
+            foreach (GridColumn c in Columns) { if (c.Visible) vis.Add(c); c.GridCol = null; }
+            vis.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+            h.Columns.Clear();
+            var props = ItemProperties();
+            foreach (var c in vis)
+            {
+                var pd = props?.Find(c.FieldName, true);
+                c.ColumnType = pd?.PropertyType;
+                bool check = pd != null && (pd.PropertyType == typeof(bool) || pd.PropertyType == typeof(bool?)) && (c.ColumnEdit == null || c.ColumnEdit is RepositoryItemCheckEdit);
+                DataGridViewColumn col = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+                col.Tag = c;
+                col.Width = Math.Max(5, c.Width);
+                c.GridCol = col;
+                c.Update();
+                h.Columns.Add(col);
+            }
+            if (vis.Count > 0)
+            {
+                // The last column takes the remaining width unless its width is fixed.
+                var last = vis[vis.Count - 1];
+                if (!last.OptionsColumn.FixedWidth && Host.Columns.Count > 0) { last.GridCol.MinimumWidth = Math.Max(2, last.MinWidth); }
+            }
+        }
+        internal PropertyDescriptorCollection ItemProperties()
+        {
+            if (list is ITypedList tl) return tl.GetItemProperties(null);
+            if (list == null) return null;
+            var t = list.GetType();
+            foreach (var i in t.GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)) return TypeDescriptor.GetProperties(i.GetGenericArguments()[0]);
+            return list.Count > 0 && list[0] != null ? TypeDescriptor.GetProperties(list[0]) : null;
+        }
+        public void PopulateColumns() { PopulateColumns(GridControl?.DataSource); }
+        public void PopulateColumns(object dataSource)
+        {
+            var l = dataSource is IListSource ls ? ls.GetList() : dataSource as IList;
+            var saved = list; list = l;
+            var props = ItemProperties();
+            list = saved;
+            Columns.Clear();
+            if (props == null) return;
+            foreach (PropertyDescriptor pd in props) if (pd.IsBrowsable) Columns.AddVisible(pd.Name, pd.DisplayName);
+        }
+
+        public int RowCount => Host?.Rows.Count ?? 0;
+        public int DataRowCount => list?.Count ?? 0;
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
+        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
+        public int GetRowHandle(int listIndex) { return IsValidRowHandle(listIndex) ? listIndex : GridControl.InvalidRowHandle; }
+        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
+        public int GetVisibleIndex(int rowHandle) { return rowHandle; }
+        public int GetVisibleRowHandle(int visibleIndex) { return GetRowHandle(visibleIndex); }
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle); if (row == null) return null;
+            var pd = ItemProperties()?.Find(fieldName, true) ?? TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            return pd?.GetValue(row);
+        }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            var v = GetRowCellValue(rowHandle, column);
+            return column?.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(v) : Convert.ToString(v);
+        }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
+        /// <summary>Writes a property of a row (converting the value to its type) and raises CellValueChanged.</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var row = GetRow(rowHandle); if (row == null) return;
+            var pd = ItemProperties()?.Find(fieldName, true) ?? TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            if (pd == null || pd.IsReadOnly) return;
+            object v = ConvertTo(value, pd.PropertyType);
+            pd.SetValue(row, v);
+            (row as IEditableObject)?.EndEdit();
+            Host?.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], v));
+        }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
+        internal static object ConvertTo(object value, Type t)
+        {
+            if (value == null || value == DBNull.Value) return t.IsValueType && Nullable.GetUnderlyingType(t) == null ? Activator.CreateInstance(t) : (t == typeof(object) ? value : null);
+            var u = Nullable.GetUnderlyingType(t) ?? t;
+            if (u.IsInstanceOfType(value)) return value;
+            if (u.IsEnum) return value is string s ? Enum.Parse(u, s, true) : Enum.ToObject(u, value);
+            if (u == typeof(string)) return Convert.ToString(value, CultureInfo.CurrentCulture);
+            var conv = TypeDescriptor.GetConverter(u);
+            if (value is string str && conv.CanConvertFrom(typeof(string))) return conv.ConvertFromString(null, CultureInfo.CurrentCulture, str);
+            return Convert.ChangeType(value, u, CultureInfo.CurrentCulture);
+        }
+
+        public int FocusedRowHandle
+        {
+            get { var c = Host?.CurrentCell; return c != null && c.RowIndex >= 0 ? c.RowIndex : GridControl.InvalidRowHandle; }
+            set { SetFocus(value); CheckFocusChanged(); }
+        }
+        internal void SetFocus(int row)
+        {
+            var h = Host; if (h == null) return;
+            if (row < 0 || row >= h.Rows.Count || h.Columns.Count == 0) { if (row < 0) { try { h.CurrentCell = null; } catch (InvalidOperationException) { } } return; }
+            int col = h.CurrentCell?.ColumnIndex ?? 0;
+            if (col < 0 || col >= h.Columns.Count) col = 0;
+            try
+            {
+                bool multi = h.MultiSelect; 
+                h.CurrentCell = h.Rows[row].Cells[col];
+                if (!multi || SelectedRowsCount == 0) { } 
+            }
+            catch (InvalidOperationException) { }
+        }
+        internal void CheckFocusChanged()
+        {
+            if (binding) return;
+            int f = FocusedRowHandle;
+            if (f == lastFocused) return;
+            int prev = lastFocused; lastFocused = f;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
+        }
+        internal void OnSelectionChanged() { if (!binding) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(-1)); }
+        public GridColumn FocusedColumn
+        {
+            get { var c = Host?.CurrentCell; return c == null ? null : Host.Columns[c.ColumnIndex].Tag as GridColumn; }
+            set { var h = Host; if (h == null || value?.GridCol == null || h.CurrentCell == null) return; try { h.CurrentCell = h.Rows[h.CurrentCell.RowIndex].Cells[value.GridCol.Index]; } catch (InvalidOperationException) { } }
+        }
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        /// <summary>The selected rows in ascending order; without multi-select, the focused row.</summary>
+        public int[] GetSelectedRows()
+        {
+            var h = Host; if (h == null) return new int[0];
+            var rows = new List<int>();
+            foreach (DataGridViewRow r in h.SelectedRows) rows.Add(r.Index);
+            if (rows.Count == 0 && !h.MultiSelect && FocusedRowHandle >= 0 && h.Rows[FocusedRowHandle].Selected) rows.Add(FocusedRowHandle);
+            rows.Sort();
+            return rows.ToArray();
+        }
+        public bool IsRowSelected(int rowHandle) { return Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count && Host.Rows[rowHandle].Selected; }
+        public void SelectRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.Rows[rowHandle].Selected = false; }
+        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
+        public void SelectAll() { Host?.SelectAll(); }
+        public void ClearSelection() { Host?.ClearSelection(); }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { FocusedRowHandle = Math.Min(RowCount - 1, FocusedRowHandle + 1); }
+        public void MovePrev() { FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1); }
+        public void AddNewRow()
+        {
+            if (list is IBindingList bl && bl.AllowNew) { bl.AddNew(); (bl as ICancelAddNew)?.EndNew(bl.Count - 1); }
+            else if (list is DataView dv) { var r = dv.AddNew(); r.EndEdit(); }
+            else return;
+            RefreshData();
+            int h = DataRowCount - 1;
+            FocusedRowHandle = h;
+            OnInitNewRow(h);
+        }
+        internal virtual void OnInitNewRow(int rowHandle) { }
+        public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
+        public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
+
+        public override void BeginDataUpdate() { lockData++; }
+        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) RefreshData(); }
+        public override void RefreshData() { if (lockData == 0) Bind(); }
+        public void RefreshRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.InvalidateRow(rowHandle); }
+        public override void BeginUpdate() { Host?.SuspendLayout(); }
+        public override void EndUpdate() { Host?.ResumeLayout(); Host?.Invalidate(); }
+        public void LayoutChanged() { Rebuild(); Bind(); }
+
+        internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
+        internal BaseContainerValidateEditorEventArgs RaiseValidatingEditor(object value) { var e = new BaseContainerValidateEditorEventArgs(value); ValidatingEditor?.Invoke(this, e); return e; }
+        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseCellValueChanging(CellValueChangedEventArgs e) { CellValueChanging?.Invoke(this, e); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridMenuType { User, Summary, Column, Group, Row }
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool AllowAddRows { get; set; } = true;
+        public bool AllowDeleteRows { get; set; } = true;
+        public bool AutoPopulateColumns { get; set; } = true;
+    }
+    public class GridOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+    public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
+    public class GridOptionsFilter { public bool AllowFilterEditor { get; set; } = true; }
+    public class GridOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public string FindFilterColumns { get; set; } = "*";
+        public FindMode FindMode { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
+    }
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool MultiSelect { get; set; }
+    }
+    public class GridOptionsView
+    {
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowGroupPanel { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+    }
+
+    public class FilterItem
+    {
+        public FilterItem(string text, object value) { Text = text; Value = value; }
+        public string Text { get; }
+        public object Value { get; }
+        public override string ToString() { return Text; }
+    }
+    public class FilterPopupListBoxEventArgs : EventArgs
+    {
+        public FilterPopupListBoxEventArgs(GridColumn column, RepositoryItemComboBox comboBox) { Column = column; ComboBox = comboBox; }
+        public GridColumn Column { get; }
+        public RepositoryItemComboBox ComboBox { get; }
+    }
+    public delegate void FilterPopupListBoxEventHandler(object sender, FilterPopupListBoxEventArgs e);
+
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public class GridViewMenu : DXSubMenuItem
+    {
+        public GridViewMenu(GridView view) { View = view; }
+        public GridView View { get; }
+    }
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridMenuType type, GridViewMenu menu, GridHitInfo hitInfo, Point point) { MenuType = type; Menu = menu; HitInfo = hitInfo; Point = point; Allow = true; }
+        public GridMenuType MenuType { get; }
+        public GridViewMenu Menu { get; }
+        public GridHitInfo HitInfo { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; }
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    /// <summary>A grid view: options, in-place editing, hit testing, custom draw and popup menus.</summary>
+    public class GridView : ColumnView
+    {
+        BaseEdit editor; int editRow = -1; GridColumn editColumn; bool closing;
+        GridControl attached;
+        public GridView() { }
+        public GridView(GridControl ownerGrid) { if (ownerGrid != null) GridControl = ownerGrid; }
+        protected virtual string ViewName => "GridView";
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public AppearanceObject AppearanceRow { get; } = new AppearanceObject();
+        public int RowHeight
+        {
+            get { return Host?.RowTemplate.Height ?? 20; }
+            set { var h = Host; if (h == null || value <= 0) return; h.RowTemplate.Height = value; foreach (DataGridViewRow r in h.Rows) r.Height = value; }
+        }
+        public int TopRowIndex
+        {
+            get { return Host?.FirstDisplayedScrollingRowIndex ?? 0; }
+            set { var h = Host; if (h != null && value >= 0 && value < h.Rows.Count) try { h.FirstDisplayedScrollingRowIndex = value; } catch (InvalidOperationException) { } }
+        }
+        public BaseEdit ActiveEditor => editor;
+        public bool IsEditing => editor != null;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event InitNewRowEventHandler InitNewRow;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event FilterPopupListBoxEventHandler ShowFilterPopupListBox;
+        public event RowClickEventHandler RowClick;
+        internal override void OnInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
+        public bool IsGroupRow(int rowHandle) { return false; }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        public void MakeRowVisible(int rowHandle)
+        {
+            var h = Host; if (h == null || rowHandle < 0 || rowHandle >= h.Rows.Count || h.Rows[rowHandle].Displayed) return;
+            try { h.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { }
+        }
+        public void BestFitColumns() { foreach (GridColumn c in Columns) c.BestFit(); }
+
+        public override GridControl GridControl
+        {
+            get { return base.GridControl; }
+            set { base.GridControl = value; Attach(value); }
+        }
+        void Attach(GridControl g)
+        {
+            if (g == null || g == attached) return;
+            attached = g;
+            var h = g.Host;
+            h.CurrentCellChanged += (s, e) => { if (g.MainView == this) { if (editor != null && !closing) CloseEditor(); CheckFocusChanged(); } };
+            h.SelectionChanged += (s, e) => { if (g.MainView == this) OnSelectionChanged(); };
+            h.CellFormatting += (s, e) => { if (g.MainView == this) FormatCell(e); };
+            h.CellPainting += (s, e) => { if (g.MainView == this) PaintCell(e); };
+            h.CellDoubleClick += (s, e) => { if (g.MainView == this && e.RowIndex >= 0) ShowEditor(); };
+            h.ColumnWidthChanged += (s, e) => { };
+            h.Scroll += (s, e) => { if (editor != null) CloseEditor(); };
+            h.RowTemplate.Height = Math.Max(h.RowTemplate.Height, 20);
+        }
+        internal override void ApplyOptions()
+        {
+            var h = Host; if (h == null) return;
+            h.MultiSelect = OptionsSelection.MultiSelect;
+            h.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            h.RowHeadersVisible = OptionsView.ShowIndicator;
+            h.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+            h.CellBorderStyle = OptionsView.ShowHorizontalLines == DefaultBoolean.False && OptionsView.ShowVerticalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.None
+                : OptionsView.ShowVerticalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.SingleHorizontal
+                : OptionsView.ShowHorizontalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single;
+            h.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceOddRow ? Color.FromArgb(245, 245, 250) : Color.Empty;
+            h.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            if (!OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect) { h.DefaultCellStyle.SelectionBackColor = h.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : h.DefaultCellStyle.BackColor; h.DefaultCellStyle.SelectionForeColor = SystemColors.WindowText; }
+        }
+        internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
+        public override void EndInit() { Bind(); }
+
+        void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            var col = Host.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (col?.ColumnEdit == null || e.ColumnIndex < 0 || Host.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            e.Value = col.ColumnEdit.GetDisplayText(e.Value);
+            e.FormattingApplied = true;
+        }
+
+        void PaintCell(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var col = Host.Columns[e.ColumnIndex].Tag as GridColumn;
+            var info = col?.ColumnEdit == null ? null : XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[col.ColumnEdit.EditorTypeName];
+            bool custom = info?.Painter != null && info.EditorType.Assembly != typeof(GridView).Assembly;
+            if (CustomDrawCell == null && !custom) return;
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            var style = e.CellStyle;
+            var app = new AppearanceObject();
+            app.Font = style.Font; app.ForeColor = selected ? style.SelectionForeColor : style.ForeColor; app.BackColor = selected ? style.SelectionBackColor : style.BackColor;
+            var cellInfo = new GridCellInfo(e.RowIndex, col, e.CellBounds, app);
+            using (var cache = new GraphicsCache(e.Graphics))
+            {
+                var args = new RowCellCustomDrawEventArgs(cache, e.CellBounds, app, e.RowIndex, col, e.Value, cellInfo) { DisplayText = Convert.ToString(e.FormattedValue) };
+                e.Graphics.FillRectangle(cache.GetSolidBrush(app.BackColor), e.CellBounds);
+                CustomDrawCell?.Invoke(this, args);
+                if (!args.Handled)
+                {
+                    if (custom)
+                    {
+                        var vi = info.CreateViewInfo(col.ColumnEdit);
+                        vi.EditValue = e.Value; vi.DisplayText = col.ColumnEdit.GetDisplayText(e.Value); vi.Bounds = e.CellBounds;
+                        vi.PaintAppearance.Assign(app);
+                        e.Graphics.FillRectangle(cache.GetSolidBrush(app.BackColor), e.CellBounds);
+                        info.Painter.Draw(new ControlGraphicsInfoArgs(vi, cache, e.CellBounds));
+                    }
+                    else
+                    {
+                        e.Graphics.FillRectangle(cache.GetSolidBrush(app.BackColor), e.CellBounds);
+                        e.PaintContent(e.ClipBounds);
+                    }
+                }
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.Border | (selected && !args.Handled ? DataGridViewPaintParts.Focus : DataGridViewPaintParts.None));
+            }
+            e.Handled = true;
+        }
+
+        // ---- in-place editing ----
+        bool CanEdit(GridColumn col)
+        {
+            return col != null && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && col.OptionsColumn.AllowEdit && !col.OptionsColumn.ReadOnly;
+        }
+        /// <summary>Opens the focused cell's editor unless the view, column or a ShowingEditor handler forbids it.</summary>
+        public void ShowEditor()
+        {
+            var h = Host; if (h == null || editor != null) return;
+            int row = FocusedRowHandle; var col = FocusedColumn;
+            if (row < 0 || !CanEdit(col) || !RaiseShowingEditor()) return;
+            if (h.Columns[col.GridCol.Index] is DataGridViewCheckBoxColumn)
+            {
+                var cur = GetRowCellValue(row, col);
+                object nv = !(cur is bool b && b);
+                var v = RaiseValidatingEditor(nv);
+                if (v.Valid) SetRowCellValue(row, col.FieldName, v.Value);
+                RaiseHiddenEditor();
+                return;
+            }
+            var item = col.ColumnEdit ?? new RepositoryItemTextEdit();
+            var ed = item.CreateEditor();
+            ed.EditValue = GetRowCellValue(row, col);
+            ed.IsModified = false;
+            var rect = h.GetCellDisplayRectangle(col.GridCol.Index, row, false);
+            if (rect.Height < 20 && ed is MemoEdit) rect.Height = 60;
+            ed.Bounds = rect;
+            editor = ed; editRow = row; editColumn = col;
+            h.Controls.Add(ed);
+            ed.KeyDown += (s, e) => EditorKey(e);
+            foreach (Control c in ed.Controls) c.KeyDown += (s, e) => EditorKey(e);
+            ed.Leave += (s, e) => { if (editor == ed) CloseEditor(); };
+            ed.Focus();
+            if (ed is TextEdit te) te.SelectAll();
+            if (ed is ComboBoxEdit cb && ed.GetType() == typeof(ComboBoxEdit)) cb.FillItems();
+            RaiseShownEditor();
+        }
+        void EditorKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && !(editor is MemoEdit && !e.Control)) { e.Handled = true; CloseEditor(); Host?.Focus(); }
+            else if (e.KeyCode == Keys.Escape) { e.Handled = true; HideEditor(); Host?.Focus(); }
+        }
+        public void HideEditor()
+        {
+            if (editor == null) return;
+            var ed = editor; editor = null; editColumn = null;
+            closing = true;
+            try { Host?.Controls.Remove(ed); ed.Dispose(); } finally { closing = false; }
+            RaiseHiddenEditor();
+        }
+        /// <summary>Validates the editor's value (mask, then ValidatingEditor), writes it to the row and closes the editor.</summary>
+        public override void CloseEditor()
+        {
+            if (editor == null || closing) return;
+            var ed = editor; int row = editRow; var col = editColumn;
+            closing = true;
+            try
+            {
+                object value = ed.EditValue;
+                bool ok = !(ed is TextEdit te) || te.MaskAccepts(Convert.ToString(value));
+                if (ok && ed.IsModified)
+                {
+                    var v = RaiseValidatingEditor(value);
+                    if (!v.Valid)
+                    {
+                        if (!string.IsNullOrEmpty(v.ErrorText)) new ToolTip().Show(v.ErrorText, Host, ed.Location.X, ed.Bottom, 2500);
+                    }
+                    else
+                    {
+                        try { SetRowCellValue(row, col.FieldName, v.Value); }
+                        catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException) { }
+                    }
+                }
+            }
+            finally { closing = false; }
+            HideEditor();
+        }
+        public void PostEditor() { CloseEditor(); }
+
+        internal void HandleKeyDown(KeyEventArgs e)
+        {
+            RaiseKeyDown(e);
+            if (e.Handled) return;
+            if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter && editor == null && OptionsBehavior.Editable) { ShowEditor(); e.Handled = editor != null; }
+        }
+        internal void HandleKeyPress(KeyPressEventArgs e)
+        {
+            if (editor != null || char.IsControl(e.KeyChar)) return;
+            ShowEditor();
+            if (editor is TextEdit te && !(editor is ComboBoxEdit) && te.inner is TextBox tb) { tb.Text = e.KeyChar.ToString(); tb.SelectionStart = 1; e.Handled = true; }
+        }
+        /// <summary>Mouse down: focus and select like the grid does, open the editor on a focused cell, and raise the view's event.</summary>
+        internal bool HandleMouseDown(MouseEventArgs e)
+        {
+            var h = Host;
+            var hit = h.HitTest(e.X, e.Y);
+            bool wasFocused = hit.Type == DataGridViewHitTestType.Cell && h.CurrentCell != null && h.CurrentCell.RowIndex == hit.RowIndex && h.CurrentCell.ColumnIndex == hit.ColumnIndex;
+            var dx = DXMouseEventArgs.GetMouseArgs(e);
+            RaiseMouseDown(dx);
+            if (dx.Handled) return true;
+            if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell)
+            {
+                if (!h.Rows[hit.RowIndex].Selected) { h.ClearSelection(); SetFocus(hit.RowIndex); h.Rows[hit.RowIndex].Selected = true; CheckFocusChanged(); }
+                return true;
+            }
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && editor == null)
+            {
+                var col = h.Columns[hit.ColumnIndex].Tag as GridColumn;
+                bool mouseDownFocused = OptionsBehavior.EditorShowMode == EditorShowMode.MouseDownFocused || OptionsBehavior.EditorShowMode == EditorShowMode.MouseDown;
+                if ((mouseDownFocused || wasFocused) && Control.ModifierKeys == Keys.None && CanEdit(col) && (wasFocused || OptionsBehavior.EditorShowMode == EditorShowMode.MouseDown))
+                {
+                    h.BeginInvoke((Action)(() => { if (FocusedRowHandle == hit.RowIndex) ShowEditor(); }));
+                }
+            }
+            return false;
+        }
+        internal void RaiseMouse(MouseEventArgs e, bool down) { RaiseMouseMove(DXMouseEventArgs.GetMouseArgs(e)); }
+        internal void HandleMouseUp(MouseEventArgs e)
+        {
+            RaiseMouseUp(e);
+            var hit = CalcHitInfo(e.Location);
+            if (e.Button == MouseButtons.Left && hit.InRow) RowClick?.Invoke(this, new RowClickEventArgs(e, hit.RowHandle));
+            if (e.Button != MouseButtons.Right) return;
+            var type = hit.HitTest == GridHitTest.Column ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
+            var menu = new GridViewMenu(this);
+            if (type == GridMenuType.Column) FillColumnMenu(menu, hit.Column);
+            var args = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);
+            PopupMenuShowing?.Invoke(this, args);
+            if (args.Allow && menu.Items.Count > 0) menu.Show(Host, e.Location);
+        }
+        void FillColumnMenu(GridViewMenu menu, GridColumn column)
+        {
+            var loc = GridLocalizer.Active;
+            void Add(GridStringId id, EventHandler click) { menu.Items.Add(new DXMenuItem(loc.GetLocalizedString(id), click) { Tag = id, Enabled = click != null }); }
+            Add(GridStringId.MenuColumnSortAscending, null);
+            Add(GridStringId.MenuColumnSortDescending, null);
+            Add(GridStringId.MenuColumnClearSorting, null);
+            Add(GridStringId.MenuColumnGroup, null);
+            Add(GridStringId.MenuColumnGroupBox, null);
+            Add(GridStringId.MenuColumnRemoveColumn, null);
+            Add(GridStringId.MenuColumnColumnCustomization, null);
+            Add(GridStringId.MenuColumnBestFit, column == null ? null : (EventHandler)((s, e) => column.BestFit()));
+            Add(GridStringId.MenuColumnBestFitAllColumns, (s, e) => BestFitColumns());
+            Add(GridStringId.MenuColumnFilterEditor, null);
+            Add(GridStringId.MenuColumnFindFilterShow, null);
+            Add(GridStringId.MenuColumnAutoFilterRowShow, null);
+        }
+        internal void RaiseFilterPopup(GridColumn column, RepositoryItemComboBox combo) { ShowFilterPopupListBox?.Invoke(this, new FilterPopupListBoxEventArgs(column, combo)); }
+
+        // ---- hit testing and view info ----
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var hi = new GridHitInfo { HitPoint = pt };
+            var h = Host; if (h == null) return hi;
+            var t = h.HitTest(pt.X, pt.Y);
+            hi.Column = t.ColumnIndex >= 0 ? h.Columns[t.ColumnIndex].Tag as GridColumn : null;
+            switch (t.Type)
+            {
+                case DataGridViewHitTestType.Cell: hi.RowHandle = t.RowIndex; hi.HitTest = GridHitTest.RowCell; break;
+                case DataGridViewHitTestType.RowHeader: hi.RowHandle = t.RowIndex; hi.HitTest = GridHitTest.RowIndicator; break;
+                case DataGridViewHitTestType.ColumnHeader: hi.HitTest = GridHitTest.Column; break;
+                case DataGridViewHitTestType.TopLeftHeader: hi.HitTest = GridHitTest.ColumnPanel; break;
+                case DataGridViewHitTestType.HorizontalScrollBar: case DataGridViewHitTestType.VerticalScrollBar: hi.HitTest = GridHitTest.Scroll; break;
+                default: hi.HitTest = pt.Y >= 0 && pt.Y < h.Height ? GridHitTest.EmptyRow : GridHitTest.None; break;
+            }
+            return hi;
+        }
+        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        public object GetViewInfo() { return new GridViewInfo(this); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, ColumnButton, ColumnEdge, ColumnFilterButton, ColumnPanel, Column, GroupPanel, GroupPanelColumn, GroupPanelColumnFilterButton, Footer, CellButton, RowIndicator, RowGroupButton, RowEdge, Row, RowCell, RowPreview, RowFooter, EmptyRow, VScrollBar, HScrollBar, FilterPanel, Scroll }
+
+    public class GridHitInfo
+    {
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; internal set; }
+        public GridHitTest HitTest { get; internal set; }
+        public Point HitPoint { get; internal set; }
+        public bool InRow => RowHandle >= 0 && (HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row);
+        public bool InRowCell => RowHandle >= 0 && HitTest == GridHitTest.RowCell;
+        public bool InColumn => HitTest == GridHitTest.Column;
+        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
+        public bool IsValid => true;
+    }
+
+    public class GridCellInfo
+    {
+        internal GridCellInfo(int rowHandle, GridColumn column, Rectangle bounds, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Bounds = bounds; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public object CellValue { get; internal set; }
+    }
+
+    public class GridRowInfo
+    {
+        internal GridRowInfo(int rowHandle, Rectangle bounds, AppearanceObject appearance) { RowHandle = rowHandle; Bounds = bounds; Appearance = appearance; }
+        public int RowHandle { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public class GridColumnInfoArgs
+    {
+        internal GridColumnInfoArgs(GridColumn column, Rectangle bounds) { Column = column; Bounds = bounds; }
+        public GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+    }
+    public class GridColumnsInfo : List<GridColumnInfoArgs> { }
+
+    /// <summary>The positions of rows, cells and columns as currently displayed.</summary>
+    public class GridViewInfo
+    {
+        internal GridViewInfo(GridView view)
+        {
+            View = view;
+            var h = view.GridControl?.Host;
+            Bounds = h?.ClientRectangle ?? Rectangle.Empty;
+            if (h != null) foreach (DataGridViewColumn c in h.Columns) ColumnsInfo.Add(new GridColumnInfoArgs(c.Tag as GridColumn, h.GetColumnDisplayRectangle(c.Index, false)));
+        }
+        public GridView View { get; }
+        public Rectangle Bounds { get; }
+        public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
+        AppearanceObject RowAppearance(int rowHandle)
+        {
+            var h = View.GridControl.Host;
+            var st = rowHandle >= 0 && rowHandle < h.Rows.Count ? h.Rows[rowHandle].InheritedStyle : h.DefaultCellStyle;
+            var a = new AppearanceObject { Font = st.Font ?? h.Font, ForeColor = st.ForeColor.IsEmpty ? SystemColors.WindowText : st.ForeColor, BackColor = st.BackColor.IsEmpty ? SystemColors.Window : st.BackColor };
+            return a;
+        }
+        public GridRowInfo GetGridRowInfo(int rowHandle)
+        {
+            var h = View.GridControl?.Host;
+            if (h == null || rowHandle < 0 || rowHandle >= h.Rows.Count) return null;
+            return new GridRowInfo(rowHandle, h.GetRowDisplayRectangle(rowHandle, false), RowAppearance(rowHandle));
+        }
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column)
+        {
+            var h = View.GridControl?.Host;
+            if (h == null || column?.GridCol == null || rowHandle < 0 || rowHandle >= h.Rows.Count) return null;
+            return new GridCellInfo(rowHandle, column, h.GetCellDisplayRectangle(column.GridCol.Index, rowHandle, false), RowAppearance(rowHandle)) { CellValue = View.GetRowCellValue(rowHandle, column) };
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.Drawing
+{
+    public class GridViewDrawArgs
+    {
+        public GridViewDrawArgs(GraphicsCache cache, GridViewInfo viewInfo, Rectangle bounds) { Cache = cache; ViewInfo = viewInfo; Bounds = bounds; }
+        public GraphicsCache Cache { get; }
+        public GridViewInfo ViewInfo { get; }
+        public Rectangle Bounds { get; }
+    }
+
+    /// <summary>Draws rows and cells (background, text and grid lines) into a graphics cache.</summary>
+    public class GridPainter
+    {
+        public GridPainter(GridView view) { View = view; }
+        public GridView View { get; }
+        public virtual void DrawRow(GridViewDrawArgs e, GridRowInfo ri)
+        {
+            if (ri == null) return;
+            e.Cache.Graphics.FillRectangle(e.Cache.GetSolidBrush(ri.Appearance.BackColor), ri.Bounds);
+            foreach (var ci in e.ViewInfo.ColumnsInfo)
+            {
+                var cell = e.ViewInfo.GetGridCellInfo(ri.RowHandle, ci.Column);
+                if (cell != null) DrawRowCell(e, cell);
+            }
+        }
+        public virtual void DrawRowCell(GridViewDrawArgs e, GridCellInfo cell)
+        {
+            if (cell == null) return;
+            var g = e.Cache.Graphics;
+            g.FillRectangle(e.Cache.GetSolidBrush(cell.Appearance.BackColor), cell.Bounds);
+            string text = View.GetRowCellDisplayText(cell.RowHandle, cell.Column);
+            TextRenderer.DrawText(g, text, cell.Appearance.Font, cell.Bounds, cell.Appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.Left);
+            using (var pen = new Pen(SystemColors.ControlLight)) g.DrawRectangle(pen, cell.Bounds.X, cell.Bounds.Y, cell.Bounds.Width - 1, cell.Bounds.Height - 1);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.DragDrop { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Menu { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Tile { internal static class NamespaceAnchor { } }
