@@ -268,7 +268,7 @@ namespace DevExpress.XtraBars
                     var o = w.Target;
                     if (o is BarManager bm && bm.Form != null && !bm.Form.IsDisposed && bm.Form.Visible && bm.Form.ContainsFocus)
                         candidates.Add(new KeyValuePair<int, BarManagerItems>(Depth(bm.Form), bm.Items));
-                    else if (o is RibbonControl rc && !rc.IsDisposed && rc.FindForm() != null && rc.FindForm() == Form.ActiveForm)
+                    else if (o is RibbonControl rc && !rc.IsDisposed && rc.FindForm() != null && (rc.FindForm() == Form.ActiveForm || rc.FindForm().ContainsFocus))
                         candidates.Add(new KeyValuePair<int, BarManagerItems>(-1, rc.Items));
                 }
             }
