@@ -17,7 +17,6 @@ using DevExpress.Utils.Menu;
 
 using IxveTro.DataClasses;
 using IxveTro.Database;
-using IxveTro.UIModules.SubForm;
 using IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UIModules

@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 
-using IxveTro.DataClasses.Structure;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using IxveTro.DataClasses.GemData;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid.Events;
-using XLog;
 using IxveTro.UserCtl;
 
 namespace IxveTro.UIModules

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
 using IxveTro.Database;
 using System.Data;
-using static IxveTro.MyConst.Global;
 
 namespace IxveTro.UIModules
 {

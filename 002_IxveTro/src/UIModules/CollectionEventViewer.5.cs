@@ -13,8 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.SECSCommands;
-using IxveTro.Libraries.Logs;
 
 namespace IxveTro.UIModules
 {

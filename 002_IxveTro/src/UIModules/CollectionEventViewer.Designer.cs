@@ -11,9 +11,7 @@ namespace IxveTro.UIModules {
     using DevExpress.XtraWaitForm;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Base;
-    using IxveTro.Config;
     using System.Reflection;
-    using IxveTro.Entity;
     using IxveTro.UserCtl;
     using DevExpress.Export;
 

@@ -10,7 +10,6 @@ using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraVerticalGrid.Events;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Windows.Interop;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -18,12 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraVerticalGrid;
-using FileCheck;
-using IxveTro.Classes;
 using IxveTro.DataClasses.GemData;
-using IxveTro.DataClasses.LotProcessData;
-using IxveTro.HookModules;
-using XGem300ConfigTool.DataClasses.SystemSetupData;
 
 namespace IxveTro.UIModules
 {

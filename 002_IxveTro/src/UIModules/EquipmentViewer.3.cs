@@ -7,9 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.CommandClasses;
 
-using XLog_C40_01_32;
 
 namespace IxveTro.UIModules
 {

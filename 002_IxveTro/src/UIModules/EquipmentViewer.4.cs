@@ -17,6 +17,7 @@ using IxveTro.DataClasses.GemData;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UIModules
 {

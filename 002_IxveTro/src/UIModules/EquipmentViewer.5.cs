@@ -21,6 +21,7 @@ using DevExpress.XtraSplashScreen;
 using IxveTro.DataClasses;
 
 using DevExpress.Spreadsheet;
+using GemData = IxveTro.DataClasses.GemData;
 
 #endregion namespaces
 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.Properties;
 using IxveTro.UserCtl;
 
 namespace IxveTro.UIModules

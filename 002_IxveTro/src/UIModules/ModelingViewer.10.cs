@@ -17,7 +17,6 @@ using System.Xml.Serialization;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.DataClasses.Helper;
-using IxveTro.Utilities;
 
 namespace IxveTro.UIModules
 {

@@ -11,6 +11,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UIModules
 {

@@ -24,6 +24,7 @@ using IxveTro.DataClasses.Manager;
 using IxveTro.DataClasses.Helper;
 
 using IxveTro300.Properties;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UIModules
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using IxveTro.DataDefine;
 using IxveTro.DataClasses;
-using IxveTro.DataClasses.SECSGEM;
-using IxveTro.DataClasses.IntegratedTool;
 using IxveTro.DataClasses.GemData;
 using IxveTro.DataClasses.Helper;
 using IxveTro.DataClasses.Manager;

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.DataClasses.Helper;
-using IxveTro.DataClasses.Manager.XMLHandler;
+using static IxveTro.DataClasses.Manager.XMLHandler;
 using IxveTro.UIModules;
 
 namespace IxveTro.UIModules

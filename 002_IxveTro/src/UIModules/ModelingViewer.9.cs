@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.FormUIs;
-using Disable_MouseWheel_Demo;
 
 namespace IxveTro.UIModules
 {

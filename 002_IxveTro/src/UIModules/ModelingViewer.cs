@@ -6,7 +6,6 @@ using DevExpress.Data;
 using IxveTro.DataClasses.GemData;
 using IxveTro.DataClasses.Helper;
 using DevExpress.XtraGrid.Views.Grid;
-using IxveTro.DataClasses.Validate;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.DXErrorProvider;

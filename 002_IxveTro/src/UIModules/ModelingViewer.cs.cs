@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
-using IxveTro.Define;
 
 namespace IxveTro.UIModules
 {

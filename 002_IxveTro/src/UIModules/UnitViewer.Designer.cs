@@ -23,6 +23,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
+using GemData = IxveTro.DataClasses.GemData;
 
 
 namespace IxveTro.UIModules

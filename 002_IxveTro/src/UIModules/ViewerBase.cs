@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IxveTro.Managements;
 using IxveTro.DataClasses;
 
 namespace IxveTro.UIModules

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Controls;
+using GemData = IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UserCtl 
 {
