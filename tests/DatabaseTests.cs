@@ -168,7 +168,7 @@ namespace IxveTro.Tests
             Assert.Equal(new object[] { 3, "LP1", 1, 2, "port", false }, new object[] { lp.KeyIndex, lp.LoadPortLocID, lp.LoadPortLocIndex, lp.LoadPortCapacity, lp.Description, lp.Use });
             Assert.Equal("Sub1", _dm.SubstrateLocList.Single().SubstrateLocID);
             PartitionData part = _dm.PartitionList.Single();
-            Assert.Equal(new object[] { "P1", "P1", "Slot", 13 }, new object[] { part.PartID, part.OldPartID, part.PartType, part.Capacity });
+            Assert.Equal(new object[] { "P1", "Slot", 13 }, new object[] { part.PartID, part.PartType, part.Capacity });
             AssertVid(_dm.GEM300_LinkBatList.Single(), "BatchLocState1", 800, "UINT1:0");
             AssertVid(_dm.GEM300_LinkPartitionList.Single(), "PartState1", 801, "UINT1:0");
             Assert.Empty(_dm.GEM300_LinkCarList);

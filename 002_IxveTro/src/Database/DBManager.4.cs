@@ -438,28 +438,20 @@ namespace IxveTro.Database
                     s.DisableEvent.ToString(), s.Order_Index }));
         }
 
-        /// <summary>
-        /// OldPartID is set to the stored PartID, as if the partition had never been renamed.
-        /// </summary>
         public int Read_Partition()
         {
             _dataManager.PartitionList.Clear();
-            return ReadTable("Partition", () =>
+            return ReadTable("Partition", () => _dataManager.PartitionList.Add(new PartitionData
             {
-                var partition = new PartitionData
-                {
-                    KeyIndex = FieldInt("KeyIndex"),
-                    Use = FieldBool("Use"),
-                    PartID = FieldText("PartID"),
-                    PartType = FieldText("PartType"),
-                    PartitionIndex = FieldInt("PartitionIndex"),
-                    Capacity = FieldInt("Capacity"),
-                    Description = FieldText("Description"),
-                    Order_Index = FieldInt("Order_Index"),
-                };
-                partition.OldPartID = partition.PartID;
-                _dataManager.PartitionList.Add(partition);
-            });
+                KeyIndex = FieldInt("KeyIndex"),
+                Use = FieldBool("Use"),
+                PartID = FieldText("PartID"),
+                PartType = FieldText("PartType"),
+                PartitionIndex = FieldInt("PartitionIndex"),
+                Capacity = FieldInt("Capacity"),
+                Description = FieldText("Description"),
+                Order_Index = FieldInt("Order_Index"),
+            }));
         }
 
         public int Write_Partition()
