@@ -323,8 +323,8 @@ namespace IxveTro
         private void bvItemExit_ItemClick(object sender, DevExpress.XtraBars.Ribbon.BackstageViewItemEventArgs e)
         {
             _dataManager.SetLog("[AppMenu] Exit Menu Click!");
-            // The prompt and Close run only while a project name is set. With no project loaded,
-            // this handler does not close the form.
+            // The prompt runs only while a project name is set. With no project loaded, the form
+            // is closed at once.
             if (_dataManager.ProjectName != null && _dataManager.ProjectName != "")
             {
                 string dialogTitle = LanguageConvert_MainForm_Hook_1();
@@ -350,6 +350,10 @@ namespace IxveTro
                     _dataManager.SetLog("XGem300 Configuration Tool Exit.....");
                     this.Close();
                 }
+            }
+            else
+            {
+                this.Close();
             }
         }
 
@@ -687,7 +691,7 @@ namespace IxveTro
                             // would wipe them. Read_Login then reads into the cleared state.
                             _dataManager.ClearAll();
 
-                            _dataManager.ProjectStartupPath = Path.GetDirectoryName(openPath);
+                            _dataManager.ProjectStartupPath = Path.GetDirectoryName(Path.GetFullPath(openPath));
                             _dataManager.ProjectName = System.IO.Path.GetFileNameWithoutExtension(openPath);
                             _dataManager.ProjectAppType = AppType;
 

@@ -632,10 +632,8 @@ namespace IxveTro
                 string oldPath = System.IO.Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName);
                 _dataManager.SetLog(string.Format("[Project] Project SaveAs is started. Project Path : {0}", _dataManager.ProjectStartupPath));
 
-                // The test uses the bare project name, so it resolves against the process working
-                // directory, not the chosen save folder. If a folder with that name exists there,
-                // Save As stops with an error even when the target location is free.
-                if (!System.IO.Directory.Exists(szProjectFullName))
+                // Save As stops with an error when the target folder already exists.
+                if (!System.IO.Directory.Exists(System.IO.Path.Combine(szProjectDirectory, szProjectFullName)))
                 {
                     szProjectPath = System.IO.Path.Combine(szProjectDirectory, szProjectFullName);
 
@@ -682,6 +680,11 @@ namespace IxveTro
                 }
                 //[Solution.140223]
 
+                // The save writes the edits into the new copy, which becomes the open project.
+                _dataManager.ProjectStartupPath = szProjectPath;
+                _dataManager.ProjectName = szProjectFullName;
+                InsertRecentProject(System.IO.Path.Combine(szProjectPath, szProjectFullName + ".prj"));
+                LanguageConvert_MainForm_Hook_2(true);
                 ProcProjectSave();
                 result = true;
 

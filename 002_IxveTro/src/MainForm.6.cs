@@ -79,8 +79,9 @@ namespace IxveTro
 
         /// <summary>
         /// Reads the login, ANY, version and project-type settings from ConfigTool.ini under
-        /// MessagePath. It returns true only when Project Type equals the first GUID, and then
-        /// ProjectAppType is set to 1. Any other value leaves ProjectAppType unchanged.
+        /// MessagePath. It returns true only when Project Type is one of the two GUIDs that
+        /// XGemProcessSave writes, and then ProjectAppType is set to 1 (GEM300) or 0 (GEM). Any
+        /// other value leaves ProjectAppType unchanged.
         /// </summary>
         private bool Read_Login()
         {
@@ -133,6 +134,11 @@ namespace IxveTro
                                         if (strValue_Inifile.Trim().CompareTo("2FAB9416-6746-4E11-BAF2-E5A0EA209D22") == 0)
                                         {
                                             _dataManager.ProjectAppType = 1;
+                                            res = true;
+                                        }
+                                        else if (strValue_Inifile.Trim().CompareTo("3F042687-DFED-4DAB-BCE1-21A49C66C331") == 0)
+                                        {
+                                            _dataManager.ProjectAppType = 0;
                                             res = true;
                                         }
                                     }
