@@ -662,7 +662,6 @@ namespace IxveTro
                 }
 
                 // 일반 CEID는 AlarmSet보다 Event Number가 작아야 한다.
-                if (bResult == false)
                 {
                     foreach (GemData.CEIDData data in _dataManager.CeidList)
                     {
