@@ -194,13 +194,17 @@ namespace IxveTro
 
         /// <summary>
         /// Streams 2 to 127 spool (stream 1 does not); the function is "All" (-1) or an odd,
-        /// primary function from 1 to 255, since secondary messages do not spool.
+        /// primary function from 1 to 255, since secondary messages do not spool. With "spool
+        /// all" on, the list is not used, so it is not checked.
         /// </summary>
         private bool XGEM_Spool_Check()
         {
             bool bResult = true;
 
             string sMsg = "";
+
+            if (_dataManager.SpoolAllEnable)
+                return bResult;
 
             try
             {

@@ -199,7 +199,7 @@ namespace IxveTro
                 return;
             }
 
-            _dataManager.SetLog("[Project] XGEM_RPTID_Of_CEID_Check is completed.");
+            _dataManager.SetLog("[Project] XGEM_VID_Of_CEID_Check is completed.");
 
             // DataItemDic 정보 검증
             Global.SetProcessing(50, "DataItemDic Checking...");
@@ -913,7 +913,8 @@ namespace IxveTro
                             if (rptidData == null)
                             {
                                 // Unlike the ordinary CEID loop above, the pre-defined events
-                                // always format their message, with no 1500-row limit.
+                                // always format their message; AddValidationError keeps the
+                                // 1500-row limit.
                                 sMsg = string.Format("The RPTID linked to the Collection Event does not exist.'{0}/{1}'", data.CEID, arValue[ii]);
                                 AddValidationError(eEditControlType.CEID, eValidationErrorType.LinkedItem_NotExist, sMsg, data, arValue[ii]);
 
