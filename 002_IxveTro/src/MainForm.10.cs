@@ -516,7 +516,7 @@ namespace IxveTro
         }
 
         /// <summary>
-        /// Eq.cfg (IP address, port, numeric limits) and XGem.cfg (numeric log settings).
+        /// Eq.cfg (IP address, port, numeric limits) and XGem.cfg (log keep days).
         /// </summary>
         private bool XGEM_GemConfiguration_Check()
         {
@@ -532,7 +532,6 @@ namespace IxveTro
                     bResult &= CheckCfgRange(eEditControlType.GEM_CONFIGURATION, "Eq.cfg", eqItems, key, 0, uint.MaxValue);
 
                 bResult &= CheckCfgRange(eEditControlType.GEM_CONFIGURATION, "XGem.cfg", _dataManager.XGemConfigManager._CfgItemGroup, "KEEP DAYS", 0, uint.MaxValue);
-                bResult &= CheckCfgRange(eEditControlType.GEM_CONFIGURATION, "XGem.cfg", _dataManager.XGemConfigManager._CfgItemGroup, "HOUR", 0, 23);
             }
             catch (Exception err)
             {
