@@ -257,7 +257,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         internal readonly Control inner;
-        bool showing; object enterValue;
+        bool showing, typing; object enterValue;
         public TextEdit()
         {
             inner = CreateInner();
@@ -267,13 +267,19 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (s, e) => { OnKeyDown(e); Properties.RaiseKeyDown(this, e); };
             inner.KeyPress += (s, e) => OnKeyPress(e);
             inner.KeyUp += (s, e) => OnKeyUp(e);
-            inner.GotFocus += (s, e) => { enterValue = EditValue; OnGotFocus(e); };
+            inner.GotFocus += (s, e) => { if (MaskAccepts(inner.Text)) enterValue = EditValue; OnGotFocus(e); };
             inner.Leave += (s, e) => CheckMask();
             inner.MouseDown += (s, e) => OnMouseDown(e);
             inner.Click += (s, e) => OnClick(e);
             inner.DoubleClick += (s, e) => OnDoubleClick(e);
         }
         internal virtual Control CreateInner() { return new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; }
+        protected override void OnEditValueChanged()
+        {
+            // A value set while the editor is not being edited is the one a failed mask check goes back to.
+            if (!typing) enterValue = EditValue;
+            base.OnEditValueChanged();
+        }
         public override string EditorTypeName => "TextEdit";
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit { OwnerEdit = this }; }
@@ -289,7 +295,11 @@ namespace DevExpress.XtraEditors
             p.Appearance.ApplyTo(tb);
         }
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyProperties(); }
-        internal virtual void OnInnerTextChanged() { SetEditValue(ParseText(inner.Text)); }
+        internal virtual void OnInnerTextChanged()
+        {
+            typing = true;
+            try { SetEditValue(ParseText(inner.Text)); } finally { typing = false; }
+        }
         internal virtual object ParseText(string text) { return text; }
         internal virtual string FormatValue(object value) { return Convert.ToString(value, CultureInfo.CurrentCulture); }
         internal override void ShowValue()
@@ -447,11 +457,10 @@ namespace DevExpress.XtraEditors
         internal override void ShowValue() { if (box.Checked != Checked) box.Checked = Checked; }
         protected override void OnEditValueChanged()
         {
-            EditValueChangedCore();
+            base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseCheckedChanged(this);
         }
-        void EditValueChangedCore() { base.OnEditValueChanged(); }
     }
 
     /// <summary>Radio buttons built from Properties.Items; EditValue is the chosen item's value.</summary>

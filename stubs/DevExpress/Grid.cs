@@ -420,15 +420,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 col.Tag = c;
                 col.Width = Math.Max(5, c.Width);
+                // With automatic column widths the designer widths become the columns' shares.
+                col.FillWeight = Math.Max(1, c.Width);
+                if (c.OptionsColumn.FixedWidth) col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 c.GridCol = col;
                 c.Update();
                 h.Columns.Add(col);
-            }
-            if (vis.Count > 0)
-            {
-                // The last column takes the remaining width unless its width is fixed.
-                var last = vis[vis.Count - 1];
-                if (!last.OptionsColumn.FixedWidth && Host.Columns.Count > 0) { last.GridCol.MinimumWidth = Math.Max(2, last.MinWidth); }
             }
         }
         internal PropertyDescriptorCollection ItemProperties()
