@@ -243,7 +243,7 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void OnEditValueChanged()
         {
-            base.Text = Convert.ToString(EditValue);
+            OnTextChanged(EventArgs.Empty);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             fProperties?.RaiseEditValueChanged(this);
         }
@@ -426,6 +426,16 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) { EditValue = Clamp(Value + (e.KeyCode == Keys.Up ? 1 : -1)); e.Handled = true; }
+        }
+        /// <summary>Numbers are held as decimals, as the project's handlers unbox them.</summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (value != null && !(value is decimal) && !(value is string) && value is IConvertible) try { value = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (FormatException) { }
+                base.EditValue = value;
+            }
         }
         public decimal Value
         {

@@ -386,6 +386,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 int focus = h.CurrentCell?.RowIndex ?? -1, top = h.Rows.Count > 0 ? Math.Max(0, h.FirstDisplayedScrollingRowIndex) : 0;
+                var selected = GetSelectedRows();
                 var src = GridControl.DataSource;
                 list = src is IListSource ls ? ls.GetList() : src as IList;
                 if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
@@ -395,6 +396,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 h.DataSource = null;
                 h.DataSource = list;
                 if (focus >= 0 && focus < h.Rows.Count) SetFocus(focus);
+                // The selection survives a refresh, as far as the rows still exist.
+                if (selected.Length > 0 && h.Rows.Count > 0)
+                {
+                    h.ClearSelection();
+                    foreach (int r in selected) if (r < h.Rows.Count) h.Rows[r].Selected = true;
+                }
                 if (top < h.Rows.Count && top >= 0 && h.Rows.Count > 0) try { h.FirstDisplayedScrollingRowIndex = top; } catch (InvalidOperationException) { }
             }
             finally { binding = false; }
@@ -799,7 +806,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                     }
                     else
                     {
+                        // Colours and font a handler set on the appearance are used for the default drawing.
                         e.Graphics.FillRectangle(cache.GetSolidBrush(app.BackColor), e.CellBounds);
+                        if (selected) e.CellStyle.SelectionForeColor = app.ForeColor; else e.CellStyle.ForeColor = app.ForeColor;
+                        e.CellStyle.Font = app.Font;
                         e.PaintContent(e.ClipBounds);
                     }
                 }

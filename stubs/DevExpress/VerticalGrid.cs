@@ -3,6 +3,7 @@
 // declares keep their settings; the focused row is the row whose FieldName is the selected property.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -59,7 +60,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.PropertyValueChanged += (s, e) =>
             {
                 HiddenEditor?.Invoke(this, EventArgs.Empty);
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(FocusedRow, 0, e.ChangedItem?.Value));
+                // Values written through declared rows have raised CellValueChanged already.
+                if (Rows.Count == 0) OnCellValueChanged(new CellValueChangedEventArgs(FocusedRow, 0, e.ChangedItem?.Value));
             };
             Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -70,11 +72,16 @@ namespace DevExpress.XtraVerticalGrid
         public BorderStyles BorderStyle { get; set; }
         public int RecordWidth { get; set; } = 100;
         public int RowHeaderWidth { get; set; } = 100;
+        internal BaseRow focusOverride;
+        /// <summary>The row being edited, else the row of the selected property.</summary>
         public BaseRow FocusedRow
         {
-            get { var pd = Grid.SelectedGridItem?.PropertyDescriptor; return pd == null ? null : Rows.Find(pd.Name); }
+            get { if (focusOverride != null) return focusOverride; var pd = Grid.SelectedGridItem?.PropertyDescriptor; return pd == null ? null : Rows.Find(pd.Name); }
             set { }
         }
+        protected void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
+        protected void OnShowingEditor(CancelEventArgs e) { ShowingEditor?.Invoke(this, e); }
+        protected void OnValidatingEditor(BaseContainerValidateEditorEventArgs e) { ValidatingEditor?.Invoke(this, e); }
         public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler FocusedRowChanged;
         public event EventHandler HiddenEditor;
@@ -87,20 +94,138 @@ namespace DevExpress.XtraVerticalGrid
         public void EndInit() { }
     }
 
+    /// <summary>
+    /// The property grid. When rows are declared, each object is shown through its rows: caption,
+    /// read-only state, visibility and combo items come from the row, and a new value passes
+    /// ShowingEditor and ValidatingEditor before it is written.
+    /// </summary>
     public class PropertyGridControl : VGridControlBase
     {
         object[] selected;
         public object SelectedObject
         {
             get { return selected != null && selected.Length > 0 ? selected[0] : null; }
-            set { selected = value == null ? null : new[] { value }; Grid.SelectedObject = value; Grid.Enabled = OptionsBehavior.Editable || true; }
+            set { selected = value == null ? null : new[] { value }; Show(); }
         }
         public object[] SelectedObjects
         {
             get { return selected ?? new object[0]; }
-            set { selected = value; Grid.SelectedObjects = value ?? new object[0]; }
+            set { selected = value; Show(); }
         }
-        public void RetrieveFields() { Grid.Refresh(); }
+        void Show()
+        {
+            if (selected == null || selected.Length == 0) { Grid.SelectedObject = null; return; }
+            bool rows = Rows.Count > 0;
+            var shown = new object[selected.Length];
+            for (int i = 0; i < shown.Length; i++) shown[i] = rows && selected[i] != null ? new RowView(this, selected[i], i) : selected[i];
+            if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
+        }
+        public void RetrieveFields() { Show(); }
+        public override void Refresh() { base.Refresh(); }
+        internal void RaiseCellValueChanged(BaseRow row, int index, object value) { OnCellValueChanged(new CellValueChangedEventArgs(row, index, value)); }
+        internal bool RaiseShowing(BaseRow row) { focusOverride = row; try { var e = new CancelEventArgs(); OnShowingEditor(e); return !e.Cancel; } finally { focusOverride = null; } }
+        internal BaseContainerValidateEditorEventArgs RaiseValidating(BaseRow row, object value)
+        {
+            focusOverride = row;
+            try { var e = new BaseContainerValidateEditorEventArgs(value); OnValidatingEditor(e); return e; } finally { focusOverride = null; }
+        }
+
+        /// <summary>One selected object seen through the declared rows.</summary>
+        sealed class RowView : ICustomTypeDescriptor
+        {
+            readonly PropertyGridControl grid; readonly object target; readonly int index;
+            internal RowView(PropertyGridControl grid, object target, int index) { this.grid = grid; this.target = target; this.index = index; }
+            public PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return GetProperties(); }
+            public PropertyDescriptorCollection GetProperties()
+            {
+                var list = new List<PropertyDescriptor>();
+                var props = TypeDescriptor.GetProperties(target);
+                void Add(VGridRows rows, string category)
+                {
+                    foreach (BaseRow r in rows)
+                    {
+                        if (!r.Visible) continue;
+                        var pd = string.IsNullOrEmpty(r.Properties.FieldName) ? null : props.Find(r.Properties.FieldName, false);
+                        if (pd != null) list.Add(new RowDescriptor(grid, r, pd, category, index));
+                        Add(r.ChildRows, r is CategoryRow ? r.Properties.Caption : category);
+                    }
+                }
+                Add(grid.Rows, null);
+                return new PropertyDescriptorCollection(list.ToArray());
+            }
+            public AttributeCollection GetAttributes() { return TypeDescriptor.GetAttributes(target); }
+            public string GetClassName() { return TypeDescriptor.GetClassName(target); }
+            public string GetComponentName() { return TypeDescriptor.GetComponentName(target); }
+            public TypeConverter GetConverter() { return new TypeConverter(); }
+            public EventDescriptor GetDefaultEvent() { return null; }
+            public PropertyDescriptor GetDefaultProperty() { return null; }
+            public object GetEditor(Type editorBaseType) { return null; }
+            public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
+            public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
+            public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
+        }
+
+        sealed class RowDescriptor : PropertyDescriptor
+        {
+            readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index;
+            internal RowDescriptor(PropertyGridControl grid, BaseRow row, PropertyDescriptor inner, string category, int index) : base(inner.Name, null)
+            { this.grid = grid; this.row = row; this.inner = inner; this.category = category; this.index = index; }
+            object Target(object component) { return component is RowView ? ((ICustomTypeDescriptor)component).GetPropertyOwner(this) : component; }
+            public override string DisplayName => row.Properties.Caption ?? inner.DisplayName;
+            public override string Category => category ?? "Misc";
+            public override string Description => inner.Description;
+            public override Type ComponentType => inner.ComponentType;
+            public override Type PropertyType => inner.PropertyType;
+            public override bool IsReadOnly => inner.IsReadOnly || row.Properties.ReadOnly || !row.Enabled || !grid.OptionsBehavior.Editable;
+            public override TypeConverter Converter
+            {
+                get
+                {
+                    var items = (row.Properties.RowEdit as RepositoryItemComboBox)?.Items;
+                    return items != null && items.Count > 0 ? new ItemsConverter(inner.Converter, items, row.Properties.RowEdit is RepositoryItemComboBox c && c.TextEditStyle == TextEditStyles.DisableTextEditor) : inner.Converter;
+                }
+            }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
+            public override object GetValue(object component) { return inner.GetValue(Target(component)); }
+            public override void SetValue(object component, object value)
+            {
+                if (!grid.RaiseShowing(row)) return;
+                object editorValue = value;
+                if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
+                var v = grid.RaiseValidating(row, editorValue);
+                if (!v.Valid) throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText);
+                object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
+                inner.SetValue(Target(component), result);
+                grid.RaiseCellValueChanged(row, index, v.Value);
+            }
+        }
+
+        /// <summary>Offers a combo row's items as the property's standard values.</summary>
+        sealed class ItemsConverter : TypeConverter
+        {
+            readonly TypeConverter inner; readonly ComboBoxItemCollection items; readonly bool exclusive;
+            internal ItemsConverter(TypeConverter inner, ComboBoxItemCollection items, bool exclusive) { this.inner = inner; this.items = items; this.exclusive = exclusive; }
+            public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
+            public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return exclusive; }
+            public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+            {
+                var a = new object[items.Count];
+                for (int i = 0; i < a.Length; i++) a[i] = items[i];
+                return new StandardValuesCollection(a);
+            }
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || inner.CanConvertFrom(context, sourceType); }
+            public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+            {
+                if (value is string s) for (int i = 0; i < items.Count; i++) if (Convert.ToString(items[i]) == s) return items[i];
+                return inner.CanConvertFrom(context, value?.GetType() ?? typeof(string)) ? inner.ConvertFrom(context, culture, value) : value;
+            }
+            public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+            {
+                return destinationType == typeof(string) ? Convert.ToString(value, culture) : inner.ConvertTo(context, culture, value, destinationType);
+            }
+        }
     }
 
     /// <summary>Shows the description of the grid's focused property.</summary>
