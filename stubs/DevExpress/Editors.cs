@@ -157,6 +157,7 @@ namespace DevExpress.XtraEditors
         public new CheckedListBoxItemCollection Items { get; }
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public string GetItemText(int index) { return index >= 0 && index < Items.Count ? Convert.ToString(Items[index]) : ""; }
+        public new object SelectedValue => SelectedIndex >= 0 && SelectedIndex < Items.Count ? Items[SelectedIndex].Value : null;
         internal ListBox.ObjectCollection BaseItems => base.Items;
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
@@ -545,10 +546,40 @@ namespace DevExpress.XtraEditors
                 foreach (CheckedListBoxItem it in list.Items) if (it.CheckState == CheckState.Checked) values.Add(Convert.ToString(it.Value));
                 EditValue = string.Join(", ", values);
             };
+            host.Closed += (s, e) => { PopupOpen = false; PopupClosed?.Invoke(this, EventArgs.Empty); };
             Properties.RaisePopup(list);
+            PopupOpen = true;
             host.Show(this, new Point(0, Height));
         }
+        internal bool PopupOpen;
+        internal event EventHandler PopupClosed;
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) { ShowPopup(); e.Handled = true; }
+        }
         public void RefreshEditValue() { ShowValue(); }
+    }
+
+    /// <summary>A drop-down of DataSource rows: shows DisplayMember, EditValue is the ValueMember of the chosen row.</summary>
+    public class GridLookUpEdit : ButtonEdit
+    {
+        internal ComboBox Combo => (ComboBox)inner;
+        public GridLookUpEdit() { Combo.SelectionChangeCommitted += (s, e) => SetEditValue(Combo.SelectedValue); }
+        internal override Control CreateInner() { return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }; }
+        public override string EditorTypeName => "GridLookUpEdit";
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit { OwnerEdit = this }; }
+        internal override void ApplyProperties()
+        {
+            var p = Properties;
+            if (p.DataSource == null || Combo.DataSource == p.DataSource) return;
+            Combo.DisplayMember = p.DisplayMember ?? ""; Combo.ValueMember = p.ValueMember ?? "";
+            Combo.DataSource = p.DataSource;
+            ShowValue();
+        }
+        internal override void OnInnerTextChanged() { }
+        internal override void ShowValue() { if (Combo.DataSource != null && EditValue != null && !string.IsNullOrEmpty(Combo.ValueMember)) try { Combo.SelectedValue = EditValue; } catch (ArgumentException) { } }
     }
 
     internal static class EnumerableExt
@@ -788,7 +819,7 @@ namespace DevExpress.XtraEditors.Registrator
             Add("CheckEdit", typeof(CheckEdit), typeof(RepositoryItemCheckEdit));
             Add("RadioGroup", typeof(RadioGroup), typeof(RepositoryItemRadioGroup));
             Add("CheckedComboBoxEdit", typeof(CheckedComboBoxEdit), typeof(RepositoryItemCheckedComboBoxEdit));
-            Add("GridLookUpEdit", typeof(ComboBoxEdit), typeof(RepositoryItemGridLookUpEdit));
+            Add("GridLookUpEdit", typeof(GridLookUpEdit), typeof(RepositoryItemGridLookUpEdit));
         }
     }
 }
@@ -904,6 +935,19 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public XtraGrid.Views.Grid.GridView View { get; set; }
+        public override string GetDisplayText(object value)
+        {
+            // The display member of the row whose value member equals the value.
+            var list = DataSource is IListSource ls ? ls.GetList() : DataSource as IList;
+            if (list != null && value != null && !string.IsNullOrEmpty(ValueMember))
+                foreach (var row in list)
+                {
+                    var props = TypeDescriptor.GetProperties(row);
+                    if (Equals(props.Find(ValueMember, true)?.GetValue(row), value))
+                        return Convert.ToString(string.IsNullOrEmpty(DisplayMember) ? row : props.Find(DisplayMember, true)?.GetValue(row));
+                }
+            return base.GetDisplayText(value);
+        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); (owner.MainView as GridView)?.PaintNewItemRow(e.Graphics); }
     }
 
     /// <summary>A grid: shows its MainView's columns over the rows of DataSource.</summary>
@@ -275,6 +276,7 @@ namespace DevExpress.XtraGrid.Localization
                 case GridStringId.MenuColumnBestFitAllColumns: return "Best Fit (all columns)";
                 case GridStringId.FindControlFindButton: return "Find";
                 case GridStringId.FindControlClearButton: return "Clear";
+                case GridStringId.GridNewRowText: return "Click here to add a new row";
                 default: return id.ToString();
             }
         }
@@ -362,7 +364,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle; bool binding;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -387,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int focus = h.CurrentCell?.RowIndex ?? -1, top = h.Rows.Count > 0 ? Math.Max(0, h.FirstDisplayedScrollingRowIndex) : 0;
                 var selected = GetSelectedRows();
+                EndNewRow();
                 var src = GridControl.DataSource;
                 list = src is IListSource ls ? ls.GetList() : src as IList;
                 if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
@@ -457,9 +460,12 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int RowCount => Host?.Rows.Count ?? 0;
-        public int DataRowCount => list?.Count ?? 0;
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
+        /// <summary>The rows of the list; a new row still being entered is not counted.</summary>
+        public int DataRowCount => (list?.Count ?? 0) - (pendingNew >= 0 ? 1 : 0);
+        /// <summary>The new row's handle stands for the list index of the row being entered.</summary>
+        internal int ToIndex(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle ? pendingNew : rowHandle; }
+        public bool IsValidRowHandle(int rowHandle) { int i = ToIndex(rowHandle); return i >= 0 && list != null && i < list.Count; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[ToIndex(rowHandle)] : null; }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
         public int GetRowHandle(int listIndex) { return IsValidRowHandle(listIndex) ? listIndex : GridControl.InvalidRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
@@ -485,11 +491,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             var row = GetRow(rowHandle); if (row == null) return;
+            rowHandle = ToIndex(rowHandle);
             var pd = ItemProperties()?.Find(fieldName, true) ?? TypeDescriptor.GetProperties(row).Find(fieldName, true);
             if (pd == null || pd.IsReadOnly) return;
             object v = ConvertTo(value, pd.PropertyType);
             pd.SetValue(row, v);
-            (row as IEditableObject)?.EndEdit();
+            if (rowHandle != pendingNew) (row as IEditableObject)?.EndEdit();
             Host?.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], v));
         }
@@ -529,6 +536,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (binding) return;
             int f = FocusedRowHandle;
+            if (pendingNew >= 0 && f != pendingNew && f != lastFocused) EndNewRow();
             if (f == lastFocused) return;
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
@@ -560,15 +568,42 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MoveNext() { FocusedRowHandle = Math.Min(RowCount - 1, FocusedRowHandle + 1); }
         public void MovePrev() { FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1); }
+        internal bool CanAddRows => list is DataView || list is IBindingList bl && bl.AllowNew;
+        /// <summary>
+        /// Adds a row to the list and focuses it; the row stays new (not counted in DataRowCount)
+        /// until the focus leaves it, the data is refreshed or another row is added.
+        /// </summary>
         public void AddNewRow()
         {
-            if (list is IBindingList bl && bl.AllowNew) { bl.AddNew(); (bl as ICancelAddNew)?.EndNew(bl.Count - 1); }
-            else if (list is DataView dv) { var r = dv.AddNew(); r.EndEdit(); }
+            EndNewRow();
+            if (list is DataView dv) dv.AddNew();
+            else if (list is IBindingList bl && bl.AllowNew) bl.AddNew();
             else return;
-            RefreshData();
-            int h = DataRowCount - 1;
-            FocusedRowHandle = h;
-            OnInitNewRow(h);
+            pendingNew = list.Count - 1;
+            lastFocused = pendingNew;
+            SetFocus(pendingNew);
+            MakeVisible(pendingNew);
+            OnInitNewRow(GridControl.NewItemRowHandle);
+            Host?.InvalidateRow(pendingNew);
+        }
+        internal void EndNewRow()
+        {
+            int p = pendingNew; if (p < 0) return;
+            pendingNew = -1;
+            if (list is DataView dv && p < dv.Count) dv[p].EndEdit();
+            else if (list is ICancelAddNew c) c.EndNew(p);
+        }
+        public void CancelNewRow()
+        {
+            int p = pendingNew; if (p < 0) return;
+            pendingNew = -1;
+            if (list is DataView dv && p < dv.Count) dv[p].CancelEdit();
+            else if (list is ICancelAddNew c) c.CancelNew(p);
+        }
+        internal void MakeVisible(int row)
+        {
+            var h = Host; if (h == null || row < 0 || row >= h.Rows.Count || h.Rows[row].Displayed) return;
+            try { h.FirstDisplayedScrollingRowIndex = row; } catch (InvalidOperationException) { }
         }
         internal virtual void OnInitNewRow(int rowHandle) { }
         public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
@@ -726,12 +761,40 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
         public bool IsGroupRow(int rowHandle) { return false; }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public void MakeRowVisible(int rowHandle)
-        {
-            var h = Host; if (h == null || rowHandle < 0 || rowHandle >= h.Rows.Count || h.Rows[rowHandle].Displayed) return;
-            try { h.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { }
-        }
+        public void MakeRowVisible(int rowHandle) { MakeVisible(ToIndex(rowHandle)); }
         public void BestFitColumns() { foreach (GridColumn c in Columns) c.BestFit(); }
+
+        // ---- the new item row: a strip below the last row that adds a row when clicked ----
+        internal bool AllowsNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && OptionsBehavior.AllowAddRows && CanAddRows;
+        Rectangle NewItemRowBounds
+        {
+            get
+            {
+                // Just below the last row when it is on screen; below the client area otherwise.
+                var h = Host; int n = h.Rows.Count;
+                int top = n == 0 ? (h.ColumnHeadersVisible ? h.ColumnHeadersHeight : 0)
+                    : h.Rows[n - 1].Displayed ? h.GetRowDisplayRectangle(n - 1, false).Bottom : h.ClientSize.Height;
+                return new Rectangle(0, top, h.ClientSize.Width, h.RowTemplate.Height);
+            }
+        }
+        int NewItemRowBottom => NewItemRowBounds.Bottom;
+        internal void PaintNewItemRow(Graphics g)
+        {
+            if (!AllowsNewItemRow) return;
+            var r = NewItemRowBounds;
+            if (r.Top >= Host.ClientSize.Height) return;
+            TextRenderer.DrawText(g, GridLocalizer.Active.GetLocalizedString(GridStringId.GridNewRowText), Host.Font, r, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            using (var pen = new Pen(SystemColors.ControlLight)) g.DrawLine(pen, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
+        }
+        void StartNewRow()
+        {
+            if (!AllowsNewItemRow) return;
+            AddNewRow();
+            foreach (DataGridViewColumn c in Host.Columns)
+                if (c.Tag is GridColumn gc && CanEdit(gc)) { FocusedColumn = gc; break; }
+            Host.Focus();
+            ShowEditor();
+        }
 
         public override GridControl GridControl
         {
@@ -849,10 +912,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             h.Controls.Add(ed);
             ed.KeyDown += (s, e) => EditorKey(e);
             foreach (Control c in ed.Controls) c.KeyDown += (s, e) => EditorKey(e);
-            ed.Leave += (s, e) => { if (editor == ed) CloseEditor(); };
+            ed.Leave += (s, e) => { if (editor == ed && !(ed is CheckedComboBoxEdit cc && cc.PopupOpen)) CloseEditor(); };
+            if (ed is CheckedComboBoxEdit popup) popup.PopupClosed += (s, e) => { if (editor == ed) { CloseEditor(); Host?.Focus(); } };
             ed.Focus();
             if (ed is TextEdit te) te.SelectAll();
             if (ed is ComboBoxEdit cb && ed.GetType() == typeof(ComboBoxEdit)) cb.FillItems();
+            if (ed is CheckedComboBoxEdit check) check.ShowPopup();
             RaiseShownEditor();
         }
         void EditorKey(KeyEventArgs e)
@@ -902,6 +967,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseKeyDown(e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter && editor == null && OptionsBehavior.Editable) { ShowEditor(); e.Handled = editor != null; }
+            else if (e.KeyCode == Keys.Down && AllowsNewItemRow && FocusedRowHandle == RowCount - 1) { StartNewRow(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Escape && editor == null && FocusedRowHandle == ToIndex(GridControl.NewItemRowHandle)) { CancelNewRow(); e.Handled = true; }
         }
         internal void HandleKeyPress(KeyPressEventArgs e)
         {
@@ -921,6 +988,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell)
             {
                 if (!h.Rows[hit.RowIndex].Selected) { h.ClearSelection(); SetFocus(hit.RowIndex); h.Rows[hit.RowIndex].Selected = true; CheckFocusChanged(); }
+                return true;
+            }
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.None && AllowsNewItemRow && e.Y < NewItemRowBottom)
+            {
+                h.BeginInvoke((Action)StartNewRow);
                 return true;
             }
             if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && editor == null)
