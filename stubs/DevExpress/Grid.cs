@@ -408,9 +408,43 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (top < h.Rows.Count && top >= 0 && h.Rows.Count > 0) try { h.FirstDisplayedScrollingRowIndex = top; } catch (InvalidOperationException) { }
             }
             finally { binding = false; }
+            AfterBind();
             CheckFocusChanged();
         }
         internal virtual bool AutoPopulate => true;
+        internal virtual void AfterBind() { }
+        public string FindFilterText { get; private set; } = "";
+        /// <summary>Shows only the rows where a searched column's text contains the text (all rows for an empty text).</summary>
+        public void ApplyFindFilter(string text)
+        {
+            bool wasEmptied = FindFilterText.Length > 0 && Host != null && Host.DataSource == null && list != null && list.Count > 0;
+            FindFilterText = text ?? "";
+            if (wasEmptied) { Bind(); return; }
+            var h = Host; if (h == null || h.Rows.Count == 0) return;
+            string cols = (this as GridView)?.OptionsFind.FindFilterColumns ?? "*";
+            var search = new List<GridColumn>();
+            foreach (GridColumn c in Columns)
+                if (c.Visible && (cols == "*" || Array.IndexOf(cols.Split(';'), c.FieldName) >= 0)) search.Add(c);
+            var show = new bool[h.Rows.Count]; int first = -1;
+            for (int i = 0; i < show.Length; i++)
+            {
+                show[i] = FindFilterText.Length == 0;
+                foreach (var c in search)
+                    if (!show[i] && GetRowCellDisplayText(i, c).IndexOf(FindFilterText, StringComparison.OrdinalIgnoreCase) >= 0) show[i] = true;
+                if (show[i] && first < 0) first = i;
+            }
+            if (first < 0)
+            {
+                // Nothing matches: the grid shows no rows until the filter changes.
+                binding = true; try { h.DataSource = null; } finally { binding = false; }
+                CheckFocusChanged();
+                return;
+            }
+            // The current row cannot be hidden, so the focus moves to the first match first.
+            SetFocus(first);
+            for (int i = 0; i < show.Length; i++) if (h.Rows[i].Visible != show[i]) try { h.Rows[i].Visible = show[i]; } catch (InvalidOperationException) { }
+            CheckFocusChanged();
+        }
         internal virtual void ApplyOptions() { }
         /// <summary>Recreates the DataGridView columns from the visible GridColumns in VisibleIndex order.</summary>
         internal void Rebuild()
@@ -459,7 +493,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (PropertyDescriptor pd in props) if (pd.IsBrowsable) Columns.AddVisible(pd.Name, pd.DisplayName);
         }
 
-        public int RowCount => Host?.Rows.Count ?? 0;
+        public int RowCount => Host?.Rows.GetRowCount(DataGridViewElementStates.Visible) ?? 0;
         /// <summary>The rows of the list; a new row still being entered is not counted.</summary>
         public int DataRowCount => (list?.Count ?? 0) - (pendingNew >= 0 ? 1 : 0);
         /// <summary>The new row's handle stands for the list index of the row being entered.</summary>
@@ -764,6 +798,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void MakeRowVisible(int rowHandle) { MakeVisible(ToIndex(rowHandle)); }
         public void BestFitColumns() { foreach (GridColumn c in Columns) c.BestFit(); }
 
+        // ---- find panel ----
+        XtraGrid.Controls.FindControl findPanel;
+        public bool IsFindPanelVisible => findPanel != null && findPanel.Visible;
+        protected virtual XtraGrid.Controls.FindControl CreateFindPanel(object findPanelProperties) { return new XtraGrid.Controls.FindControl(this, findPanelProperties); }
+        public void ShowFindPanel()
+        {
+            var g = GridControl; if (g == null) return;
+            if (findPanel == null) { findPanel = CreateFindPanel(OptionsFind); findPanel.Dock = DockStyle.Top; g.Controls.Add(findPanel); }
+            findPanel.Visible = true;
+        }
+        public void HideFindPanel() { if (findPanel != null && !OptionsFind.AlwaysVisible) findPanel.Visible = false; }
+
         // ---- the new item row: a strip below the last row that adds a row when clicked ----
         internal bool AllowsNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && OptionsBehavior.AllowAddRows && CanAddRows;
         Rectangle NewItemRowBounds
@@ -830,6 +876,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect) { h.DefaultCellStyle.SelectionBackColor = h.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : h.DefaultCellStyle.BackColor; h.DefaultCellStyle.SelectionForeColor = SystemColors.WindowText; }
         }
         internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
+        internal override void AfterBind() { if (OptionsFind.AlwaysVisible) ShowFindPanel(); if (!string.IsNullOrEmpty(FindFilterText)) ApplyFindFilter(FindFilterText); }
         public override void EndInit() { Bind(); }
 
         void FormatCell(DataGridViewCellFormattingEventArgs e)

@@ -253,8 +253,26 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem { public Control Control { get; set; } }
     public class LayoutControlGroup : LayoutControlItem { public OptionsItemText OptionsItemText { get; } = new OptionsItemText(); }
 
+    /// <summary>Lays its child controls out in one row, in Order (or child order); the first TextEdit takes the spare width.</summary>
     public class LayoutControl : Control, ISupportInitialize
     {
+        internal Control[] Order;
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            var items = new System.Collections.Generic.List<Control>();
+            if (Order != null) foreach (var c in Order) { if (c.Parent == this && c.Visible) items.Add(c); }
+            else foreach (Control c in Controls) if (c.Visible) items.Add(c);
+            int fixedWidth = 0; Control stretch = null;
+            foreach (var c in items) if (stretch == null && c is TextEdit) stretch = c; else fixedWidth += c.Width + 2;
+            int x = 2;
+            foreach (var c in items)
+            {
+                int w = c == stretch ? Math.Max(60, ClientSize.Width - fixedWidth - 6) : c.Width;
+                c.SetBounds(x, Math.Max(0, (ClientSize.Height - c.Height) / 2), w, c.Height);
+                x += w + 2;
+            }
+        }
         public LayoutControlOptionsView OptionsView { get; } = new LayoutControlOptionsView();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
@@ -265,7 +283,7 @@ namespace DevExpress.XtraLayout
 
 namespace DevExpress.XtraGrid.Controls
 {
-    /// <summary>The find panel: a text box with Find, Clear and Close buttons in a row.</summary>
+    /// <summary>The find panel: a text box with Find, Clear and Close buttons; Find shows only the rows containing the text.</summary>
     public class FindControl : UserControl
     {
         protected TextEdit teFind = new TextEdit();
@@ -280,18 +298,23 @@ namespace DevExpress.XtraGrid.Controls
         protected LayoutControlItem lciCloseButton = new LayoutControlItem();
         public FindControl()
         {
-            var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Padding = new System.Windows.Forms.Padding(0) };
-            teFind.Width = 200;
+            teFind.Width = 200; teFind.Height = 22;
             foreach (var b in new[] { btFind, btClear }) { b.Height = 22; b.Width = 50; }
-            btClose.Width = 24;
-            row.Controls.AddRange(new Control[] { btClose, teFind, btFind, btClear });
-            Controls.Add(row);
+            btClose.Width = 24; btClose.Height = 22;
+            layoutControl1.Dock = DockStyle.Fill;
+            layoutControl1.Controls.AddRange(new Control[] { btClose, teFind, btFind, btClear });
+            layoutControl1.Order = new Control[] { btClose, teFind, btFind, btClear };
+            Controls.Add(layoutControl1);
             Height = 28;
             lciFind.Control = teFind; lciFindButton.Control = btFind; lciClearButton.Control = btClear; lciCloseButton.Control = btClose;
-            btClear.Click += (s, e) => teFind.EditValue = "";
+            btFind.Click += (s, e) => View?.ApplyFindFilter(Convert.ToString(teFind.EditValue));
+            btClear.Click += (s, e) => { teFind.EditValue = ""; View?.ApplyFindFilter(""); };
+            btClose.Click += (s, e) => { View?.ApplyFindFilter(""); (View as XtraGrid.Views.Grid.GridView)?.HideFindPanel(); };
+            teFind.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { View?.ApplyFindFilter(Convert.ToString(teFind.EditValue)); e.Handled = true; } };
         }
-        public FindControl(ColumnView view, object properties) : this() { View = view; }
+        public FindControl(ColumnView view, object properties) : this() { View = view; Properties = properties; }
         public ColumnView View { get; }
+        public object Properties { get; }
         public TextEdit FindEdit => teFind;
     }
 }
