@@ -39,6 +39,8 @@ namespace DevExpress.XtraGrid
             BorderStyle = BorderStyle.None; RowHeadersWidth = 24; EditMode = DataGridViewEditMode.EditProgrammatically; StandardTab = true;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; ColumnHeadersHeight = 22;
             RowTemplate.Height = 20; AllowUserToOrderColumns = false; ShowCellToolTips = false;
+            // Its own binding context: rows exist as soon as the data source is set, on a form or not.
+            BindingContext = new BindingContext();
         }
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.Raise(c => c.OnDragEnterCore(e)); }
         protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); owner.Raise(c => c.OnDragOverCore(e)); }

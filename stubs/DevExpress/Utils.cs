@@ -101,9 +101,10 @@ namespace DevExpress.Utils
         }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; OnChanged(); } }
-        public Color ForeColor { get { return fore; } set { fore = value; OnChanged(); } }
-        public Color BackColor { get { return back; } set { back = value; OnChanged(); } }
+        // Setting a value switches its Use option on, as the designers expect.
+        public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; Options.UseFont = value != null; } }
+        public Color ForeColor { get { return fore; } set { fore = value; Options.UseForeColor = !value.IsEmpty; } }
+        public Color BackColor { get { return back; } set { back = value; Options.UseBackColor = !value.IsEmpty; } }
         public int ImageIndex { get; set; } = -1;
         internal bool HasFont => font != null && Options.UseFont;
         void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -132,8 +133,8 @@ namespace DevExpress.Utils
         internal void ApplyTo(Control c)
         {
             if (font != null && Options.UseFont) c.Font = font;
-            if (!fore.IsEmpty && (Options.UseForeColor || !Options.UseFont)) c.ForeColor = fore;
-            if (!back.IsEmpty && (Options.UseBackColor || !Options.UseFont)) c.BackColor = back;
+            if (!fore.IsEmpty && Options.UseForeColor) c.ForeColor = fore;
+            if (!back.IsEmpty && Options.UseBackColor) c.BackColor = back;
             if (Options.UseTextOptions)
             {
                 var p = c.GetType().GetProperty("TextAlign");
