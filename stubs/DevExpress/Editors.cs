@@ -131,9 +131,26 @@ namespace DevExpress.XtraEditors
         public bool ShowLineShadow { get; set; }
     }
 
+    /// <summary>A button that draws its own caption, so it shows in the designers' 20-pixel buttons too.</summary>
     public class SimpleButton : Button
     {
+        string text = ""; bool painting;
         public SimpleButton() { Appearance.Bind(this); }
+        public override string Text
+        {
+            get { return painting ? "" : text; }
+            set { text = value ?? ""; Invalidate(); OnTextChanged(EventArgs.Empty); }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            painting = true;
+            try { base.OnPaint(e); } finally { painting = false; }
+            var r = ClientRectangle; r.Inflate(-2, 0);
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine
+                | (Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Near ? TextFormatFlags.Left
+                : Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(e.Graphics, text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         ImageLocation imageLocation;
         public new ImageLocation ImageLocation

@@ -257,12 +257,13 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Control, ISupportInitialize
     {
         internal Control[] Order;
-        protected override void OnLayout(LayoutEventArgs levent)
+        protected override void OnResize(EventArgs e) { base.OnResize(e); Arrange(); }
+        protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); Arrange(); }
+        void Arrange()
         {
-            base.OnLayout(levent);
             var items = new System.Collections.Generic.List<Control>();
-            if (Order != null) foreach (var c in Order) { if (c.Parent == this && c.Visible) items.Add(c); }
-            else foreach (Control c in Controls) if (c.Visible) items.Add(c);
+            if (Order != null) foreach (var c in Order) { if (c.Parent == this) items.Add(c); }
+            else foreach (Control c in Controls) items.Add(c);
             int fixedWidth = 0; Control stretch = null;
             foreach (var c in items) if (stretch == null && c is TextEdit) stretch = c; else fixedWidth += c.Width + 2;
             int x = 2;
