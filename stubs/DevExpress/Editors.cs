@@ -131,9 +131,26 @@ namespace DevExpress.XtraEditors
         public bool ShowLineShadow { get; set; }
     }
 
+    /// <summary>A button that draws its own caption, so it shows in the designers' 20-pixel buttons too.</summary>
     public class SimpleButton : Button
     {
+        string text = ""; bool painting;
         public SimpleButton() { Appearance.Bind(this); }
+        public override string Text
+        {
+            get { return painting ? "" : text; }
+            set { text = value ?? ""; Invalidate(); OnTextChanged(EventArgs.Empty); }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            painting = true;
+            try { base.OnPaint(e); } finally { painting = false; }
+            var r = ClientRectangle; r.Inflate(-2, 0);
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine
+                | (Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Near ? TextFormatFlags.Left
+                : Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(e.Graphics, text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         ImageLocation imageLocation;
         public new ImageLocation ImageLocation
@@ -157,6 +174,7 @@ namespace DevExpress.XtraEditors
         public new CheckedListBoxItemCollection Items { get; }
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public string GetItemText(int index) { return index >= 0 && index < Items.Count ? Convert.ToString(Items[index]) : ""; }
+        public new object SelectedValue => SelectedIndex >= 0 && SelectedIndex < Items.Count ? Items[SelectedIndex].Value : null;
         internal ListBox.ObjectCollection BaseItems => base.Items;
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
@@ -243,7 +261,7 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void OnEditValueChanged()
         {
-            base.Text = Convert.ToString(EditValue);
+            OnTextChanged(EventArgs.Empty);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             fProperties?.RaiseEditValueChanged(this);
         }
@@ -257,7 +275,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         internal readonly Control inner;
-        bool showing; object enterValue;
+        bool showing, typing; object enterValue;
         public TextEdit()
         {
             inner = CreateInner();
@@ -267,13 +285,19 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (s, e) => { OnKeyDown(e); Properties.RaiseKeyDown(this, e); };
             inner.KeyPress += (s, e) => OnKeyPress(e);
             inner.KeyUp += (s, e) => OnKeyUp(e);
-            inner.GotFocus += (s, e) => { enterValue = EditValue; OnGotFocus(e); };
+            inner.GotFocus += (s, e) => { if (MaskAccepts(inner.Text)) enterValue = EditValue; OnGotFocus(e); };
             inner.Leave += (s, e) => CheckMask();
             inner.MouseDown += (s, e) => OnMouseDown(e);
             inner.Click += (s, e) => OnClick(e);
             inner.DoubleClick += (s, e) => OnDoubleClick(e);
         }
         internal virtual Control CreateInner() { return new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; }
+        protected override void OnEditValueChanged()
+        {
+            // A value set while the editor is not being edited is the one a failed mask check goes back to.
+            if (!typing) enterValue = EditValue;
+            base.OnEditValueChanged();
+        }
         public override string EditorTypeName => "TextEdit";
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit { OwnerEdit = this }; }
@@ -289,7 +313,11 @@ namespace DevExpress.XtraEditors
             p.Appearance.ApplyTo(tb);
         }
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyProperties(); }
-        internal virtual void OnInnerTextChanged() { SetEditValue(ParseText(inner.Text)); }
+        internal virtual void OnInnerTextChanged()
+        {
+            typing = true;
+            try { SetEditValue(ParseText(inner.Text)); } finally { typing = false; }
+        }
         internal virtual object ParseText(string text) { return text; }
         internal virtual string FormatValue(object value) { return Convert.ToString(value, CultureInfo.CurrentCulture); }
         internal override void ShowValue()
@@ -417,6 +445,16 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) { EditValue = Clamp(Value + (e.KeyCode == Keys.Up ? 1 : -1)); e.Handled = true; }
         }
+        /// <summary>Numbers are held as decimals, as the project's handlers unbox them.</summary>
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (value != null && !(value is decimal) && !(value is string) && value is IConvertible) try { value = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (FormatException) { }
+                base.EditValue = value;
+            }
+        }
         public decimal Value
         {
             get { try { return EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); } catch { return 0m; } }
@@ -447,11 +485,10 @@ namespace DevExpress.XtraEditors
         internal override void ShowValue() { if (box.Checked != Checked) box.Checked = Checked; }
         protected override void OnEditValueChanged()
         {
-            EditValueChangedCore();
+            base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseCheckedChanged(this);
         }
-        void EditValueChangedCore() { base.OnEditValueChanged(); }
     }
 
     /// <summary>Radio buttons built from Properties.Items; EditValue is the chosen item's value.</summary>
@@ -526,10 +563,40 @@ namespace DevExpress.XtraEditors
                 foreach (CheckedListBoxItem it in list.Items) if (it.CheckState == CheckState.Checked) values.Add(Convert.ToString(it.Value));
                 EditValue = string.Join(", ", values);
             };
+            host.Closed += (s, e) => { PopupOpen = false; PopupClosed?.Invoke(this, EventArgs.Empty); };
             Properties.RaisePopup(list);
+            PopupOpen = true;
             host.Show(this, new Point(0, Height));
         }
+        internal bool PopupOpen;
+        internal event EventHandler PopupClosed;
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) { ShowPopup(); e.Handled = true; }
+        }
         public void RefreshEditValue() { ShowValue(); }
+    }
+
+    /// <summary>A drop-down of DataSource rows: shows DisplayMember, EditValue is the ValueMember of the chosen row.</summary>
+    public class GridLookUpEdit : ButtonEdit
+    {
+        internal ComboBox Combo => (ComboBox)inner;
+        public GridLookUpEdit() { Combo.SelectionChangeCommitted += (s, e) => SetEditValue(Combo.SelectedValue); }
+        internal override Control CreateInner() { return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }; }
+        public override string EditorTypeName => "GridLookUpEdit";
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit { OwnerEdit = this }; }
+        internal override void ApplyProperties()
+        {
+            var p = Properties;
+            if (p.DataSource == null || Combo.DataSource == p.DataSource) return;
+            Combo.DisplayMember = p.DisplayMember ?? ""; Combo.ValueMember = p.ValueMember ?? "";
+            Combo.DataSource = p.DataSource;
+            ShowValue();
+        }
+        internal override void OnInnerTextChanged() { }
+        internal override void ShowValue() { if (Combo.DataSource != null && EditValue != null && !string.IsNullOrEmpty(Combo.ValueMember)) try { Combo.SelectedValue = EditValue; } catch (ArgumentException) { } }
     }
 
     internal static class EnumerableExt
@@ -769,7 +836,7 @@ namespace DevExpress.XtraEditors.Registrator
             Add("CheckEdit", typeof(CheckEdit), typeof(RepositoryItemCheckEdit));
             Add("RadioGroup", typeof(RadioGroup), typeof(RepositoryItemRadioGroup));
             Add("CheckedComboBoxEdit", typeof(CheckedComboBoxEdit), typeof(RepositoryItemCheckedComboBoxEdit));
-            Add("GridLookUpEdit", typeof(ComboBoxEdit), typeof(RepositoryItemGridLookUpEdit));
+            Add("GridLookUpEdit", typeof(GridLookUpEdit), typeof(RepositoryItemGridLookUpEdit));
         }
     }
 }
@@ -885,6 +952,19 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public XtraGrid.Views.Grid.GridView View { get; set; }
+        public override string GetDisplayText(object value)
+        {
+            // The display member of the row whose value member equals the value.
+            var list = DataSource is IListSource ls ? ls.GetList() : DataSource as IList;
+            if (list != null && value != null && !string.IsNullOrEmpty(ValueMember))
+                foreach (var row in list)
+                {
+                    var props = TypeDescriptor.GetProperties(row);
+                    if (Equals(props.Find(ValueMember, true)?.GetValue(row), value))
+                        return Convert.ToString(string.IsNullOrEmpty(DisplayMember) ? row : props.Find(DisplayMember, true)?.GetValue(row));
+                }
+            return base.GetDisplayText(value);
+        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -39,6 +39,8 @@ namespace DevExpress.XtraGrid
             BorderStyle = BorderStyle.None; RowHeadersWidth = 24; EditMode = DataGridViewEditMode.EditProgrammatically; StandardTab = true;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; ColumnHeadersHeight = 22;
             RowTemplate.Height = 20; AllowUserToOrderColumns = false; ShowCellToolTips = false;
+            // Its own binding context: rows exist as soon as the data source is set, on a form or not.
+            BindingContext = new BindingContext();
         }
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.Raise(c => c.OnDragEnterCore(e)); }
         protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); owner.Raise(c => c.OnDragOverCore(e)); }
@@ -54,6 +56,7 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); (owner.MainView as GridView)?.PaintNewItemRow(e.Graphics); }
     }
 
     /// <summary>A grid: shows its MainView's columns over the rows of DataSource.</summary>
@@ -275,6 +278,7 @@ namespace DevExpress.XtraGrid.Localization
                 case GridStringId.MenuColumnBestFitAllColumns: return "Best Fit (all columns)";
                 case GridStringId.FindControlFindButton: return "Find";
                 case GridStringId.FindControlClearButton: return "Clear";
+                case GridStringId.GridNewRowText: return "Click here to add a new row";
                 default: return id.ToString();
             }
         }
@@ -362,7 +366,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle; bool binding;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -386,6 +390,8 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 int focus = h.CurrentCell?.RowIndex ?? -1, top = h.Rows.Count > 0 ? Math.Max(0, h.FirstDisplayedScrollingRowIndex) : 0;
+                var selected = GetSelectedRows();
+                EndNewRow();
                 var src = GridControl.DataSource;
                 list = src is IListSource ls ? ls.GetList() : src as IList;
                 if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
@@ -395,12 +401,52 @@ namespace DevExpress.XtraGrid.Views.Base
                 h.DataSource = null;
                 h.DataSource = list;
                 if (focus >= 0 && focus < h.Rows.Count) SetFocus(focus);
+                // The selection survives a refresh, as far as the rows still exist.
+                if (selected.Length > 0 && h.Rows.Count > 0)
+                {
+                    h.ClearSelection();
+                    foreach (int r in selected) if (r < h.Rows.Count) h.Rows[r].Selected = true;
+                }
                 if (top < h.Rows.Count && top >= 0 && h.Rows.Count > 0) try { h.FirstDisplayedScrollingRowIndex = top; } catch (InvalidOperationException) { }
             }
             finally { binding = false; }
+            AfterBind();
             CheckFocusChanged();
         }
         internal virtual bool AutoPopulate => true;
+        internal virtual void AfterBind() { }
+        public string FindFilterText { get; private set; } = "";
+        /// <summary>Shows only the rows where a searched column's text contains the text (all rows for an empty text).</summary>
+        public void ApplyFindFilter(string text)
+        {
+            bool wasEmptied = FindFilterText.Length > 0 && Host != null && Host.DataSource == null && list != null && list.Count > 0;
+            FindFilterText = text ?? "";
+            if (wasEmptied) { Bind(); return; }
+            var h = Host; if (h == null || h.Rows.Count == 0) return;
+            string cols = (this as GridView)?.OptionsFind.FindFilterColumns ?? "*";
+            var search = new List<GridColumn>();
+            foreach (GridColumn c in Columns)
+                if (c.Visible && (cols == "*" || Array.IndexOf(cols.Split(';'), c.FieldName) >= 0)) search.Add(c);
+            var show = new bool[h.Rows.Count]; int first = -1;
+            for (int i = 0; i < show.Length; i++)
+            {
+                show[i] = FindFilterText.Length == 0;
+                foreach (var c in search)
+                    if (!show[i] && GetRowCellDisplayText(i, c).IndexOf(FindFilterText, StringComparison.OrdinalIgnoreCase) >= 0) show[i] = true;
+                if (show[i] && first < 0) first = i;
+            }
+            if (first < 0)
+            {
+                // Nothing matches: the grid shows no rows until the filter changes.
+                binding = true; try { h.DataSource = null; } finally { binding = false; }
+                CheckFocusChanged();
+                return;
+            }
+            // The current row cannot be hidden, so the focus moves to the first match first.
+            SetFocus(first);
+            for (int i = 0; i < show.Length; i++) if (h.Rows[i].Visible != show[i]) try { h.Rows[i].Visible = show[i]; } catch (InvalidOperationException) { }
+            CheckFocusChanged();
+        }
         internal virtual void ApplyOptions() { }
         /// <summary>Recreates the DataGridView columns from the visible GridColumns in VisibleIndex order.</summary>
         internal void Rebuild()
@@ -420,15 +466,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 col.Tag = c;
                 col.Width = Math.Max(5, c.Width);
+                // With automatic column widths the designer widths become the columns' shares.
+                col.FillWeight = Math.Max(1, c.Width);
+                if (c.OptionsColumn.FixedWidth) col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 c.GridCol = col;
                 c.Update();
                 h.Columns.Add(col);
-            }
-            if (vis.Count > 0)
-            {
-                // The last column takes the remaining width unless its width is fixed.
-                var last = vis[vis.Count - 1];
-                if (!last.OptionsColumn.FixedWidth && Host.Columns.Count > 0) { last.GridCol.MinimumWidth = Math.Max(2, last.MinWidth); }
             }
         }
         internal PropertyDescriptorCollection ItemProperties()
@@ -452,10 +495,13 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (PropertyDescriptor pd in props) if (pd.IsBrowsable) Columns.AddVisible(pd.Name, pd.DisplayName);
         }
 
-        public int RowCount => Host?.Rows.Count ?? 0;
-        public int DataRowCount => list?.Count ?? 0;
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
+        public int RowCount => Host?.Rows.GetRowCount(DataGridViewElementStates.Visible) ?? 0;
+        /// <summary>The rows of the list; a new row still being entered is not counted.</summary>
+        public int DataRowCount => (list?.Count ?? 0) - (pendingNew >= 0 ? 1 : 0);
+        /// <summary>The new row's handle stands for the list index of the row being entered.</summary>
+        internal int ToIndex(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle ? pendingNew : rowHandle; }
+        public bool IsValidRowHandle(int rowHandle) { int i = ToIndex(rowHandle); return i >= 0 && list != null && i < list.Count; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[ToIndex(rowHandle)] : null; }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
         public int GetRowHandle(int listIndex) { return IsValidRowHandle(listIndex) ? listIndex : GridControl.InvalidRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
@@ -481,11 +527,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             var row = GetRow(rowHandle); if (row == null) return;
+            rowHandle = ToIndex(rowHandle);
             var pd = ItemProperties()?.Find(fieldName, true) ?? TypeDescriptor.GetProperties(row).Find(fieldName, true);
             if (pd == null || pd.IsReadOnly) return;
             object v = ConvertTo(value, pd.PropertyType);
             pd.SetValue(row, v);
-            (row as IEditableObject)?.EndEdit();
+            if (rowHandle != pendingNew) (row as IEditableObject)?.EndEdit();
             Host?.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], v));
         }
@@ -525,6 +572,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (binding) return;
             int f = FocusedRowHandle;
+            if (pendingNew >= 0 && f != pendingNew && f != lastFocused) EndNewRow();
             if (f == lastFocused) return;
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
@@ -556,15 +604,42 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MoveNext() { FocusedRowHandle = Math.Min(RowCount - 1, FocusedRowHandle + 1); }
         public void MovePrev() { FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1); }
+        internal bool CanAddRows => list is DataView || list is IBindingList bl && bl.AllowNew;
+        /// <summary>
+        /// Adds a row to the list and focuses it; the row stays new (not counted in DataRowCount)
+        /// until the focus leaves it, the data is refreshed or another row is added.
+        /// </summary>
         public void AddNewRow()
         {
-            if (list is IBindingList bl && bl.AllowNew) { bl.AddNew(); (bl as ICancelAddNew)?.EndNew(bl.Count - 1); }
-            else if (list is DataView dv) { var r = dv.AddNew(); r.EndEdit(); }
+            EndNewRow();
+            if (list is DataView dv) dv.AddNew();
+            else if (list is IBindingList bl && bl.AllowNew) bl.AddNew();
             else return;
-            RefreshData();
-            int h = DataRowCount - 1;
-            FocusedRowHandle = h;
-            OnInitNewRow(h);
+            pendingNew = list.Count - 1;
+            lastFocused = pendingNew;
+            SetFocus(pendingNew);
+            MakeVisible(pendingNew);
+            OnInitNewRow(GridControl.NewItemRowHandle);
+            Host?.InvalidateRow(pendingNew);
+        }
+        internal void EndNewRow()
+        {
+            int p = pendingNew; if (p < 0) return;
+            pendingNew = -1;
+            if (list is DataView dv && p < dv.Count) dv[p].EndEdit();
+            else if (list is ICancelAddNew c) c.EndNew(p);
+        }
+        public void CancelNewRow()
+        {
+            int p = pendingNew; if (p < 0) return;
+            pendingNew = -1;
+            if (list is DataView dv && p < dv.Count) dv[p].CancelEdit();
+            else if (list is ICancelAddNew c) c.CancelNew(p);
+        }
+        internal void MakeVisible(int row)
+        {
+            var h = Host; if (h == null || row < 0 || row >= h.Rows.Count || h.Rows[row].Displayed) return;
+            try { h.FirstDisplayedScrollingRowIndex = row; } catch (InvalidOperationException) { }
         }
         internal virtual void OnInitNewRow(int rowHandle) { }
         public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
@@ -722,12 +797,52 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
         public bool IsGroupRow(int rowHandle) { return false; }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public void MakeRowVisible(int rowHandle)
-        {
-            var h = Host; if (h == null || rowHandle < 0 || rowHandle >= h.Rows.Count || h.Rows[rowHandle].Displayed) return;
-            try { h.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { }
-        }
+        public void MakeRowVisible(int rowHandle) { MakeVisible(ToIndex(rowHandle)); }
         public void BestFitColumns() { foreach (GridColumn c in Columns) c.BestFit(); }
+
+        // ---- find panel ----
+        XtraGrid.Controls.FindControl findPanel;
+        public bool IsFindPanelVisible => findPanel != null && findPanel.Visible;
+        protected virtual XtraGrid.Controls.FindControl CreateFindPanel(object findPanelProperties) { return new XtraGrid.Controls.FindControl(this, findPanelProperties); }
+        public void ShowFindPanel()
+        {
+            var g = GridControl; if (g == null) return;
+            if (findPanel == null) { findPanel = CreateFindPanel(OptionsFind); findPanel.Dock = DockStyle.Top; g.Controls.Add(findPanel); }
+            findPanel.Visible = true;
+        }
+        public void HideFindPanel() { if (findPanel != null && !OptionsFind.AlwaysVisible) findPanel.Visible = false; }
+
+        // ---- the new item row: a strip below the last row that adds a row when clicked ----
+        internal bool AllowsNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && OptionsBehavior.AllowAddRows && CanAddRows;
+        Rectangle NewItemRowBounds
+        {
+            get
+            {
+                // Just below the last row when it is on screen; below the client area otherwise.
+                var h = Host; int n = h.Rows.Count;
+                int top = n == 0 ? (h.ColumnHeadersVisible ? h.ColumnHeadersHeight : 0)
+                    : h.Rows[n - 1].Displayed ? h.GetRowDisplayRectangle(n - 1, false).Bottom : h.ClientSize.Height;
+                return new Rectangle(0, top, h.ClientSize.Width, h.RowTemplate.Height);
+            }
+        }
+        int NewItemRowBottom => NewItemRowBounds.Bottom;
+        internal void PaintNewItemRow(Graphics g)
+        {
+            if (!AllowsNewItemRow) return;
+            var r = NewItemRowBounds;
+            if (r.Top >= Host.ClientSize.Height) return;
+            TextRenderer.DrawText(g, GridLocalizer.Active.GetLocalizedString(GridStringId.GridNewRowText), Host.Font, r, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            using (var pen = new Pen(SystemColors.ControlLight)) g.DrawLine(pen, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
+        }
+        void StartNewRow()
+        {
+            if (!AllowsNewItemRow) return;
+            AddNewRow();
+            foreach (DataGridViewColumn c in Host.Columns)
+                if (c.Tag is GridColumn gc && CanEdit(gc)) { FocusedColumn = gc; break; }
+            Host.Focus();
+            ShowEditor();
+        }
 
         public override GridControl GridControl
         {
@@ -763,6 +878,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect) { h.DefaultCellStyle.SelectionBackColor = h.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : h.DefaultCellStyle.BackColor; h.DefaultCellStyle.SelectionForeColor = SystemColors.WindowText; }
         }
         internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
+        internal override void AfterBind() { if (OptionsFind.AlwaysVisible) ShowFindPanel(); if (!string.IsNullOrEmpty(FindFilterText)) ApplyFindFilter(FindFilterText); }
         public override void EndInit() { Bind(); }
 
         void FormatCell(DataGridViewCellFormattingEventArgs e)
@@ -802,7 +918,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                     }
                     else
                     {
+                        // Colours and font a handler set on the appearance are used for the default drawing.
                         e.Graphics.FillRectangle(cache.GetSolidBrush(app.BackColor), e.CellBounds);
+                        if (selected) e.CellStyle.SelectionForeColor = app.ForeColor; else e.CellStyle.ForeColor = app.ForeColor;
+                        e.CellStyle.Font = app.Font;
                         e.PaintContent(e.ClipBounds);
                     }
                 }
@@ -842,10 +961,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             h.Controls.Add(ed);
             ed.KeyDown += (s, e) => EditorKey(e);
             foreach (Control c in ed.Controls) c.KeyDown += (s, e) => EditorKey(e);
-            ed.Leave += (s, e) => { if (editor == ed) CloseEditor(); };
+            ed.Leave += (s, e) => { if (editor == ed && !(ed is CheckedComboBoxEdit cc && cc.PopupOpen)) CloseEditor(); };
+            if (ed is CheckedComboBoxEdit popup) popup.PopupClosed += (s, e) => { if (editor == ed) { CloseEditor(); Host?.Focus(); } };
             ed.Focus();
             if (ed is TextEdit te) te.SelectAll();
             if (ed is ComboBoxEdit cb && ed.GetType() == typeof(ComboBoxEdit)) cb.FillItems();
+            if (ed is CheckedComboBoxEdit check) check.ShowPopup();
             RaiseShownEditor();
         }
         void EditorKey(KeyEventArgs e)
@@ -895,6 +1016,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseKeyDown(e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter && editor == null && OptionsBehavior.Editable) { ShowEditor(); e.Handled = editor != null; }
+            else if (e.KeyCode == Keys.Down && AllowsNewItemRow && FocusedRowHandle == RowCount - 1) { StartNewRow(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Escape && editor == null && FocusedRowHandle == ToIndex(GridControl.NewItemRowHandle)) { CancelNewRow(); e.Handled = true; }
         }
         internal void HandleKeyPress(KeyPressEventArgs e)
         {
@@ -914,6 +1037,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell)
             {
                 if (!h.Rows[hit.RowIndex].Selected) { h.ClearSelection(); SetFocus(hit.RowIndex); h.Rows[hit.RowIndex].Selected = true; CheckFocusChanged(); }
+                return true;
+            }
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.None && AllowsNewItemRow && e.Y < NewItemRowBottom)
+            {
+                h.BeginInvoke((Action)StartNewRow);
                 return true;
             }
             if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && editor == null)
