@@ -157,11 +157,11 @@ namespace IxveTro.UIModules
             this.gridView_LinkedRPTID.RefreshData();
 
             //  app type에 따라 listbox 노출 셋팅
-            if (_dataManager.ProjectAppType == (uint)EnumEquipmentType.AppType.ATM)
+            if (_dataManager.ProjectAppType == AppTypes.GEM)
             {
                 this.colModuleInfo.Visible = false;
             }
-            else if (_dataManager.ProjectAppType == (uint)EnumEquipmentType.AppType.ICM)
+            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
             {
                 this.colModuleInfo.Visible = true;
             }
@@ -221,11 +221,11 @@ namespace IxveTro.UIModules
 
 
             // app type에 따라 listbox 노출 셋팅
-            if (_dataManager.ProjectAppType == (uint)EnumEquipmentType.AppType.ATM)
+            if (_dataManager.ProjectAppType == AppTypes.GEM)
             {
                 this.colModuleInfo.Visible = false;
             }
-            else if (_dataManager.ProjectAppType == (uint)EnumEquipmentType.AppType.ICM)
+            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
             {
                 this.colModuleInfo.Visible = true;
             }

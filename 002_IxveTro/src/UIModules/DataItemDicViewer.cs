@@ -645,6 +645,26 @@ namespace IxveTro.UIModules
                 e.Handled = true;
             }
         }
+        /// <summary>
+        /// The format drop-downs (grid and property grid) hand their checked list here when they
+        /// open; its check changes then go through DataItemDicViewer_ItemCheck.
+        /// </summary>
+        private void repositoryItemCheckedComboBoxEdit_Format_Popup(object sender, EventArgs e)
+        {
+            CheckedListBoxControl list = sender as CheckedListBoxControl;
+            if (list == null)
+            {
+                return;
+            }
+            list.ItemCheck -= DataItemDicViewer_ItemCheck;
+            list.ItemCheck += DataItemDicViewer_ItemCheck;
+        }
+
+        private void repositoryItemCheckedComboBoxEdit_Format_Prop_Popup(object sender, EventArgs e)
+        {
+            repositoryItemCheckedComboBoxEdit_Format_Popup(sender, e);
+        }
+
         #region 디자인 관련 이벤트 핸들러들
         private void popupMenu_CloseUp(object sender, EventArgs e)
         {

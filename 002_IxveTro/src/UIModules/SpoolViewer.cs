@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using IxveTro.UserCtl;
 using IxveTro;
+using UserSource = IxveTro;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.Database;
