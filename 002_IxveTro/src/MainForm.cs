@@ -88,6 +88,7 @@ namespace IxveTro
             // The data manager paths are set after InitUIControls has created the viewers, so any
             // viewer that reads these paths while being built will not see them yet.
             newFileControl.OnButtonClick += new NewFileControl.NewFileClickEventHandler(newFileControl_OnButtonClick);
+            recentItemsControl.ItemClick += (s, path) => { ribbonControl.HideApplicationButtonContentControl(); OpenProjectByThread(path); };
             _dataManager.AppStartupPath = System.Windows.Forms.Application.StartupPath;
             _dataManager.ProjectStartupPath = System.Windows.Forms.Application.StartupPath;
             // These paths are relative; they are presumably resolved against the startup path set
