@@ -50,8 +50,8 @@ namespace IxveTro.UIModules
                 repositoryItemComboBox_Unit_Prop.Items.Add(unit.Symbol);
             }
 
-            // The Module column is shown for GEM300 projects only.
-            colModuleInfo.Visible = _dataManager.ProjectAppType == AppTypes.GEM300;
+            // The Module column is shown, in its place, for GEM300 projects only.
+            colModuleInfo.VisibleIndex = _dataManager.ProjectAppType == AppTypes.GEM300 ? 1 : -1;
 
             _dataManager.SetLog(String.Format("[SV/DVVAL] SV/DVVAL List Count : {0}", _dataManager.SvList.Count));
         }

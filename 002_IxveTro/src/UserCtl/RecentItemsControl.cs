@@ -46,6 +46,7 @@ namespace IxveTro.UserCtl
             _numQuickAccess.Minimum = 1;
             _numQuickAccess.Maximum = 25;
             _numQuickAccess.Width = 50;
+            _numQuickAccess.ForeColor = SystemColors.WindowText;
             _numQuickAccess.Value = 4;
             _chkQuickAccess.CheckedChanged += (s, e) => _numQuickAccess.Enabled = _chkQuickAccess.Checked;
             _numQuickAccess.Enabled = false;
