@@ -250,6 +250,21 @@ namespace IxveTro.UIModules
                         }
                     }
 
+                    if (_dataManager.XGemConfigManager._CfgItemGroup.TryGetValue("EDA LOG", out cfg) && cfg != null)
+                    {
+                        _xGemConfigData.EDA = string.Compare(cfg.Data, "TRUE", StringComparison.CurrentCultureIgnoreCase) == 0;
+                    }
+
+                    if (_dataManager.XGemConfigManager._CfgItemGroup.TryGetValue("HOUR", out cfg) && cfg != null)
+                    {
+                        _xGemConfigData.LogCreation = string.Compare(cfg.Data, "TRUE", StringComparison.CurrentCultureIgnoreCase) == 0 ? "Every hour" : "Every day";
+                    }
+
+                    if (_dataManager.XGemConfigManager._CfgItemGroup.TryGetValue("TIME FORMAT", out cfg) && cfg != null)
+                    {
+                        _xGemConfigData.LogFormat = cfg.Data == "1" ? "Second" : "Millisecond";
+                    }
+
                     if (_dataManager.XGemConfigManager._CfgItemGroup.ContainsKey("EXTENSION"))
                     {
                         cfg = (_dataManager.XGemConfigManager._CfgItemGroup.Count == 0) ? null : _dataManager.XGemConfigManager._CfgItemGroup["EXTENSION"] as CfgItem;
@@ -493,11 +508,11 @@ namespace IxveTro.UIModules
                             string projectVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
                             string xGemType = "";
 
-                            if (_dataManager.ProjectAppType == AppType.Work)
+                            if (_dataManager.ProjectAppType == AppTypes.GEM)
                             {
                                 xGemType = "3F042687-DFED-4DAB-BCE1-21A49C66C331";
                             }                                
-                            else if (_dataManager.ProjectAppType == AppType.FAM)
+                            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
                             {
                                 xGemType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22";
                             }                                
@@ -748,7 +763,7 @@ namespace IxveTro.UIModules
                     if (cfg != null)
                     {
                         // Second 인 경우에는 1, 그렇지 않을 경우(minisecond) 2.
-                        if (_xGemConfigData.LogFormat == "Seond")
+                        if (_xGemConfigData.LogFormat == "Second")
                         {
                             cfg.Data = "1";
                         }

@@ -15,6 +15,7 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Controls;
 using GemData = IxveTro.DataClasses.GemData;
+using IxveTro.DataClasses;
 
 namespace IxveTro.UserCtl 
 {
@@ -22,7 +23,7 @@ namespace IxveTro.UserCtl
     {
         static CustomControlListEdit() 
         {
-            CustomRepositoryItemMsgEdit.Register();
+            CustomRepositoryItemListEdit.Register();
         }
         public CustomControlListEdit()
         {

@@ -46,7 +46,7 @@ namespace IxveTro.UserCtl
 
     internal class CustomControlViewInfo : BaseEditViewInfo, IHeightAdaptable
     {
-        private CustomControlViewInfo(RepositoryItem Item) : base(Item) { }
+        public CustomControlViewInfo(RepositoryItem Item) : base(Item) { }
 
         int IHeightAdaptable.CalcHeight(GraphicsCache cache, int width)
         {

@@ -25,7 +25,7 @@ namespace IxveTro.UserCtl
         {
             // Registering in the static constructor makes sure the editor is known before the
             // first instance is built.
-            CustomRepositoryItemMsgEdit.Register();
+            CustomRepositoryItemItemEdit.Register();
         }
 
         public CustomControlItemEdit()

@@ -117,7 +117,7 @@ namespace IxveTro.UserCtl
                 // any other size is made read-only.
                 if (((TextEdit)txtListCount).Text == "n" || ((TextEdit)txtListCount).Text == "1")
                 {
-                    txtListCount.Properties.Mask.EditMask = "([1|n])";
+                    txtListCount.Properties.Mask.EditMask = "(1|n)";
                     txtListCount.Properties.ReadOnly = false;
                 }
                 else

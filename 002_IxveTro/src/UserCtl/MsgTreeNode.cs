@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace IxveTro.UserCtl
 {
+    using DataClasses;
     using DataClasses.GemData;
     
     public partial class MsgTreeNode : XtraUserControl, IEditValue
