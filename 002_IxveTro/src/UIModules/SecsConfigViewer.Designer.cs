@@ -146,6 +146,7 @@ namespace IxveTro.UIModules
             this.chkUseLBM.Name = "chkUseLBM";
             this.chkUseLBM.Properties.Caption = "Use logging by message";
             this.chkUseLBM.Size = new System.Drawing.Size(450, 22);
+            this.chkUseLBM.CheckedChanged += new System.EventHandler(this.lbm_EditValueChanged);
             // 
             // chkLogDefault
             // 
@@ -153,6 +154,7 @@ namespace IxveTro.UIModules
             this.chkLogDefault.Name = "chkLogDefault";
             this.chkLogDefault.Properties.Caption = "Log messages not listed";
             this.chkLogDefault.Size = new System.Drawing.Size(450, 22);
+            this.chkLogDefault.CheckedChanged += new System.EventHandler(this.lbm_EditValueChanged);
             // 
             // splitContainerControl2
             // 
@@ -170,6 +172,7 @@ namespace IxveTro.UIModules
             this.groupControl_LoggingMsg.Text = "Logging Message";
             this.memoEdit_LoggingMsg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.memoEdit_LoggingMsg.Name = "memoEdit_LoggingMsg";
+            this.memoEdit_LoggingMsg.EditValueChanged += new System.EventHandler(this.lbm_EditValueChanged);
             // 
             // groupControl_NotLogMessage
             // 
@@ -179,6 +182,7 @@ namespace IxveTro.UIModules
             this.groupControl_NotLogMessage.Text = "Not Log Message";
             this.memoEdit_NotLogMessage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.memoEdit_NotLogMessage.Name = "memoEdit_NotLogMessage";
+            this.memoEdit_NotLogMessage.EditValueChanged += new System.EventHandler(this.lbm_EditValueChanged);
             // 
             // barManager
             // 

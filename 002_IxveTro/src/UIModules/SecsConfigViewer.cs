@@ -16,6 +16,7 @@ namespace IxveTro.UIModules
     public partial class SecsConfigViewer : ViewerBase
     {
         private bool _isTrace = false;
+        private bool _loading = false;
 
         public SecsConfigViewer()
         {
@@ -39,11 +40,21 @@ namespace IxveTro.UIModules
         /// </summary>
         private void LoadView()
         {
+            _loading = true;
             propertyGridControl.SelectedObject = new SecsConfigData(CfgManager);
             chkUseLBM.Checked = string.Compare(GetCfg("USELOGBYMESG"), "TRUE", true) == 0;
             chkLogDefault.Checked = LbmManager.m_LogDefault;
             memoEdit_LoggingMsg.Text = string.Join(Environment.NewLine, LbmManager.m_ColDoLogList);
             memoEdit_NotLogMessage.Text = string.Join(Environment.NewLine, LbmManager.m_ColNoLogList);
+            _loading = false;
+        }
+
+        /// <summary>
+        /// Panel edits go straight into the managers, so a project Save writes them too.
+        /// </summary>
+        private void lbm_EditValueChanged(object sender, EventArgs e)
+        {
+            if (!_loading) StoreLbm();
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ namespace IxveTro.UIModules
         private SplitContainerControl splitContainerControl2;
         private ListBoxControl listBoxControl_Toolbox;
         private CustomTreeList treeList_UserMsg;
+        private PanelControl panelControl_Editor;
         private TreeListColumn colMessage;
         private CustomPropertyGrid propertyGridControl;
         private RepositoryItemRadioGroup repositoryItemRadioGroup_MsgType;
@@ -71,6 +72,7 @@ namespace IxveTro.UIModules
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
             this.listBoxControl_Toolbox = new DevExpress.XtraEditors.ListBoxControl();
             this.treeList_UserMsg = new IxveTro.UserCtl.CustomTreeList();
+            this.panelControl_Editor = new DevExpress.XtraEditors.PanelControl();
             this.colMessage = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.propertyGridControl = new IxveTro.UserCtl.CustomPropertyGrid();
             this.repositoryItemRadioGroup_MsgType = new DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
@@ -124,6 +126,7 @@ namespace IxveTro.UIModules
             this.splitContainerControl1.Location = new System.Drawing.Point(0, 0);
             this.splitContainerControl1.Name = "splitContainerControl1";
             this.splitContainerControl1.Panel1.Controls.Add(this.treeList_UserMsg);
+            this.splitContainerControl1.Panel1.Controls.Add(this.panelControl_Editor);
             this.splitContainerControl1.Panel1.Controls.Add(this.listBoxControl_Toolbox);
             this.splitContainerControl1.Panel1.Text = "Panel1";
             this.splitContainerControl1.Panel2.Controls.Add(this.splitContainerControl2);
@@ -152,6 +155,13 @@ namespace IxveTro.UIModules
             this.listBoxControl_Toolbox.TabIndex = 1;
             this.listBoxControl_Toolbox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.listBoxControl_Toolbox_MouseMove);
             // 
+            // panelControl_Editor: hosts the focused node's editor while it is edited
+            // 
+            this.panelControl_Editor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl_Editor.Name = "panelControl_Editor";
+            this.panelControl_Editor.Size = new System.Drawing.Size(539, 22);
+            this.panelControl_Editor.Visible = false;
+            // 
             // treeList_UserMsg
             // 
             this.treeList_UserMsg.Appearance.Row.Font = new System.Drawing.Font("Arial", 9F);
@@ -169,6 +179,7 @@ namespace IxveTro.UIModules
             this.treeList_UserMsg.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList_UserMsg_FocusedNodeChanged);
             this.treeList_UserMsg.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(this.treeList_UserMsg_CustomDrawNodeCell);
             this.treeList_UserMsg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.treeList_UserMsg_KeyDown);
+            this.treeList_UserMsg.DoubleClick += new System.EventHandler(this.treeList_UserMsg_DoubleClick);
             this.treeList_UserMsg.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeList_UserMsg_MouseDown);
             this.treeList_UserMsg.MouseMove += new System.Windows.Forms.MouseEventHandler(this.treeList_UserMsg_MouseMove);
             // 

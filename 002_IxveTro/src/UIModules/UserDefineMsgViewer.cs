@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.Database;
+using IxveTro.UserCtl;
 
 namespace IxveTro.UIModules
 {
@@ -155,6 +156,7 @@ namespace IxveTro.UIModules
         {
             TreeListNode node = treeList_UserMsg.FocusedNode;
             object tag = node == null ? null : node.Tag;
+            if (_inlineNode != null && _inlineNode != node) HideInlineEditor(true);
             bool isMsg = tag is XComSecsMsg, isList = tag is XComSecsList, isItem = tag is XComSecsItem;
 
             rowStream.Visible = rowFunction.Visible = rowMsgType.Visible = rowMsgName.Visible = rowIsUndefined.Visible = isMsg;
@@ -172,7 +174,12 @@ namespace IxveTro.UIModules
             TreeList tl = sender as TreeList;
             if (tl.FocusedNode == null) return;
 
-            if (e.KeyCode == Keys.Right)
+            if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Return)
+            {
+                ShowInlineEditor(tl.FocusedNode);
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Right)
             {
                 if (!tl.FocusedNode.Expanded && tl.FocusedNode.HasChildren) tl.FocusedNode.Expanded = true;
                 else tl.MoveNextVisible();
@@ -249,6 +256,74 @@ namespace IxveTro.UIModules
         }
         #endregion
 
+        #region Inline editor
+        private UserControl _inlineEditor = null;
+        private TreeListNode _inlineNode = null;
+
+        private void treeList_UserMsg_DoubleClick(object sender, EventArgs e)
+        {
+            ShowInlineEditor(treeList_UserMsg.FocusedNode);
+        }
+
+        /// <summary>
+        /// Opens the node's editor (MsgTreeNode, ListTreeNode or ItemTreeNode) in the bar above the
+        /// tree: Enter or F2 keeps the edit, Esc drops it, Up/Down keep it and move on.
+        /// </summary>
+        private void ShowInlineEditor(TreeListNode node)
+        {
+            HideInlineEditor(true);
+            if (node == null) return;
+
+            UserControl editor = node.Tag is XComSecsMsg ? new MsgTreeNode() : node.Tag is XComSecsList ? new ListTreeNode()
+                               : node.Tag is XComSecsItem ? (UserControl)new ItemTreeNode() : null;
+            if (editor == null) return;
+
+            (editor as IEditValue).EditValue = node.Tag;
+            (editor as IEditValue).KeyInputOccured += new KeyEventHandler(inlineEditor_KeyInputOccured);
+            editor.Dock = DockStyle.Fill;
+            panelControl_Editor.Controls.Add(editor);
+            panelControl_Editor.Visible = true;
+            _inlineEditor = editor;
+            _inlineNode = node;
+            editor.SelectNextControl(editor, true, true, true, true);
+        }
+
+        private void HideInlineEditor(bool bCommit)
+        {
+            if (_inlineEditor == null) return;
+            UserControl editor = _inlineEditor;
+            TreeListNode node = _inlineNode;
+            _inlineEditor = null;
+            _inlineNode = null;
+
+            if (bCommit)
+            {
+                // Reading EditValue writes the editor's boxes back into the node's object.
+                object value = (editor as IEditValue).EditValue;
+                ApplyNode(node);
+            }
+            panelControl_Editor.Visible = false;
+            panelControl_Editor.Controls.Remove(editor);
+            editor.Dispose();
+            propertyGridControl.Refresh();
+        }
+
+        /// <summary>
+        /// The editor is closed after its own key handler has returned.
+        /// </summary>
+        private void inlineEditor_KeyInputOccured(object sender, KeyEventArgs e)
+        {
+            Keys key = e.KeyCode;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                HideInlineEditor(key != Keys.Escape);
+                if (key == Keys.Up) treeList_UserMsg.MovePrevVisible();
+                else if (key == Keys.Down) treeList_UserMsg.MoveNextVisible();
+                treeList_UserMsg.Focus();
+            });
+        }
+        #endregion
+
         #region Property grid
         /// <summary>
         /// Copies the edited node back into its linked message or item and redraws the node. A
@@ -257,9 +332,13 @@ namespace IxveTro.UIModules
         /// </summary>
         private void propertyGridControl_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
-            TreeListNode node = treeList_UserMsg.FocusedNode;
-            if (node == null) return;
             _dataManager.SetLog(string.Format("[UserDefineMsg] PropertyGrid is changed. Value : {0}", e.Value));
+            ApplyNode(treeList_UserMsg.FocusedNode);
+        }
+
+        private void ApplyNode(TreeListNode node)
+        {
+            if (node == null) return;
 
             if (node.Tag is XComSecsMsg)
             {
