@@ -17,6 +17,7 @@ using System.Xml.Serialization;
 using IxveTro.DataClasses;
 using IxveTro.DataClasses.GemData;
 using IxveTro.DataClasses.Helper;
+using OutputEnum = IxveTro;
 
 namespace IxveTro.UIModules
 {

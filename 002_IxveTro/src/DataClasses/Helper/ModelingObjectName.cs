@@ -18,3 +18,20 @@ namespace IxveTro.DataClasses.Helper
     }
 
 }
+namespace IxveTro.DataClasses.Helper
+{
+    /// <summary>
+    /// The image index of each part kind, as the modeling grid and its nav bar number them.
+    /// </summary>
+    public enum eImageIndex
+    {
+        LP,
+        IB,
+        EB,
+        FIMS,
+        TR,
+        PART,
+        SUB,
+        BATCH
+    }
+}
