@@ -171,7 +171,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class ZoomTrackBarControl : TrackBar { }
+    public partial class ZoomTrackBarControl : TrackBar { }
 
     /// <summary>Shows a WinForms MessageBox and returns the user's answer.</summary>
     public static class XtraMessageBox

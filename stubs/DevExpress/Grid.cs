@@ -28,7 +28,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid
 {
     /// <summary>The DataGridView inside a GridControl; it hands drag and mouse events on to the grid control.</summary>
-    internal class GridHost : DataGridView
+    internal partial class GridHost : DataGridView
     {
         readonly GridControl owner;
         internal GridHost(GridControl owner)
@@ -57,7 +57,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>A grid: shows its MainView's columns over the rows of DataSource.</summary>
-    public class GridControl : Control, ISupportInitialize
+    public partial class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -324,7 +324,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class BaseView : Component, ISupportInitialize
+    public partial class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
         public string Name { get; set; }
