@@ -338,12 +338,12 @@ namespace IxveTro
             DBManager dbManager = new DBManager();
             dbManager.DataBaseType = DBTypes.Access;
             dbManager.MDB_FullPath_FileName = _dataManager.ProjectDBPath;
-            dbManager.SQL_Password = "<DB_PASSWORD>";
+            dbManager.SQL_Password = _dataManager.MDB_Password;
 
             // If the first connection fails, it is retried once with the fallback password.
             if(!dbManager.ConnectDB())
             {
-                dbManager.SQL_Password = "<DB_FALLBACK_PASSWORD>";
+                dbManager.SQL_Password = _dataManager.MDB_Passworkd_Substitution;
                 dbManager.ConnectDB();
             }
 

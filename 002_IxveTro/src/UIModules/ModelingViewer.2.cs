@@ -533,7 +533,7 @@ namespace IxveTro.UIModules
             {
                 // Built from the project root and name. For example, root "Root" and project "P"
                 // give "Root\P\XDatabase\Eq_Modeling.xml".
-                string filePath = string.Format("{0}\\{1}\\{2}\\{3}", _dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDatabase", "Eq_Modeling.xml");
+                string filePath = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDatabase", "Eq_Modeling.xml");
 
                 IxveTro.DataClasses.Manager.XMLHandler.DiagramPage dp = null;
                 if (File.Exists(filePath) == true)

@@ -27,13 +27,13 @@ namespace IxveTro.UIModules
                 var dBManager = new DBManager();
                 dBManager.DataBaseType = DBTypes.Access;
                 dBManager.MDB_FullPath_FileName = _dataManager.ProjectDBPath;
-                dBManager.SQL_Password = "<DB_PASSWORD>";
+                dBManager.SQL_Password = _dataManager.MDB_Password;
 
                 // When the first password is rejected, the second one is tried once. The result of
                 // that retry is not used; the check below decides.
                 if (!dBManager.ConnectDB())
                 {
-                    dBManager.SQL_Password = "<DB_FALLBACK_PASSWORD>";
+                    dBManager.SQL_Password = _dataManager.MDB_Passworkd_Substitution;
                     dBManager.ConnectDB();
                 }
                 // Whether to write is decided by this connection attempt alone. If it fails, only
