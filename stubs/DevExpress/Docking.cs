@@ -49,11 +49,7 @@ namespace DevExpress.XtraBars.Docking
         public event DockPanelCancelEventHandler StartDocking;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public void BeginInit() { }
-        public void EndInit()
-        {
-            // Root panels sit outside the form's fill area: they are docked before the other controls.
-            foreach (DockPanel p in RootPanels) if (p.Parent != null) p.SendToBack();
-        }
+        public void EndInit() { }
     }
 
     public class ControlContainer : Panel { }

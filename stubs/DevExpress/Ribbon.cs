@@ -40,7 +40,7 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         internal RibbonControl Ribbon;
         internal readonly TabPage Tab = new TabPage();
-        internal readonly ToolStrip Strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), AutoSize = false };
+        internal readonly ToolStrip Strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), AutoSize = false, Font = Control.DefaultFont, LayoutStyle = ToolStripLayoutStyle.Flow };
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); Tab.Controls.Add(Strip); }
         public RibbonPage(string text) : this() { Text = text; }
         public string Name { get; set; }
@@ -168,7 +168,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The status bar: the item links on a StatusStrip.</summary>
     public class RibbonStatusBar : Control
     {
-        readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+        readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false, Font = Control.DefaultFont };
         public RibbonStatusBar()
         {
             Controls.Add(strip); Dock = DockStyle.Bottom; Height = 24;
@@ -246,7 +246,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// </summary>
     public class BackstageViewControl : Control, ISupportInitialize
     {
-        readonly ToolStrip menu = new ToolStrip { Dock = DockStyle.Left, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false, Width = 170, Padding = new Padding(0, 8, 0, 0) };
+        readonly ToolStrip menu = new ToolStrip { Dock = DockStyle.Left, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow, AutoSize = false, Width = 210, Padding = new Padding(0, 8, 0, 0), Font = Control.DefaultFont };
         readonly Panel content = new Panel { Dock = DockStyle.Fill };
         Control homeParent; DockStyle homeDock; Rectangle homeBounds; int homeIndex;
         public BackstageViewControl()
@@ -279,7 +279,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void Select(BackstageViewTabItem tab)
         {
             foreach (var i in Items) if (i is BackstageViewTabItem t) t.SetSelected(t == tab);
-            foreach (Control c in content.Controls) c.Visible = c == tab.ContentControl;
+            foreach (Control c in content.Controls) { c.Visible = c == tab.ContentControl; c.Dock = DockStyle.Fill; }
             if (tab.ContentControl != null && tab.ContentControl.Parent != content) { tab.ContentControl.Dock = DockStyle.Fill; content.Controls.Add(tab.ContentControl); tab.ContentControl.Visible = true; }
             RefreshItems();
         }
@@ -293,7 +293,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (i is BackstageViewItemSeparator) { menu.Items.Add(new ToolStripSeparator()); continue; }
                 var item = (BackstageViewItem)i;
-                var b = new ToolStripButton(item.Caption) { Enabled = item.Enabled, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, AutoSize = false, Width = 166, Height = 32 };
+                var b = new ToolStripButton(item.Caption) { Enabled = item.Enabled, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft, AutoSize = false, Width = 206, Height = 32 };
                 b.Image = item.Glyph ?? ImageCollection.Get(Images, item.ImageIndex);
                 b.TextImageRelation = TextImageRelation.ImageBeforeText;
                 if (item.Appearance.HasFont) b.Font = item.Appearance.Font;
@@ -315,14 +315,16 @@ namespace DevExpress.XtraBars.Ribbon
                 homeParent = Parent; homeDock = Dock; homeBounds = Bounds; homeIndex = Parent?.Controls.GetChildIndex(this) ?? 0;
                 form.Controls.Add(this);
             }
-            Dock = DockStyle.Fill; Visible = true; BringToFront();
+            // Over the whole client area, ribbon included, and in front of everything.
+            Dock = DockStyle.None; Bounds = form.ClientRectangle; Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            Visible = true; BringToFront();
             var t = SelectedTab; if (t != null) Select(t); else RefreshItems();
             menu.Focus();
         }
         internal void HideView()
         {
             Visible = false;
-            if (homeParent != null && Parent != homeParent) { homeParent.Controls.Add(this); homeParent.Controls.SetChildIndex(this, homeIndex); Dock = homeDock; Bounds = homeBounds; }
+            if (homeParent != null && Parent != homeParent) { homeParent.Controls.Add(this); homeParent.Controls.SetChildIndex(this, homeIndex); Anchor = AnchorStyles.Top | AnchorStyles.Left; Dock = homeDock; Bounds = homeBounds; }
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

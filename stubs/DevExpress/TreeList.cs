@@ -214,7 +214,8 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListNode n in nodes) { ApplyStateImage(n); if (n.Expanded) ApplyStateImages(n.Nodes); }
         }
         public override void Refresh() { ApplyStateImages(Nodes); base.Refresh(); }
-        void InvalidateDragArrow() { Tree.Invalidate(); }
+        // Non-public and inherited, so reflection on a derived tree list finds it too.
+        protected void InvalidateDragArrow() { Tree.Invalidate(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
