@@ -87,7 +87,7 @@ namespace DevExpress.XtraEditors
             Panel1 = new SplitGroupPanel(); Panel2 = new SplitGroupPanel();
             Controls.Add(Panel2); Controls.Add(splitter); Controls.Add(Panel1);
             Panel2.Dock = DockStyle.Fill;
-            splitter.SplitterMoved += (s, e) => position = fixedPanel == SplitFixedPanel.Panel2 ? (horizontal ? Panel1.Width : Panel1.Height) : (horizontal ? Panel1.Width : Panel1.Height);
+            splitter.SplitterMoved += (s, e) => { var d = fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1; position = horizontal ? d.Width : d.Height; };
             Arrange();
         }
         public SplitGroupPanel Panel1 { get; }
@@ -97,17 +97,14 @@ namespace DevExpress.XtraEditors
         public int SplitterPosition { get { return position; } set { position = value; Arrange(); } }
         void Arrange()
         {
-            // The fixed panel is docked to its edge; Panel2 fixed means the position counts from the far edge.
+            // The fixed panel (Panel1 unless Panel2 is fixed) is docked to its edge; SplitterPosition is its size.
             bool far = fixedPanel == SplitFixedPanel.Panel2;
             var docked = far ? (Control)Panel2 : Panel1;
             var fill = far ? (Control)Panel1 : Panel2;
             docked.Dock = horizontal ? (far ? DockStyle.Right : DockStyle.Left) : (far ? DockStyle.Bottom : DockStyle.Top);
             fill.Dock = DockStyle.Fill;
             splitter.Dock = docked.Dock;
-            int extent = horizontal ? Width : Height;
-            int size = far ? Math.Max(10, extent - position - splitter.Width) : position;
-            if (far && extent <= 0) size = Math.Max(10, position);
-            if (horizontal) docked.Width = Math.Max(0, size); else docked.Height = Math.Max(0, size);
+            if (horizontal) docked.Width = Math.Max(0, position); else docked.Height = Math.Max(0, position);
             Controls.SetChildIndex(fill, 0); Controls.SetChildIndex(splitter, 1); Controls.SetChildIndex(docked, 2);
         }
         public void BeginInit() { }
