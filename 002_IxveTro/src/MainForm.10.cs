@@ -588,6 +588,15 @@ namespace IxveTro
 
             try
             {
+                // New standard items are numbered on from the highest ID their module already has.
+                foreach (string module in new[] { SeccsConstant.STR_E40, SeccsConstant.STR_E87, SeccsConstant.STR_E90, SeccsConstant.STR_E94 })
+                {
+                    Func<GemData.VIDData, bool> inModule = x => string.Equals(x.ModuleInfo, module, StringComparison.OrdinalIgnoreCase);
+                    typeof(DataManager).GetProperty("GEM300_MAX_" + module + "_CEID").SetValue(_dataManager, _dataManager.GEM300_CEIDList.Where(x => string.Equals(x.ModuleInfo, module, StringComparison.OrdinalIgnoreCase)).Select(x => x.CEID).DefaultIfEmpty().Max());
+                    typeof(DataManager).GetProperty("GEM300_MAX_" + module + "_SVID").SetValue(_dataManager, _dataManager.GEM300_SvList.Where(inModule).Select(x => x.VID).DefaultIfEmpty().Max());
+                    typeof(DataManager).GetProperty("GEM300_MAX_" + module + "_ECVID").SetValue(_dataManager, _dataManager.GEM300_EcvList.Where(inModule).Select(x => x.VID).DefaultIfEmpty().Max());
+                }
+
                 if (_dataManager.ProjectAppType == AppTypes.GEM300)
                     XGem300_Update();
 
@@ -704,8 +713,11 @@ namespace IxveTro
                 Global.DirectoryCopy(DataManager.CombinePath(_dataManager.ProjectBasicPath, folder), DataManager.CombinePath(_dataManager.AppStartupPath, folder));
             Directory.CreateDirectory(_dataManager.ProjectXWorkPath);
 
-            // The GEM data of the XGem database and its user-defined messages.
+            // The GEM data of the XGem database and its user-defined messages, read in the value
+            // format of the XGem project's own version (its ConfigTool.ini).
             Global.SetProcessing(30, "XGem Data Loading...");
+            string versionLine = File.ReadAllLines(Path.Combine(_dataManager.MessagePath_XGem, "ConfigTool.ini")).FirstOrDefault(x => x.StartsWith("Project Version=", StringComparison.OrdinalIgnoreCase));
+            _dataManager.ProjectVersion = versionLine == null ? "" : versionLine.Substring("Project Version=".Length).Trim();
             DBManager xgemDB = new DBManager();
             xgemDB.DataBaseType = DBTypes.Access;
             xgemDB.MDB_FullPath_FileName = xgemDBPath;
