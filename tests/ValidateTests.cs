@@ -112,15 +112,22 @@ namespace IxveTro.Tests
             Assert.Equal(new[] { "SV_DVVAL Forbidden_Char SvA", "SV_DVVAL ID_Duplicated SvB", "RPTID LinkedItem_NotExist R600" },
                 results.Select(r => string.Format("{0} {1} {2}", r.ControlType, (eValidationErrorType)r.ErrorType, r.TargetObj is VIDData ? ((VIDData)r.TargetObj).Name : ((RPTIDData)r.TargetObj).RPTIDName)));
 
-            // A double-click on the duplicate's row opens the SV/DVVAL editor on that row.
+            // A double-click on a row opens that editor on the offending row.
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form, "gridView_ValidationResult");
             DataGridView grid = All(Field<Control>(_form, "gridControl_ValidationResult")).OfType<DataGridView>().First();
-            var cell = grid.GetCellDisplayRectangle(0, 1, false);
-            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            Call(_form, "gridView_ValidationResult_MouseDown", view, click);
-            Call(_form, "gridView_ValidationResult_MouseDown", view, click);
+            Action<int> doubleClick = row =>
+            {
+                var cell = grid.GetCellDisplayRectangle(0, row, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                Call(_form, "gridView_ValidationResult_MouseDown", view, click);
+                Call(_form, "gridView_ValidationResult_MouseDown", view, click);
+            };
+            doubleClick(1);
             Assert.Same(_form.SvDvValViewer, _form.LastViewer);
             Assert.Same(repeated, Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form.SvDvValViewer, "gridView").GetFocusedRow());
+            doubleClick(2);
+            Assert.Same(_form.ReportViewer, _form.LastViewer);
+            Assert.Same(report, Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form.ReportViewer, "gridView_RPTID").GetFocusedRow());
         }
 
         [Fact]
