@@ -967,7 +967,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         public override string EditorTypeName => "CheckEdit";
-        public string Caption { get; set; }
+        string caption;
+        /// <summary>Shown beside the box of the edit that owns these properties.</summary>
+        public string Caption { get { return caption; } set { caption = value; if (OwnerEdit is CheckEdit c) c.Text = value; } }
         public bool AutoWidth { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object editor) { CheckedChanged?.Invoke(editor, EventArgs.Empty); }

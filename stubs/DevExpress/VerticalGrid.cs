@@ -64,6 +64,10 @@ namespace DevExpress.XtraVerticalGrid
                 if (Rows.Count == 0) OnCellValueChanged(new CellValueChangedEventArgs(FocusedRow, 0, e.ChangedItem?.Value));
             };
             Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
+            // A right click raises this control's MouseUp (where a popup menu is attached), not the grid's own menu.
+            Grid.ContextMenu = null;
+            Grid.ContextMenuStrip = new ContextMenuStrip();
+            Grid.ContextMenuStrip.Opening += (s, e) => { e.Cancel = true; Point p = PointToClient(Cursor.Position); OnMouseUp(new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0)); };
         }
         public VGridRows Rows { get; } = new VGridRows();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -87,8 +91,10 @@ namespace DevExpress.XtraVerticalGrid
         public event EventHandler HiddenEditor;
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public void CloseEditor() { }
-        public void PostEditor() { }
+        /// <summary>A value the editor holds and has not yet written to the object.</summary>
+        internal Action pendingPost;
+        public void CloseEditor() { PostEditor(); }
+        public void PostEditor() { var post = pendingPost; pendingPost = null; post?.Invoke(); }
         public override void Refresh() { base.Refresh(); Grid.Refresh(); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -116,6 +122,8 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (selected == null || selected.Length == 0) { Grid.SelectedObject = null; return; }
             bool rows = Rows.Count > 0;
+            // An object shown without declared rows keeps its own categories when the grid sorts by category.
+            Grid.PropertySort = !rows && OptionsBehavior.PropertySort == PropertySort.Categorized ? System.Windows.Forms.PropertySort.CategorizedAlphabetical : System.Windows.Forms.PropertySort.NoSort;
             var shown = new object[selected.Length];
             for (int i = 0; i < shown.Length; i++) shown[i] = rows && selected[i] != null ? new RowView(this, selected[i], i) : selected[i];
             if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
@@ -162,7 +170,10 @@ namespace DevExpress.XtraVerticalGrid
             public object GetEditor(Type editorBaseType) { return null; }
             public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
             public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
-            public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
+            // The view owns its properties: the grid re-selects the owners it reads back (on handle
+            // creation, Refresh), and the bare object would show without the rows.
+            public object GetPropertyOwner(PropertyDescriptor pd) { return this; }
+            internal object Target => target;
         }
 
         sealed class RowDescriptor : PropertyDescriptor
@@ -170,7 +181,7 @@ namespace DevExpress.XtraVerticalGrid
             readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index;
             internal RowDescriptor(PropertyGridControl grid, BaseRow row, PropertyDescriptor inner, string category, int index) : base(inner.Name, null)
             { this.grid = grid; this.row = row; this.inner = inner; this.category = category; this.index = index; }
-            object Target(object component) { return component is RowView ? ((ICustomTypeDescriptor)component).GetPropertyOwner(this) : component; }
+            object Target(object component) { return component is RowView ? ((RowView)component).Target : component; }
             public override string DisplayName => row.Properties.Caption ?? inner.DisplayName;
             public override string Category => category ?? "Misc";
             public override string Description => inner.Description;
@@ -197,8 +208,10 @@ namespace DevExpress.XtraVerticalGrid
                 var v = grid.RaiseValidating(row, editorValue);
                 if (!v.Valid) throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText);
                 object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
-                inner.SetValue(Target(component), result);
-                grid.RaiseCellValueChanged(row, index, v.Value);
+                grid.pendingPost = () => { inner.SetValue(Target(component), result); grid.RaiseCellValueChanged(row, index, v.Value); };
+                // A check box raises CheckedChanged before its value is posted; a handler's CloseEditor posts it.
+                (row.Properties.RowEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(grid);
+                grid.PostEditor();
             }
         }
 
