@@ -209,7 +209,7 @@ namespace IxveTro.UIModules
         {
             // With no focused collection event there is nothing to link to, so the drop is
             // refused.
-            CEIDData data = this.gridView_CEID.GetFocusedRow() as CEIDData;
+            CEIDData data = (isNowEditingPreCEID ? this.gridView_PreCEID : this.gridView_CEID).GetFocusedRow() as CEIDData;
 
             if (data == null)
             {
@@ -276,7 +276,7 @@ namespace IxveTro.UIModules
         {
             _dataManager.SetLog(string.Format("[CEID] Top Button is clicked!"));
 
-            CEIDData data = this.gridView_CEID.GetFocusedRow() as CEIDData;
+            CEIDData data = (isNowEditingPreCEID ? this.gridView_PreCEID : this.gridView_CEID).GetFocusedRow() as CEIDData;
 
             if (data == null)
             {
@@ -349,7 +349,7 @@ namespace IxveTro.UIModules
         {
             _dataManager.SetLog(string.Format("[CEID] Top Upper is clicked!"));
 
-            CEIDData data = this.gridView_CEID.GetFocusedRow() as CEIDData;
+            CEIDData data = (isNowEditingPreCEID ? this.gridView_PreCEID : this.gridView_CEID).GetFocusedRow() as CEIDData;
 
             if (data == null)
             {
@@ -366,6 +366,7 @@ namespace IxveTro.UIModules
                 selectionData.Add(this.gridView_LinkedRPTID.GetRow(rowHandle) as RPTIDData);
             }
 
+            selectionData.Sort((a, b) => data.SubRPTIDs2.IndexOf(a.RPTID).CompareTo(data.SubRPTIDs2.IndexOf(b.RPTID)));
             // Save inserted index
             foreach (RPTIDData rptidData in selectionData)
             {
@@ -382,9 +383,7 @@ namespace IxveTro.UIModules
             // Update RPTID Infomation
             int moveDesIndex;
 
-            // Pairs the i-th selected item with the i-th smallest index. This matches only when
-            // GetSelectedRows returns rows in ascending grid order, which makes selectionData
-            // ascending as well.
+            // Pairs the i-th selected item, in list order, with the i-th smallest index.
             foreach (RPTIDData rptidData in selectionData)
             {
                 // An item is moved up only if it isn't packed against the top with the selected
@@ -433,7 +432,7 @@ namespace IxveTro.UIModules
         {
             _dataManager.SetLog(string.Format("[CEID] Lower Button is clicked!"));
 
-            CEIDData data = this.gridView_CEID.GetFocusedRow() as CEIDData;
+            CEIDData data = (isNowEditingPreCEID ? this.gridView_PreCEID : this.gridView_CEID).GetFocusedRow() as CEIDData;
 
             if (data == null)
             {
@@ -452,6 +451,7 @@ namespace IxveTro.UIModules
                 selectionData.Insert(0, this.gridView_LinkedRPTID.GetRow(rowHandle) as RPTIDData);
             }
 
+            selectionData.Sort((a, b) => data.SubRPTIDs2.IndexOf(b.RPTID).CompareTo(data.SubRPTIDs2.IndexOf(a.RPTID)));
             // Save inserted index
             foreach (RPTIDData rptidData in selectionData)
             {
@@ -517,7 +517,7 @@ namespace IxveTro.UIModules
         {
             _dataManager.SetLog(string.Format("[CEID] Bottom Button is clicked!"));
 
-            CEIDData data = this.gridView_CEID.GetFocusedRow() as CEIDData;
+            CEIDData data = (isNowEditingPreCEID ? this.gridView_PreCEID : this.gridView_CEID).GetFocusedRow() as CEIDData;
 
             if (data == null)
             {

@@ -649,6 +649,7 @@ namespace IxveTro.UIModules
                 handles.Add(gridView_LinkedVID.GetRowHandle(0));
             }
             gridView_LinkedVID.EndDataUpdate();
+            ReBindingLinkedVID(row);
 
             foreach (var handle in handles)
             {
@@ -687,6 +688,7 @@ namespace IxveTro.UIModules
                 datas.Add(gridView_LinkedVID.GetRow(id) as VIDData);
             }
 
+            datas.Sort((a, b) => row.SubVIDs2.IndexOf(a.VID).CompareTo(row.SubVIDs2.IndexOf(b.VID)));
             foreach (var data in datas)
             {
                 indexs.Add(row.SubVIDs2.IndexOf(data.VID));
@@ -717,6 +719,7 @@ namespace IxveTro.UIModules
                 i++;
             }
             gridView_LinkedVID.EndDataUpdate();
+            ReBindingLinkedVID(row);
 
             foreach (var handle in handles)
             {
@@ -749,10 +752,10 @@ namespace IxveTro.UIModules
 
             foreach (var id in gridView_LinkedVID.GetSelectedRows())
             {
-                // Reversed so that the walk from the largest index pairs with the data selected
-                // last.
-                datas.Insert(0, gridView_LinkedVID.GetRow(id) as VIDData);
+                datas.Add(gridView_LinkedVID.GetRow(id) as VIDData);
             }
+            // From the largest index down, in step with the walk below.
+            datas.Sort((a, b) => row.SubVIDs2.IndexOf(b.VID).CompareTo(row.SubVIDs2.IndexOf(a.VID)));
 
             foreach (var data in datas)
             {
@@ -828,6 +831,7 @@ namespace IxveTro.UIModules
                 handles.Add(gridView_LinkedVID.GetRowHandle((row.SubVIDs2.Count - 1)));
             }
             gridView_LinkedVID.EndDataUpdate();
+            ReBindingLinkedVID(row);
 
             foreach (var handle in handles)
             {

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
+using IxveTro.Dialog;
+using IxveTro.UIModules;
+using Xunit;
+
+namespace IxveTro.Tests
+{
+    /// <summary>
+    /// The SV/DVVAL, ECV, Report and Collection Event editors, opened from the ribbon of a GEM 300
+    /// project laid out on disk as File > New lays one out and opened through OpenProjectByThread.
+    /// Modal dialogs are answered by a timer: a file dialog takes the next queued file name, a
+    /// message box the next queued result, the import/export sheet is run on all its rows.
+    /// </summary>
+    public class GemEditors1Tests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly DataManager _dm = DataManager.GetInstance();
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "ixvetro-ed1-" + Guid.NewGuid().ToString("N"));
+        readonly string _prj;
+        readonly MainForm _form;
+        readonly Queue<object> _answers = new Queue<object>();
+        readonly Timer _timer = new Timer { Interval = 50 };
+        readonly HashSet<Form> _busy = new HashSet<Form>();
+
+        public GemEditors1Tests()
+        {
+            string testOut = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            string appDir = Path.GetFullPath(Path.Combine(testOut, "..", "..", "..", "..", "002_IxveTro", "bin",
+                Path.GetFileName(Path.GetDirectoryName(testOut)), Path.GetFileName(testOut)));
+            string basic = Path.Combine(_dir, "P", "P");
+            foreach (string sub in new[] { "XCfg", "XPreMessage", "XDataBase", "XWork" })
+                Directory.CreateDirectory(Path.Combine(basic, sub));
+            foreach (string sub in new[] { "XCfg", "XPreMessage" })
+                foreach (string file in Directory.GetFiles(Path.Combine(appDir, sub)))
+                    File.Copy(file, Path.Combine(basic, sub, Path.GetFileName(file)));
+            File.Copy(Path.Combine(appDir, "XCfg", "XGem.cfg"), Path.Combine(basic, "XGem.cfg"));
+            File.Copy(Path.Combine(appDir, "XDataBase", "XGem.mdb"), Path.Combine(basic, "XDataBase", "XGem.mdb"));
+            _prj = Path.Combine(_dir, "P", "P.prj");
+            File.WriteAllLines(_prj, new[] { "[BASIC]", "Type=2FAB9416-6746-4E11-BAF2-E5A0EA209D22", "Ver=3.3.0.0", "AppType=1" });
+
+            _form = new MainForm();
+            _form.Show();
+            _timer.Tick += AnswerDialogs;
+            _timer.Start();
+            Open();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+            _dm.ClearAll();
+            _dm.ProjectName = null;
+            _form.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// The answer runs posted, not in the tick: a timer does not tick again while its handler
+        /// runs, and an answer may open the next modal dialog.
+        /// </summary>
+        void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!f.Visible || !_busy.Add(f))
+                    continue;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        if (f.GetType().Name == "DialogForm")
+                        {
+                            object dialog = f.GetType().GetField("owner", Any).GetValue(f);
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = (string)_answers.Dequeue();
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                            f.DialogResult = (DialogResult)_answers.Dequeue();
+                        else if (f is ImportExportFrm)
+                        {
+                            ((GridView)Field(f, "gridView")).SelectAll();
+                            ((Button)Field(f, "btnAction")).PerformClick();
+                        }
+                    }
+                    finally { _busy.Remove(f); }
+                }));
+            }
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Click(object viewer, string item) { Call(viewer, item + "_ItemClick", null, null); }
+
+        /// <summary>Opens the project through OpenProjectByThread and waits for the open to finish.</summary>
+        void Open()
+        {
+            var output = (BindingList<OutputData>)Field(_form, "_outputDataSource");
+            int before = output.Count(o => o.Message.StartsWith("[Project] The project is opened"));
+            if (_dm.ProjectName != null)
+                _answers.Enqueue(DialogResult.No);
+            _form.OpenProjectByThread(_prj);
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (output.Count(o => o.Message.StartsWith("[Project] The project is opened")) == before && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.True(DateTime.Now < end, "the project did not open");
+        }
+
+        /// <summary>Clicks the editor's ribbon button, as the user does, and returns the editor shown.</summary>
+        T Show<T>(string ribbonItem) where T : ViewerBase
+        {
+            Call(_form, ribbonItem + "_ItemClick", null, null);
+            Application.DoEvents();
+            var viewer = (T)_form.LastViewer;
+            Assert.True(viewer.Visible);
+            return viewer;
+        }
+
+        /// <summary>Adds a row through the grid's new-item row and types the cells.</summary>
+        static object AddRow(GridView view, params object[] fieldValues)
+        {
+            view.AddNewRow();
+            int handle = view.FocusedRowHandle;
+            for (int i = 0; i < fieldValues.Length; i += 2)
+                view.SetRowCellValue(handle, (string)fieldValues[i], fieldValues[i + 1]);
+            view.RefreshData();
+            return view.GetRow(handle);
+        }
+
+        /// <summary>
+        /// Selects the rows in the grid and writes one property through the property grid, which
+        /// then shows all of them: the value goes to every selected row, as a user's edit does.
+        /// </summary>
+        static void EditSelected(GridView view, DevExpress.XtraVerticalGrid.PropertyGridControl grid, string property, object value, params object[] rows)
+        {
+            view.ClearSelection();
+            for (int h = 0; h < view.RowCount; h++)
+                if (rows.Contains(view.GetRow(h)))
+                    view.SelectRow(h);
+            Application.DoEvents();
+            var shown = (PropertyGrid)typeof(DevExpress.XtraVerticalGrid.VGridControlBase).GetField("Grid", Any).GetValue(grid);
+            Assert.Equal(rows.Length, shown.SelectedObjects.Length);
+            foreach (object o in shown.SelectedObjects)
+                TypeDescriptor.GetProperties(o)[property].SetValue(o, value);
+        }
+
+        [Fact]
+        public void SvDvVal_AddedRows_EditedTogether_AreSavedAndReopened()
+        {
+            var viewer = Show<SvDvValViewer>("iSvDvVal");
+            var view = (GridView)Field(viewer, "gridView");
+            var a = (VIDData)AddRow(view, "VID", 1001, "Name", "Temp");
+            var b = (VIDData)AddRow(view, "VID", 1002, "Name", "Pressure", "Classification", "DVVAL");
+            Assert.Equal(new[] { "SV", "DVVAL" }, new[] { a.Classification, b.Classification });
+            EditSelected(view, (DevExpress.XtraVerticalGrid.PropertyGridControl)Field(viewer, "propertyGridControl"), "Desc", "chamber", a, b);
+            Click(viewer, "barButtonItem_Save");
+
+            Open();
+            Assert.Equal(new[] { "Temp/SV/chamber", "Pressure/DVVAL/chamber" },
+                _dm.SvList.Where(v => v.VID > 1000).Select(v => v.Name + "/" + v.Classification + "/" + v.Desc));
+        }
+
+        [Fact]
+        public void Ecv_ExportedRows_DeletedWithConfirmation_ComeBackByImport()
+        {
+            var viewer = Show<EcValViewer>("iECV");
+            var view = (GridView)Field(viewer, "gridView");
+            var predefined = _dm.EcvList.First(v => v.CreateMode);
+            var a = (VIDData)AddRow(view, "VID", 2001, "Name", "Speed", "Desc", "rpm");
+            AddRow(view, "VID", 2002, "Name", "Flow");
+            string xls = Path.Combine(_dir, "ecv.xls");
+            _answers.Enqueue(xls);
+            _answers.Enqueue(DialogResult.No);
+            Click(viewer, "barButtonItem_Export");
+            Assert.True(File.Exists(xls));
+
+            EditSelected(view, (DevExpress.XtraVerticalGrid.PropertyGridControl)Field(viewer, "propertyGridControl"), "Desc", "rpm", a, predefined, _dm.EcvList.Last());
+            _answers.Enqueue(DialogResult.Yes);
+            Click(viewer, "barButtonItem_Delete");
+            Assert.Empty(_answers);
+            Assert.Contains(predefined, _dm.EcvList);
+            Assert.DoesNotContain(_dm.EcvList, v => v.VID > 2000);
+
+            _answers.Enqueue(xls);
+            Click(viewer, "barButtonItem_Import");
+            Assert.Equal(new[] { "2001/Speed/ECV/U4/rpm", "2002/Flow/ECV/U4/" },
+                _dm.EcvList.Where(v => v.VID > 2000).Select(v => v.VID + "/" + v.Name + "/" + v.Classification + "/" + v.DataType + "/" + v.Desc));
+        }
+
+        /// <summary>Drops rows on a link grid through the viewer's own DragOver and DragDrop handlers.</summary>
+        static void Drop<T>(object viewer, string target, params T[] rows)
+        {
+            var args = new DragEventArgs(new DataObject(rows.ToList()), 0, 0, 0, DragDropEffects.Move, DragDropEffects.None);
+            Call(viewer, target + "_DragOver", null, args);
+            Assert.Equal(DragDropEffects.Move, args.Effect);
+            Call(viewer, target + "_DragDrop", null, args);
+        }
+
+        static void SelectOnly(GridView view, params int[] handles)
+        {
+            view.ClearSelection();
+            foreach (int h in handles)
+                view.SelectRow(h);
+        }
+
+        [Fact]
+        public void Report_VidsLinkedByDrop_ReorderedAndUnlinked_AreSavedAndReopened()
+        {
+            var viewer = Show<ReportViewer>("iReport");
+            var report = (RPTIDData)AddRow((GridView)Field(viewer, "gridView_RPTID"), "RPTID", 10, "RPTIDName", "R10");
+            VIDData[] ecv = _dm.EcvList.Take(4).ToArray();
+            Drop(viewer, "gridControl_LinkedVID", ecv[2], ecv[0], ecv[3], ecv[1]);
+            var linked = (GridView)Field(viewer, "gridView_LinkedVID");
+            Assert.Equal(4, linked.RowCount);
+            SelectOnly(linked, 1, 3);
+            Call(viewer, "btnUpper_Click", null, EventArgs.Empty);
+            Assert.Equal(new uint[] { 1, 3, 2, 4 }, report.SubVIDs2);
+            SelectOnly(linked, 0);
+            Call(viewer, "btnLower_Click", null, EventArgs.Empty);
+            SelectOnly(linked, 0);
+            Click(viewer, "barButtonItem_Delete_LinkedVID");
+            Click(viewer, "barButtonItem_Save");
+
+            Open();
+            Assert.Equal(new uint[] { 1, 2, 4 }, _dm.RptidList.Single(r => r.RPTID == 10).SubVIDs2);
+        }
+
+        string Output => string.Join("\n", ((BindingList<OutputData>)Field(_form, "_outputDataSource")).Select(o => o.Message));
+    }
+}
