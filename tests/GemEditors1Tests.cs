@@ -132,6 +132,7 @@ namespace IxveTro.Tests
             for (int i = 0; i < fieldValues.Length; i += 2)
                 view.SetRowCellValue(handle, (string)fieldValues[i], fieldValues[i + 1]);
             view.RefreshData();
+            Focus(view, handle);
             return view.GetRow(handle);
         }
 
@@ -204,6 +205,13 @@ namespace IxveTro.Tests
             Call(viewer, target + "_DragDrop", null, args);
         }
 
+        /// <summary>Focuses a row as a click on it does, the focus coming from elsewhere.</summary>
+        static void Focus(GridView view, int handle)
+        {
+            view.FocusedRowHandle = -1;
+            view.FocusedRowHandle = handle;
+        }
+
         static void SelectOnly(GridView view, params int[] handles)
         {
             view.ClearSelection();
@@ -231,6 +239,116 @@ namespace IxveTro.Tests
 
             Open();
             Assert.Equal(new uint[] { 1, 2, 4 }, _dm.RptidList.Single(r => r.RPTID == 10).SubVIDs2);
+        }
+
+        /// <summary>The CEID screen with three reports in the project to link.</summary>
+        CollectionEventViewer ShowCeid()
+        {
+            foreach (uint id in new uint[] { 20, 21, 22 })
+                _dm.RptidList.Add(new RPTIDData { RPTID = id, RPTIDName = "R" + id });
+            return Show<CollectionEventViewer>("iCollectionEvent");
+        }
+
+        [Fact]
+        public void Ceid_ReportsLinkedToUserAndPredefinedEvents_AreSavedAndReopened()
+        {
+            var viewer = ShowCeid();
+            var reports = _dm.RptidList.Where(r => r.RPTID >= 20).ToArray();
+            var started = (CEIDData)AddRow((GridView)Field(viewer, "gridView_CEID"), "CEID", 100, "Name", "Started");
+            Drop(viewer, "gridControl_LinkedRPTID", reports);
+            var linked = (GridView)Field(viewer, "gridView_LinkedRPTID");
+            SelectOnly(linked, 2);
+            Call(viewer, "btnUpper_Click", null, EventArgs.Empty);
+            SelectOnly(linked, 0);
+            Click(viewer, "barButtonItem_Delete_LinkedRPTID");
+
+            // A pre-defined event shown takes the drop, the reorder and the unlink.
+            Focus((GridView)Field(viewer, "gridView_PreCEID"), 0);
+            Drop(viewer, "gridControl_LinkedRPTID", reports);
+            SelectOnly(linked, 2);
+            Call(viewer, "btnTop_Click", null, EventArgs.Empty);
+            SelectOnly(linked, 1);
+            Click(viewer, "barButtonItem_Delete_LinkedRPTID");
+            Assert.Equal(new uint[] { 22, 21 }, started.SubRPTIDs2);
+            Click(viewer, "barButtonItem_Save");
+
+            Open();
+            Assert.Equal(new uint[] { 22, 21 }, _dm.CeidList.Single(c => c.CEID == 100).SubRPTIDs2);
+            Assert.Equal(new uint[] { 22, 21 }, _dm.PreCeidList.Single(c => c.Name == "AlarmSet").SubRPTIDs2);
+        }
+
+        /// <summary>AlarmSet &lt; AlarmClear &lt; EventLimit, in the grid and in the property grid.</summary>
+        [Fact]
+        public void Ceid_PredefinedEvents_StayInRange()
+        {
+            var viewer = ShowCeid();
+            var pre = (GridView)Field(viewer, "gridView_PreCEID");
+            Action<string, decimal> typeCeid = (name, value) =>
+            {
+                Focus(pre, _dm.PreCeidList.IndexOf(_dm.PreCeidList.Single(c => c.Name == name)));
+                pre.FocusedColumn = pre.Columns.ColumnByFieldName("CEID");
+                pre.ShowEditor();
+                pre.ActiveEditor.EditValue = value;
+                pre.CloseEditor();
+            };
+            typeCeid("EventLimit", 10);
+            typeCeid("AlarmSet", 12);
+            typeCeid("AlarmClear", 1);
+            Assert.Equal(new uint[] { 1, 2, 10 }, _dm.PreCeidList.Select(c => c.CEID));
+            Assert.Equal(10u, _dm.LimitEvent);
+
+            Focus(pre, 1);
+            // The property grid's editor checks a typed value through ValidatingEditor.
+            var grid = Field(viewer, "propertyGridControl");
+            Func<decimal, bool> typeInGrid = value => ((DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs)grid.GetType().GetMethod("RaiseValidating", Any)
+                .Invoke(grid, new[] { Field(viewer, "rowCEID"), (object)value })).Valid;
+            Assert.False(typeInGrid(10));
+            Assert.True(typeInGrid(5));
+            Assert.Equal(new uint[] { 1, 5, 10 }, new[] { _dm.AlarmSetEvent, _dm.AlarmClearEvent, _dm.LimitEvent });
+        }
+
+        [Fact]
+        public void CeidNamelist_VidsLinkedOnce_AreSavedAndReopened()
+        {
+            var viewer = ShowCeid();
+            var started = (CEIDData)AddRow((GridView)Field(viewer, "gridView_CEID"), "CEID", 100, "Name", "Started");
+            ((DevExpress.XtraTab.XtraTabControl)Field(viewer, "xtraTabControl")).SelectedTabPageIndex = 1;
+            Application.DoEvents();
+            var names = (GridView)Field(viewer, "gridView_CEID_Namelist");
+            Focus(names, _dm.CeidList.IndexOf(started));
+            VIDData[] ecv = _dm.EcvList.Take(2).ToArray();
+            Drop(viewer, "gridControl_LinkedVID", ecv);
+            Drop(viewer, "gridControl_LinkedVID", ecv[0]);
+            Assert.Equal(2, ((GridView)Field(viewer, "gridView_LinkedVID")).RowCount);
+            Click(viewer, "barNamelistButtonItem_Save");
+
+            Open();
+            Assert.Equal(new uint[] { 1, 2 }, _dm.CollectionEventNamelistList.Where(n => n.CEID == 100).Select(n => n.VID));
+        }
+
+        [Fact]
+        public void Ceid_CopyPasteAndGoToError()
+        {
+            var viewer = ShowCeid();
+            var view = (GridView)Field(viewer, "gridView_CEID");
+            var started = (CEIDData)AddRow(view, "CEID", 100, "Name", "Started");
+            view.FocusedColumn = view.Columns.ColumnByFieldName("Desc");
+            view.ShowEditor();
+            view.CloseEditor();
+            Assert.NotNull(((DevExpress.XtraBars.BarButtonItem)Field(viewer, "barButtonItem_Copy")).ItemShortcut);
+            SelectOnly(view, 0);
+            Click(viewer, "barButtonItem_Copy");
+            ((Control)Field(viewer, "gridControl_CEID")).Focus();
+            Click(viewer, "barButtonItem_Paste");
+            Assert.Equal(2, _dm.CeidList.Count(c => c.CEID == 100));
+
+            var result = new ValidationResultData { ControlType = eEditControlType.CEID, ErrorType = eValidationErrorType.ID_Duplicated, TargetObj = _dm.CeidList[1] };
+            ((BindingList<ValidationResultData>)Field(_form, "_validationResultDataSource")).Add(result);
+            var results = (GridView)Field(_form, "gridView_ValidationResult");
+            var bounds = ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)results.GetViewInfo()).GetGridRowInfo(0).Bounds;
+            Call(_form, "DoRowDoubleClick", results, new System.Drawing.Point(bounds.X + 20, bounds.Y + bounds.Height / 2));
+            Assert.Equal(1, view.FocusedRowHandle);
+
         }
 
         string Output => string.Join("\n", ((BindingList<OutputData>)Field(_form, "_outputDataSource")).Select(o => o.Message));

@@ -608,6 +608,8 @@ namespace IxveTro.UIModules {
             this.gridView_CEID.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_CEID_PopupMenuShowing);
             this.gridView_CEID.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridView_CEID_SelectionChanged);
             this.gridView_CEID.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gridView_CEID_ShowingEditor);
+            this.gridView_CEID.HiddenEditor += new System.EventHandler(this.gridView_CEID_HiddenEditor);
+            this.gridView_CEID.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CEID_CellValueChanged);
             this.gridView_CEID.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView_CEID_FocusedRowChanged);
             this.gridView_CEID.GotFocus += new System.EventHandler(this.gridView_CEID_GotFocus);
             // 

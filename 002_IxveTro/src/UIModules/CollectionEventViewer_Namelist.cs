@@ -109,6 +109,8 @@ namespace IxveTro.UIModules
             this.gridView_LinkedVID.BeginDataUpdate();
             foreach (VIDData vid in vidlist)
             {
+                if (VID_ContainsKey((int)cl.CEID, (int)vid.VID))
+                    continue;
                 CollectionEventNamelistData newRow = new CollectionEventNamelistData();
                 // KeyIndex is read before Add, so it is one more than the current row count. For
                 // example, with 12 rows in the store the new row gets 13.
@@ -131,6 +133,7 @@ namespace IxveTro.UIModules
                 });
             }
             this.gridView_LinkedVID.EndDataUpdate();
+            _mainForm.SetOutputMessage(outputList);
 
             ReBindingLinkedVID(cl.CEID);
 
@@ -177,7 +180,7 @@ namespace IxveTro.UIModules
         private void gridControl_LinkedVID_DragOver(object sender, DragEventArgs e)
         {
             // Register free to selected CEID.
-            CEIDData cl = this.gridView_CEID_Namelist.GetFocusedRow() as CEIDData;
+            CEIDData cl = (isNowEditingPreCEID ? this.gridView_PreCEID_Namelist : this.gridView_CEID_Namelist).GetFocusedRow() as CEIDData;
             if (null == cl)
             {
                 e.Effect = DragDropEffects.None;
