@@ -115,6 +115,8 @@ namespace IxveTro
         {
             Read_Login();
             LoadingAllData(false);
+            // The GEM300 standard events and variables (Update\XUpdate.mdb) come in as Update brings them.
+            if (_dataManager.ProjectAppType == AppTypes.GEM300) { UpdateDB_CEID(); UpdateDB_SV(); UpdateDB_ECV(); }
             _dataManager.OldProjectVersion = _dataManager.ProjectVersion = Version;
             EptModelViewer.Visible = false;
 

@@ -1892,6 +1892,7 @@ namespace IxveTro.UIModules
                 dbManager.Write_SVDV_EPT();
                 dbManager.Write_EPT_DATA();
                 dbManager.Write_EPT_TASK_DATA();
+                dbManager.Close();
             }
 
         }

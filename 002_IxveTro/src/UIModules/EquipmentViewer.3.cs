@@ -751,7 +751,7 @@ namespace IxveTro.UIModules
 
                 lock (_dataManager.EcvList)
                 {
-                    foreach (VIDData item in _updateDataManager.GEM300_EcvList)
+                    foreach (VIDData item in _dataManager.GEM300_EcvList)
                     {
                         if (item.ModuleInfo == sModuleInfo)
                         {

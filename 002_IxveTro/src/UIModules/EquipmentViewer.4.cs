@@ -346,10 +346,10 @@ namespace IxveTro.UIModules
                         _dataManager.SetLog(string.Format("[Equipment] The GEM300 SV/DVVAL settings are not saved because of some database problem."));
                     }                    
 
-                    // Write_Equipment runs only when all five results named here are 0. Otherwise
+                    // Write_Equipment runs only when all six results named here are 0. Otherwise
                     // one error message reports the CEID, SV and ECV codes.
                     if (_resultCode == 0 && _resultCode_Gem300 == 0 && _resultCode_Ecv == 0
-                            && _resultCode_Gem300_Ecv == 0 && _resultCode_Sv == 0)
+                            && _resultCode_Gem300_Ecv == 0 && _resultCode_Sv == 0 && _resultCode_Gem300_SV == 0)
                     {
                         if (_dbManager.Write_Equipment() == 0)
                         {

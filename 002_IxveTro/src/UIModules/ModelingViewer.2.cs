@@ -532,8 +532,8 @@ namespace IxveTro.UIModules
             try
             {
                 // Built from the project root and name. For example, root "Root" and project "P"
-                // give "Root\P\XDatabase\Eq_Modeling.xml".
-                string filePath = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDatabase", "Eq_Modeling.xml");
+                // give "Root\P\XDataBase\Eq_Modeling.xml".
+                string filePath = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDataBase", "Eq_Modeling.xml");
 
                 IxveTro.DataClasses.Manager.XMLHandler.DiagramPage dp = null;
                 if (File.Exists(filePath) == true)

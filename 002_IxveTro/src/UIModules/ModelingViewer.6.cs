@@ -1005,10 +1005,10 @@ namespace IxveTro.UIModules
 
 
                 // Example: ProjectStartupPath "C:\Tool" and ProjectName "P1" give
-                // "C:\Tool\P1\XDatabase\Eq_Modeling_temp.xml", and the same folder holds
+                // "C:\Tool\P1\XDataBase\Eq_Modeling_temp.xml", and the same folder holds
                 // Eq_Modeling.xml.
-                string strModelingFilePath_Temp = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDatabase", "Eq_Modeling_temp.xml");
-                string strModelingFilePath = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDatabase", "Eq_Modeling.xml");
+                string strModelingFilePath_Temp = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDataBase", "Eq_Modeling_temp.xml");
+                string strModelingFilePath = Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName, "XDataBase", "Eq_Modeling.xml");
 
                 // An existing temp file replaces Eq_Modeling.xml before the diagram is written,
                 // because overwrite is true.
@@ -1163,6 +1163,10 @@ namespace IxveTro.UIModules
                     }
 
                     _dbManager.Close();
+                }
+                else
+                {
+                    bRet = false;
                 }
                 #endregion
 

@@ -580,9 +580,8 @@ namespace IxveTro.UIModules
                         if (deletedCount == SRQCount)
                             break;
 
-                        // Only the last character of the name is parsed, so the match is on a
-                        // single trailing digit.
-                        indexName = item.Name.Substring(item.Name.Length - 1, 1);
+                        // The trailing digits of the name are parsed: the number Add_Variable appended.
+                        indexName = System.Text.RegularExpressions.Regex.Match(item.Name, @"\d+$").Value;
 
                         if (criteria + 1 == StrParser.Convert_Int(indexName, 0))
                         {
@@ -611,7 +610,7 @@ namespace IxveTro.UIModules
                         if (deletedCount == SRQCount)
                             break;
 
-                        indexName = item.Name.Substring(item.Name.Length - 1, 1);
+                        indexName = System.Text.RegularExpressions.Regex.Match(item.Name, @"\d+$").Value;
 
                         if (criteria + 1 == StrParser.Convert_Int(indexName, 0))
                         {
@@ -639,7 +638,7 @@ namespace IxveTro.UIModules
                         if (deletedCount == SRQCount)
                             break;
 
-                        indexName = item.Name.Substring(item.Name.Length - 1, 1);
+                        indexName = System.Text.RegularExpressions.Regex.Match(item.Name, @"\d+$").Value;
 
                         if (criteria + 1 == StrParser.Convert_Int(indexName, 0))
                         {
@@ -673,7 +672,7 @@ namespace IxveTro.UIModules
                         if (deletedCount == SRQCount)
                             break;
 
-                        indexName = item.Name.Substring(item.Name.Length - 1, 1);
+                        indexName = System.Text.RegularExpressions.Regex.Match(item.Name, @"\d+$").Value;
 
                         if (criteria + 1 == StrParser.Convert_Int(indexName, 0))
                         {
