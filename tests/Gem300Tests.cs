@@ -1,0 +1,165 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
+using IxveTro.DataClasses.Helper;
+using IxveTro.UserCtl;
+using Xunit;
+
+namespace IxveTro.Tests
+{
+    /// <summary>
+    /// The XGem300 and EPT pages on a project made with File > New > GEM 300, driven through the
+    /// ribbon items and the viewers MainForm shows.
+    /// </summary>
+    public class Gem300Tests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Click(object o, string item) { ((BarItem)Get(o, item)).PerformClick(); }
+        static DataManager DM { get { return DataManager.GetInstance(); } }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
+        }
+
+        /// <summary>
+        /// While the program waits in a modal dialog: a file dialog gets the file name and Save,
+        /// a message box the button named answer (or OK).
+        /// </summary>
+        static Timer AnswerDialogs(string file, string answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var buttons = All(f).OfType<Button>().ToList();
+                    if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        buttons.First(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        (buttons.FirstOrDefault(b => b.Text == answer) ?? buttons.First(b => b.Text == "OK")).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static MainForm NewGem300Project(out string prj)
+        {
+            var form = new MainForm();
+            form.Show();
+            // The templates lie beside the program, not beside the test host.
+            string bin = Path.GetDirectoryName(new Uri(typeof(Gem300Tests).Assembly.CodeBase).LocalPath);
+            DM.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = bin.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
+            string dir = Path.Combine(Path.GetTempPath(), "gem300-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (AnswerDialogs(Path.Combine(dir, "p.prj"), "No"))
+                form.GetType().GetMethod("newFileControl_OnButtonClick", Any).Invoke(form, new object[] { form, new NewFileControl.NewFileClickEventArgs("GEM 300") });
+            prj = Path.Combine(dir, "p", "p.prj");
+            Assert.Equal("p", DM.ProjectName);
+            return form;
+        }
+
+        /// <summary>Opens the project again as a recent item does, without saving the open one.</summary>
+        static void Reopen(MainForm form, string prj)
+        {
+            form._firstLoading = false;
+            using (AnswerDialogs(null, "No"))
+            {
+                form.OpenProjectByThread(prj);
+                for (DateTime end = DateTime.Now.AddSeconds(30); !form._firstLoading && DateTime.Now < end; )
+                    Application.DoEvents();
+            }
+        }
+
+        static T Row<T>(object viewer, string view, int row) { return (T)((GridView)Get(viewer, view)).GetRow(row); }
+
+        [Fact]
+        public void Equipment_AppliedModuleEvents_AreSavedAndShownAppliedAfterReopen()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                Click(form, "iEquipment");
+                var viewer = form.EquipmentViewer;
+                ((GridView)Get(viewer, "gridView_SelectModule")).SetRowCellValue(0, "SelectModule", true);
+                ((EquipmentConfigData)Get(viewer, "_equipmentConfigData")).E40_Init_CEID = "1000";
+                Assert.False(Row<CEIDData>(viewer, "gridView_E40CEID", 0).GemApply);
+                ((Button)Get(viewer, "btnApply")).PerformClick();
+                Click(viewer, "barButtonItem_Save");
+
+                Reopen(form, prj);
+                Click(form, "iEquipment");
+                var events = Enumerable.Range(0, 5).Select(i => Row<CEIDData>(viewer, "gridView_E40CEID", i)).ToList();
+                Assert.All(events, ceid => Assert.True(ceid.GemApply));
+                Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, events.Select(ceid => ceid.CEID));
+                Assert.Equal(5, DM.CeidList.Count(ceid => ceid.ModuleInfo == "E40"));
+            }
+        }
+
+        [Fact]
+        public void Modeling_PlacedLoadPort_AndItsLinkVariables_AreSavedAndReopened()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                Click(form, "iEquipment");
+                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
+                Click(form.EquipmentViewer, "barButtonItem_Save");
+
+                Click(form, "iModeling");
+                var viewer = form.ModelingViewer;
+                // What the nav bar's Load Port item drags onto the first cell of the layout.
+                var loadPort = new ModelingDragObject { DragType = 1, Name = ModelingObjectName.LoadPort, ObjectType = "LoadPort", ImageIndex = 0, InitName = DM.InitLocIDData.Load_Port, Col = -1, Row = -1 };
+                Control grid = (Control)Get(viewer, "gridControl_Modeling");
+                Point cell = grid.PointToScreen(new Point(20, 20));
+                viewer.GetType().GetMethod("gridControl_Modeling_DragDrop", Any).Invoke(viewer, new object[] { grid,
+                    new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+                int templates = UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList.Count;
+                Assert.True(templates > 0);
+                Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
+                Click(viewer, "barButtonItem1");
+
+                Reopen(form, prj);
+                Click(form, "iModeling");
+                Assert.Single(DM.LoadPortList);
+                Assert.Equal(1, ((GridView)Get(viewer, "gridView_LPLoc")).DataRowCount);
+                Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
+                Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(prj), "p", "XDataBase", "Eq_Modeling.xml")));
+            }
+        }
+
+        [Fact]
+        public void EptPage_ConvertsTheProject_AndTheModelIsSaved()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                using (AnswerDialogs(null, "Yes"))
+                    form.Ribbon.SelectedPage = (DevExpress.XtraBars.Ribbon.RibbonPage)Get(form, "EPTribbonPage");
+                Assert.NotEmpty(DM.EPT_DvValList);
+                Click(form, "iEptModeling");
+                EPT_MODULE equipment = DM.EPT_EquipmentList.Single();
+                Assert.NotEqual(0u, equipment.Ceid);
+                Assert.NotEmpty(equipment.lstTaskInfo);
+                Click(form.EptModelViewer, "barButtonItem_Save");
+
+                Reopen(form, prj);
+                Assert.Equal(equipment.Ceid, DM.EPT_EquipmentList.Single().Ceid);
+                Assert.Equal(equipment.lstTaskInfo.Count, DM.EPT_EquipmentList.Single().lstTaskInfo.Count);
+                Assert.NotEmpty(DM.EPT_DvValList);
+            }
+        }
+    }
+}
