@@ -133,7 +133,7 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>One selected object seen through the declared rows.</summary>
         sealed class RowView : ICustomTypeDescriptor
         {
-            readonly PropertyGridControl grid; readonly object target; readonly int index;
+            readonly PropertyGridControl grid; internal readonly object target; readonly int index;
             internal RowView(PropertyGridControl grid, object target, int index) { this.grid = grid; this.target = target; this.index = index; }
             public PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return GetProperties(); }
             public PropertyDescriptorCollection GetProperties()
@@ -162,7 +162,8 @@ namespace DevExpress.XtraVerticalGrid
             public object GetEditor(Type editorBaseType) { return null; }
             public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
             public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
-            public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
+            // Mono's PropertyGrid puts the owner in place of the selected object; this view stays selected.
+            public object GetPropertyOwner(PropertyDescriptor pd) { return this; }
         }
 
         sealed class RowDescriptor : PropertyDescriptor
@@ -170,7 +171,7 @@ namespace DevExpress.XtraVerticalGrid
             readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index;
             internal RowDescriptor(PropertyGridControl grid, BaseRow row, PropertyDescriptor inner, string category, int index) : base(inner.Name, null)
             { this.grid = grid; this.row = row; this.inner = inner; this.category = category; this.index = index; }
-            object Target(object component) { return component is RowView ? ((ICustomTypeDescriptor)component).GetPropertyOwner(this) : component; }
+            object Target(object component) { return component is RowView ? ((RowView)component).target : component; }
             public override string DisplayName => row.Properties.Caption ?? inner.DisplayName;
             public override string Category => category ?? "Misc";
             public override string Description => inner.Description;
