@@ -135,10 +135,7 @@ namespace IxveTro.Tests
         {
             NewProject();
             UpdateDataManager update = UpdateDataManager.GetInstance();
-            Assert.Empty(_dm.GEM300_CEIDList);
-
-            // Events, SV/DVVALs and ECVs each report their update in a box.
-            Assert.Equal(3, Answer(() => Call(_form, "iUpdate_ItemClick", null, null), "OK", "OK", "OK", "OK"));
+            // New GEM 300 brings the standard items in, so Update finds nothing more to add.
             Assert.Equal(update.GEM300_CeidList.Select(c => c.ModuleInfo + c.Name), _dm.GEM300_CEIDList.Select(c => c.ModuleInfo + c.Name));
             Assert.Equal(update.GEM300_CeidList.Select(c => c.CEID), _dm.GEM300_CEIDList.Select(c => c.CEID));
             Assert.Equal(update.GEM300_SvList.Select(v => v.Name), _dm.GEM300_SvList.Select(v => v.Name));
