@@ -51,7 +51,8 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; OnChanged(); } }
         public int LargeImageIndex { get { return largeImageIndex; } set { largeImageIndex = value; OnChanged(); } }
         public Image Glyph { get; set; }
-        public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
+        public BarShortcut ItemShortcut { get => itemShortcut; set => itemShortcut = value ?? BarShortcut.Empty; }  // null: no shortcut
+        BarShortcut itemShortcut = BarShortcut.Empty;
         public string ShortcutKeyDisplayString { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

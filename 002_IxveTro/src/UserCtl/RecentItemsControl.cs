@@ -26,7 +26,7 @@ namespace IxveTro.UserCtl
             Label title = new Label { Text = "Recent Projects", Dock = DockStyle.Top, Height = 28, Font = new Font(Font.FontFamily, 11F, FontStyle.Bold), ForeColor = SystemColors.ControlText };
             _listBox.Dock = DockStyle.Fill;
             _listBox.IntegralHeight = false;
-            _listBox.ForeColor = SystemColors.ControlText;
+            _listBox.ForeColor = SystemColors.WindowText;  // not the inherited default: the designer gives this control a Transparent ForeColor
             _listBox.MouseClick += (s, e) =>
             {
                 int index = _listBox.IndexFromPoint(e.Location);
