@@ -41,6 +41,9 @@ namespace IxveTro.Tests
             _dm.ProjectName = null;
             _form.Dispose();
             Directory.Delete(_dir, true);
+            RecentFileInfo recent = RecentProjectReader.LoadRecentProjectPath();
+            recent.PathList.RemoveAll(path => path.StartsWith(_dir));
+            RecentProjectReader.SaveRecentProjectPath(recent);
         }
 
         /// <summary>Runs job while a timer answers, in turn, each modal form it opens.</summary>
@@ -118,11 +121,15 @@ namespace IxveTro.Tests
         }
 
         [Fact]
-        public void NewGem_IsReopenedAsAGemProject()
+        public void NewGem_IsReopenedFromTheRecentListAsAGemProject()
         {
             NewProject("GEM", "PGem");
             Invoke("bvItemClose_ItemClick", null, null);
-            _form.OpenProject(Path.Combine(_dir, "PGem", "PGem.prj"));
+            var recentList = (RecentItemsControl)typeof(MainForm).GetField("recentItemsControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+            Assert.Equal(Path.Combine(_dir, "PGem", "PGem.prj"), recentList.GetItems().First());
+
+            _form.OpenProjectByThread(recentList.GetItems().First());   // as a click on the item does
+            for (int i = 0; i < 100 && _dm.ProjectName != "PGem"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             Assert.Equal("PGem", _dm.ProjectName);
             Assert.Equal(0, _dm.ProjectAppType);
             Assert.StartsWith("XGem Configuration Tool", _form.Text);
