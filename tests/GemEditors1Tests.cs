@@ -241,6 +241,24 @@ namespace IxveTro.Tests
             Assert.Equal(new uint[] { 1, 2, 4 }, _dm.RptidList.Single(r => r.RPTID == 10).SubVIDs2);
         }
 
+        [Fact]
+        public void Report_ExportedLinks_ComeBackByImport()
+        {
+            var viewer = Show<ReportViewer>("iReport");
+            AddRow((GridView)Field(viewer, "gridView_RPTID"), "RPTID", 10, "RPTIDName", "R10");
+            Drop(viewer, "gridControl_LinkedVID", _dm.EcvList[0], _dm.EcvList[2]);
+            string xls = Path.Combine(_dir, "rpt.xls");
+            _answers.Enqueue(xls);
+            _answers.Enqueue(DialogResult.No);
+            Click(viewer, "barButtonItem_Export");
+            _dm.RptidList.Clear();
+            _answers.Enqueue(xls);
+            Click(viewer, "barButtonItem_Import");
+            Assert.Equal(new uint[] { 1, 3 }, _dm.RptidList.Single(r => r.RPTID == 10).SubVIDs2);
+            Assert.Contains("[Report] The Report settings are exported.", Output);
+            Assert.Contains("[Report] The Report settings are imported. count : 1.", Output);
+        }
+
         /// <summary>The CEID screen with three reports in the project to link.</summary>
         CollectionEventViewer ShowCeid()
         {

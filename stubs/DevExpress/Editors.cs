@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum FindMode { Default, Always, FindClick }
 
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         /// <summary>Bar and ribbon item shortcuts, for hosts where the message filter does not see the key.</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

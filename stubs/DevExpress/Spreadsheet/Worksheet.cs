@@ -72,8 +72,8 @@ namespace DevExpress.Spreadsheet
                         cell.SetCellValue((bool)value);
                     else if (type >= TypeCode.SByte && type <= TypeCode.Decimal)
                         cell.SetCellValue(Convert.ToDouble(value));
-                    else
-                        cell.SetCellValue(value.ToString());
+                    else // a leading apostrophe marks a text value and is not part of it
+                        cell.SetCellValue(value.ToString().StartsWith("'") ? value.ToString().Substring(1) : value.ToString());
                 }
                 row++;
             }
