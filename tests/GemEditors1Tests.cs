@@ -353,7 +353,7 @@ namespace IxveTro.Tests
             view.FocusedColumn = view.Columns.ColumnByFieldName("Desc");
             view.ShowEditor();
             view.CloseEditor();
-            Assert.NotNull(((DevExpress.XtraBars.BarButtonItem)Field(viewer, "barButtonItem_Copy")).ItemShortcut);
+            Assert.True(((DevExpress.XtraBars.BarButtonItem)Field(viewer, "barButtonItem_Copy")).ItemShortcut.IsExist);
             SelectOnly(view, 0);
             Click(viewer, "barButtonItem_Copy");
             ((Control)Field(viewer, "gridControl_CEID")).Focus();

@@ -51,7 +51,9 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; OnChanged(); } }
         public int LargeImageIndex { get { return largeImageIndex; } set { largeImageIndex = value; OnChanged(); } }
         public Image Glyph { get; set; }
-        public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
+        BarShortcut itemShortcut = BarShortcut.Empty;
+        /// <summary>A null shortcut (the editors clear theirs while a cell is edited) is no shortcut.</summary>
+        public BarShortcut ItemShortcut { get { return itemShortcut; } set { itemShortcut = value ?? BarShortcut.Empty; } }
         public string ShortcutKeyDisplayString { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
