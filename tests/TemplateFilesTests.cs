@@ -43,7 +43,7 @@ namespace IxveTro.Tests
             Assert.Equal(0, new SMLReader().Read_File(Path.Combine(_dm.MessagePath, "SECS.sml"), "SECS"));
             Assert.Equal(0, new SMLReader().Read_File(Path.Combine(_dm.MessagePath, "UserDefine.sml"), "UserDefined"));
             Assert.Empty(_dm.SECSMessage.m_lstSynError);
-            Assert.Equal(14, _dm.SECSMessage.m_lstSecsMsg.Count);
+            Assert.Equal(15, _dm.SECSMessage.m_lstSecsMsg.Count);
             Assert.Equal(2, _dm.SECSMessage.m_lstSecsMsg.Count(m => m.bUndefine));
             Func<LSecsItem, IEnumerable<LSecsItem>> items = null;
             items = i => new[] { i }.Concat(i.m_lstSubItem.SelectMany(items));

@@ -48,6 +48,14 @@
   <TIME>
 >
 
+<S5F1 P AlarmReportSend;Alarm report send
+  <LIST 3 
+    <ALCD>
+    <ALID>
+    <ALTX>
+  >
+>
+
 <S5F5 P ListAlarmsRequest;List alarms request
   <ALID>
 >

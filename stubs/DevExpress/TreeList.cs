@@ -74,7 +74,7 @@ namespace DevExpress.XtraTreeList
         internal TreeHost(TreeList owner) { this.owner = owner; Dock = DockStyle.Fill; HideSelection = false; FullRowSelect = true; BorderStyle = BorderStyle.None; }
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.Raise(e, 0); }
         protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); owner.Raise(e, 1); }
-        protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); owner.Raise(e, 2); }
+        protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); owner.Raise(e, 2); owner.Refresh(); }
         protected override void OnKeyDown(KeyEventArgs e) { owner.RaiseKey(e); if (!e.Handled) base.OnKeyDown(e); }
         protected override void OnMouseDown(MouseEventArgs e) { var n = GetNodeAt(e.Location); if (n != null) SelectedNode = n; base.OnMouseDown(e); owner.RaiseMouse(e, 0); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouse(e, 1); }
@@ -197,6 +197,9 @@ namespace DevExpress.XtraTreeList
         }
         internal void ApplyStateImage(TreeListNode node)
         {
+            // A cell shows its value's current text, as a repaint would.
+            string text = Convert.ToString(node.GetValue(null));
+            if (node.TreeNode.Text != text) node.TreeNode.Text = text;
             if (GetStateImage != null) { var e = new GetStateImageEventArgs(node); GetStateImage(this, e); node.SetImage(e.NodeImageIndex); }
             else node.SetImage(node.StateImageIndex);
             if (CustomDrawNodeCell != null)

@@ -192,8 +192,11 @@ namespace DevExpress.XtraVerticalGrid
             {
                 get
                 {
-                    var items = (row.Properties.RowEdit as RepositoryItemComboBox)?.Items;
-                    return items != null && items.Count > 0 ? new ItemsConverter(inner.Converter, items, row.Properties.RowEdit is RepositoryItemComboBox c && c.TextEditStyle == TextEditStyles.DisableTextEditor) : inner.Converter;
+                    IList items = (row.Properties.RowEdit as RepositoryItemComboBox)?.Items;
+                    // A radio group offers the values of its enabled items, and only those.
+                    var radio = row.Properties.RowEdit as RepositoryItemRadioGroup;
+                    if (radio != null) { var values = new List<object>(); foreach (RadioGroupItem i in radio.Items) if (i.Enabled) values.Add(i.Value); items = values; }
+                    return items != null && items.Count > 0 ? new ItemsConverter(inner.Converter, items, radio != null || row.Properties.RowEdit is RepositoryItemComboBox c && c.TextEditStyle == TextEditStyles.DisableTextEditor) : inner.Converter;
                 }
             }
             public override bool CanResetValue(object component) { return false; }
@@ -215,11 +218,11 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
-        /// <summary>Offers a combo row's items as the property's standard values.</summary>
+        /// <summary>Offers a combo or radio row's items as the property's standard values.</summary>
         sealed class ItemsConverter : TypeConverter
         {
-            readonly TypeConverter inner; readonly ComboBoxItemCollection items; readonly bool exclusive;
-            internal ItemsConverter(TypeConverter inner, ComboBoxItemCollection items, bool exclusive) { this.inner = inner; this.items = items; this.exclusive = exclusive; }
+            readonly TypeConverter inner; readonly IList items; readonly bool exclusive;
+            internal ItemsConverter(TypeConverter inner, IList items, bool exclusive) { this.inner = inner; this.items = items; this.exclusive = exclusive; }
             public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
             public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return exclusive; }
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)

@@ -1214,7 +1214,6 @@ namespace IxveTro.DataClasses
                     }
                     else
                     {
-                        oSecsMessage.sName = sItem.Trim();
                         oSecsMessage.bHeaderOnly = true;
                         nIndex = nLastpos;
                         nResult = 1;
@@ -1232,7 +1231,6 @@ namespace IxveTro.DataClasses
                     return nResult;
                 }
                 nOpen++;
-                oSecsMessage.sName = sItem.Trim();
                 nIndex = nLastpos;
             }
 
