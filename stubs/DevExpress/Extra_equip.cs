@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors
     public partial class ZoomTrackBarControl
     {
         public event EventHandler EditValueChanged;
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
+        // Mono's TrackBar raises ValueChanged without calling OnValueChanged.
+        public ZoomTrackBarControl() { ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e); }
     }
 }

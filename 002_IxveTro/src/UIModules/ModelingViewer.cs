@@ -324,6 +324,8 @@ namespace IxveTro.UIModules
             // line must stay after the one above it. If the two were swapped, it would be handed
             // the field's default value, null.
             _modelingDragObjectList = new ModelingDragObjectList(_selectedDragObjectList);
+            // A location prefix changed on the Equipment page renames the placed locations.
+            _dataManager.InitLocIDData.PropertyChanged += InitLocIDData_PropertyChanged;
         }
     }
 }
