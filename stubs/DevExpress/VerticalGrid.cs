@@ -121,7 +121,9 @@ namespace DevExpress.XtraVerticalGrid
             if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
         }
         public void RetrieveFields() { Show(); }
-        public override void Refresh() { base.Refresh(); }
+        // Mono's PropertyGrid, refreshed or shown, lists the objects behind the row views: the rows are shown again.
+        public override void Refresh() { Show(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) Show(); }
         internal void RaiseCellValueChanged(BaseRow row, int index, object value) { OnCellValueChanged(new CellValueChangedEventArgs(row, index, value)); }
         internal bool RaiseShowing(BaseRow row) { focusOverride = row; try { var e = new CancelEventArgs(); OnShowingEditor(e); return !e.Cancel; } finally { focusOverride = null; } }
         internal BaseContainerValidateEditorEventArgs RaiseValidating(BaseRow row, object value)
