@@ -80,6 +80,7 @@ namespace DevExpress.XtraVerticalGrid
             set { }
         }
         protected void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
+        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
         protected void OnShowingEditor(CancelEventArgs e) { ShowingEditor?.Invoke(this, e); }
         protected void OnValidatingEditor(BaseContainerValidateEditorEventArgs e) { ValidatingEditor?.Invoke(this, e); }
         public event CellValueChangedEventHandler CellValueChanged;
@@ -197,7 +198,8 @@ namespace DevExpress.XtraVerticalGrid
                 object editorValue = value;
                 if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
                 var v = grid.RaiseValidating(row, editorValue);
-                if (!v.Valid) throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText);
+                // A refused value closes the editor too (no PropertyValueChanged follows).
+                if (!v.Valid) { grid.RaiseHiddenEditor(); throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText); }
                 object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
                 inner.SetValue(Target(component), result);
                 grid.RaiseCellValueChanged(row, index, v.Value);
