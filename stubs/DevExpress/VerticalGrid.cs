@@ -84,6 +84,7 @@ namespace DevExpress.XtraVerticalGrid
             set { }
         }
         protected void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
+        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
         protected void OnShowingEditor(CancelEventArgs e) { ShowingEditor?.Invoke(this, e); }
         protected void OnValidatingEditor(BaseContainerValidateEditorEventArgs e) { ValidatingEditor?.Invoke(this, e); }
         public event CellValueChangedEventHandler CellValueChanged;
@@ -129,7 +130,9 @@ namespace DevExpress.XtraVerticalGrid
             if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
         }
         public void RetrieveFields() { Show(); }
-        public override void Refresh() { base.Refresh(); }
+        // Mono's PropertyGrid, refreshed or shown, lists the objects behind the row views: the rows are shown again.
+        public override void Refresh() { Show(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) Show(); }
         internal void RaiseCellValueChanged(BaseRow row, int index, object value) { OnCellValueChanged(new CellValueChangedEventArgs(row, index, value)); }
         internal bool RaiseShowing(BaseRow row) { focusOverride = row; try { var e = new CancelEventArgs(); OnShowingEditor(e); return !e.Cancel; } finally { focusOverride = null; } }
         internal BaseContainerValidateEditorEventArgs RaiseValidating(BaseRow row, object value)
@@ -209,7 +212,8 @@ namespace DevExpress.XtraVerticalGrid
                 object editorValue = value;
                 if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
                 var v = grid.RaiseValidating(row, editorValue);
-                if (!v.Valid) throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText);
+                // A refused value closes the editor too (no PropertyValueChanged follows).
+                if (!v.Valid) { grid.RaiseHiddenEditor(); throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText); }
                 object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
                 grid.pendingPost = () => { inner.SetValue(Target(component), result); grid.RaiseCellValueChanged(row, index, v.Value); };
                 // A check box raises CheckedChanged before its value is posted; a handler's CloseEditor posts it.
