@@ -141,6 +141,27 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void Modeling_RemovingTheEleventhLoadPort_RemovesItsOwnLinkVariables()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                var templates = UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList;
+                DM.LoadPortList.Clear();
+                DM.GEM300_LinkLPList.Clear();
+                for (int port = 1; port <= 11; port++)
+                {
+                    if (port <= 10) DM.LoadPortList.Add(new LoadPortData());
+                    foreach (VIDData template in templates)
+                        DM.GEM300_LinkLPList.Add(new VIDData { Name = template.Name + port });
+                }
+                form.ModelingViewer.GetType().GetMethod("Delete_Variable", Any).Invoke(form.ModelingViewer, new object[] { "LoadPort", false });
+                Assert.Equal(10 * templates.Count, DM.GEM300_LinkLPList.Count);
+                Assert.DoesNotContain(DM.GEM300_LinkLPList, vid => vid.Name.EndsWith("11"));
+            }
+        }
+
+        [Fact]
         public void EptPage_ConvertsTheProject_AndTheModelIsSaved()
         {
             string prj;

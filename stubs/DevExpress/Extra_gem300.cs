@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite (not served by any registry): a drag started from
-// the grid ends with its drop handled, as on Windows, before DoDragDrop returns.
+// the grid ends with its drop handled, as on Windows, before DoDragDrop returns; a disposed grid
+// lets go of its data.
 using System;
 using System.Windows.Forms;
 
@@ -20,6 +21,13 @@ namespace DevExpress.XtraGrid
             for (DateTime end = DateTime.Now.AddMilliseconds(500); !dropped && DateTime.Now < end; ) Application.DoEvents();
             foreach (Form form in Application.OpenForms) foreach (Control c in All(form)) c.DragDrop -= drop;
             return result;
+        }
+
+        /// <summary>A disposed grid lets go of its data, as a list it showed may live on.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dataSource != null) DataSource = null;
+            base.Dispose(disposing);
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control parent)
