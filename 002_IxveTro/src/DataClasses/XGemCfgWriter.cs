@@ -292,7 +292,7 @@ namespace IxveTro.DataClasses
             {
                 // The return contract is the same: 0 on success and -10000 on any exception.
                 nUserCode = -10000;
-                _dataManager.SetLog(string.Format("[Exception] LXGemCfgWriter WriteTo_XGemEqCfgFile : {0}", ex.Message));
+                _dataManager.SetLog(string.Format("[Exception] LXGemCfgWriter WriteTo_XGemFactoryCfgFile : {0}", ex.Message));
             }
 
 

@@ -190,8 +190,8 @@ namespace IxveTro.Database
                         nCNT++;
                     }
 
-                    // When the first loop broke on an error, this loop still runs. A later success
-                    // would set nRet back to 0 and commit the partial set of rows.
+                    // This loop runs only when the first loop wrote every row.
+                    if (nRet == (int)eXADO_ERROR.eERR_NO_ERROR)
                     foreach (CEIDData preCeidData in _dataManager.PreCeidList)
                     {
                         // Pre Conditioning CEID Name

@@ -223,9 +223,8 @@ namespace IxveTro.Database
                         var vidData = new GemData.VIDData();
                         var valData = new XValue();
 						vidData.KeyIndex = StrParser.Convert_Int(GetFieldValue("KeyIndex"), 0);
-						// Values are parsed as int and then cast. A VID above int's range is read
-						// back as 0 or wrapped, depending on what Convert_Int returns for
-						// out-of-range text.
+						// Values are parsed as int and then cast, so a VID above int's range comes
+						// back through the wrap in Convert_Int.
 						vidData.VID = (uint)StrParser.Convert_Int(GetFieldValue("VID"), 0);
 						if (_dataManager.ProjectAppType == 1)
 						{
@@ -742,9 +741,7 @@ namespace IxveTro.Database
 						StrCreate = (ecv.CreateMode==true)? "Auto" : "Manual";
 						DefaultVal = "";
 						// For BOOL-typed ECVs, the default is normalised to "1" or "0". Accepted
-						// inputs are true/false/1/0 in any case; anything else becomes "0". The
-						// ProjectAppType 0 branch writes ecv.DefaultValue itself, not this
-						// normalised value.
+						// inputs are true/false/1/0 in any case; anything else becomes "0".
 						if (ecv.ValueFormat.GetItemType() == XValue.XItemType.XITEM_BOOL)
 						{
 							if (ecv.DefaultValue.ToLower().CompareTo("true") == 0)
@@ -851,7 +848,7 @@ namespace IxveTro.Database
 								"," + '"' + EscapeSqlText(ecv.MinValue) + '"' +
 								"," + '"' + EscapeSqlText(ecv.MaxValue) + '"' +
 								"," + '"' + EscapeSqlText(ecv.Unit) + '"' +
-								"," + '"' + EscapeSqlText(ecv.DefaultValue) + '"' +
+								"," + '"' + EscapeSqlText(DefaultVal) + '"' +
 								"," + '"' + StrUsed + '"' +
 								"," + '"' + StrCreate + '"' +
 								"," + '"' + StrUseFile + '"' +

@@ -1757,7 +1757,7 @@ namespace IxveTro.Database
         #region -- Query --
         /// <summary>
         /// Same as InitSP, but the caller chooses the CommandType, so it also serves parameterised
-        /// text queries. Errors are logged and reported under the InitSP name.
+        /// text queries.
         /// </summary>
         public int InitCmd(CommandType type, string strCmdText)
         {
@@ -1784,7 +1784,7 @@ namespace IxveTro.Database
             }
             catch (SystemException sysExp)
             {
-                string strLog = "InitSP() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
+                string strLog = "InitCmd() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
                 nResult = -10003;
@@ -1795,7 +1795,7 @@ namespace IxveTro.Database
                 {
                     XDBErrEventArgs arg = new XDBErrEventArgs();
 
-                    arg.m_strFuncName = "InitSP()";
+                    arg.m_strFuncName = "InitCmd()";
                     arg.m_strSource = sysExp.Source;
                     arg.m_strMessage = sysExp.Message;
 
