@@ -320,11 +320,14 @@ namespace DevExpress.XtraBars
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
         public BarAndDockingController Controller { get; set; }
-        /// <summary>Shows the menu when the control is right-clicked.</summary>
+        readonly Dictionary<Control, PopupMenuBase> contextMenus = new Dictionary<Control, PopupMenuBase>();
+        /// <summary>Shows the menu when the control is right-clicked; a later call replaces the control's menu.</summary>
         public void SetPopupContextMenu(Control control, PopupMenuBase menu)
         {
             if (control == null) return;
-            control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && menu != null) menu.ShowPopup(control.PointToScreen(e.Location)); };
+            if (!contextMenus.ContainsKey(control))
+                control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && contextMenus[control] != null) contextMenus[control].ShowPopup(control.PointToScreen(e.Location)); };
+            contextMenus[control] = menu;
         }
         public void BeginInit() { }
         public void EndInit() { }

@@ -243,6 +243,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn this[int index] => (TreeListColumn)List[index];
         public int Add(TreeListColumn c) { return List.Add(c); }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) List.Add(c); }
+        public int IndexOf(TreeListColumn c) { return List.IndexOf(c); }
     }
 }
 
@@ -273,8 +274,15 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Selected { get { return TreeNode.TreeView?.SelectedNode == TreeNode; } set { if (value && TreeNode.TreeView != null) TreeNode.TreeView.SelectedNode = TreeNode; } }
         public bool Visible { get; set; } = true;
         public int StateImageIndex { get { return stateImageIndex; } set { stateImageIndex = value; SetImage(value); } }
-        public object GetValue(object column) { return Data is object[] v && v.Length > 0 ? v[0] : Data; }
-        public void SetValue(object column, object value) { Data = value; TreeNode.Text = Convert.ToString(value); }
+        /// <summary>A column's value: the node data's item at the column's index (a column object or an index).</summary>
+        public object GetValue(object column) { int i = ColumnIndex(column); return Data is object[] v ? (i < v.Length ? v[i] : null) : i == 0 ? Data : null; }
+        public void SetValue(object column, object value)
+        {
+            int i = ColumnIndex(column);
+            if (Data is object[] v && i < v.Length) v[i] = value; else if (i == 0) Data = value;
+            if (i == 0) TreeNode.Text = Convert.ToString(value);
+        }
+        int ColumnIndex(object column) { return column is int i ? i : column is TreeListColumn c ? Math.Max(0, tree.Columns.IndexOf(c)) : 0; }
         public TreeListNode PrevNode => TreeNode.PrevNode?.Tag as TreeListNode;
         public TreeListNode NextNode => TreeNode.NextNode?.Tag as TreeListNode;
         public TreeListNode FirstNode => Nodes.FirstNode;

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -64,6 +65,24 @@ namespace DevExpress.XtraVerticalGrid
                 if (Rows.Count == 0) OnCellValueChanged(new CellValueChangedEventArgs(FocusedRow, 0, e.ChangedItem?.Value));
             };
             Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
+            HookMouse(Grid);
+        }
+        /// <summary>The inner grid's parts take the mouse; their clicks are raised on this control too.</summary>
+        readonly HashSet<Control> hooked = new HashSet<Control>();
+        void HookMouse(Control c)
+        {
+            if (!hooked.Add(c)) return;
+            // The inner grid's own menu (Reset, Description) would stand in for the popup menus the project sets.
+            if (!(c is TextBoxBase)) c.ContextMenu = null;
+            c.MouseDown += (s, e) => OnMouseDown(ToClient(c, e));
+            c.MouseUp += (s, e) => OnMouseUp(ToClient(c, e));
+            c.ControlAdded += (s, e) => HookMouse(e.Control);
+            foreach (Control child in c.Controls) HookMouse(child);
+        }
+        MouseEventArgs ToClient(Control c, MouseEventArgs e)
+        {
+            var p = PointToClient(c.PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
         }
         public VGridRows Rows { get; } = new VGridRows();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -87,8 +106,14 @@ namespace DevExpress.XtraVerticalGrid
         public event EventHandler HiddenEditor;
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public void CloseEditor() { }
-        public void PostEditor() { }
+        /// <summary>Writes the text being typed in the focused value (the inner grid's text box) to the property.</summary>
+        public void CloseEditor()
+        {
+            var view = Grid.Controls.Count > 0 && Grid.Controls[0].Controls.Count > 0 ? Grid.Controls[0].Controls[0] : null;
+            var box = view?.GetType().GetField("grid_textbox", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(view) as Control;
+            if (box != null && box.Visible) view.GetType().GetMethod("grid_textbox_Validate", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(view, new object[] { box, new CancelEventArgs() });
+        }
+        public void PostEditor() { CloseEditor(); }
         public override void Refresh() { base.Refresh(); Grid.Refresh(); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -135,6 +160,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             readonly PropertyGridControl grid; readonly object target; readonly int index;
             internal RowView(PropertyGridControl grid, object target, int index) { this.grid = grid; this.target = target; this.index = index; }
+            internal object Target => target;
             public PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return GetProperties(); }
             public PropertyDescriptorCollection GetProperties()
             {
@@ -162,7 +188,8 @@ namespace DevExpress.XtraVerticalGrid
             public object GetEditor(Type editorBaseType) { return null; }
             public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
             public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
-            public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
+            // The view itself, so that the inner grid keeps showing the rows when it refreshes.
+            public object GetPropertyOwner(PropertyDescriptor pd) { return this; }
         }
 
         sealed class RowDescriptor : PropertyDescriptor
@@ -170,7 +197,7 @@ namespace DevExpress.XtraVerticalGrid
             readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index;
             internal RowDescriptor(PropertyGridControl grid, BaseRow row, PropertyDescriptor inner, string category, int index) : base(inner.Name, null)
             { this.grid = grid; this.row = row; this.inner = inner; this.category = category; this.index = index; }
-            object Target(object component) { return component is RowView ? ((ICustomTypeDescriptor)component).GetPropertyOwner(this) : component; }
+            object Target(object component) { return component is RowView rv ? rv.Target : component; }
             public override string DisplayName => row.Properties.Caption ?? inner.DisplayName;
             public override string Category => category ?? "Misc";
             public override string Description => inner.Description;
@@ -236,8 +263,15 @@ namespace DevExpress.XtraVerticalGrid
         public PropertyGridControl PropertyGrid
         {
             get { return grid; }
-            set { grid = value; if (value != null) value.FocusedRowChanged += (s, e) => Invalidate(); }
+            set
+            {
+                if (grid != null) grid.FocusedRowChanged -= GridFocusedRowChanged;
+                grid = value;
+                if (value != null) value.FocusedRowChanged += GridFocusedRowChanged;
+                Invalidate();
+            }
         }
+        void GridFocusedRowChanged(object sender, EventArgs e) { Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
