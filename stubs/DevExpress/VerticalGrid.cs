@@ -67,8 +67,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
             HookMouse(Grid);
         }
-        /// <summary>The inner grid's parts take the mouse; their clicks are raised on this control too.</summary>
         readonly HashSet<Control> hooked = new HashSet<Control>();
+        /// <summary>The inner grid's parts take the mouse; their clicks are raised on this control too.</summary>
         void HookMouse(Control c)
         {
             if (!hooked.Add(c)) return;
@@ -106,7 +106,7 @@ namespace DevExpress.XtraVerticalGrid
         public event EventHandler HiddenEditor;
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        /// <summary>Writes the text being typed in the focused value (the inner grid's text box) to the property.</summary>
+        /// <summary>Writes the text being typed in the focused value (Mono's PropertyGrid text box) to the property.</summary>
         public void CloseEditor()
         {
             var view = Grid.Controls.Count > 0 && Grid.Controls[0].Controls.Count > 0 ? Grid.Controls[0].Controls[0] : null;
