@@ -67,8 +67,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
             HookMouse(Grid);
         }
-        /// <summary>The inner grid's parts take the mouse; their clicks are raised on this control too.</summary>
         readonly HashSet<Control> hooked = new HashSet<Control>();
+        /// <summary>The inner grid's parts take the mouse; their clicks are raised on this control too.</summary>
         void HookMouse(Control c)
         {
             if (!hooked.Add(c)) return;
@@ -109,7 +109,7 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>A value the editor holds and has not yet written to the object.</summary>
         internal Action pendingPost;
         /// <summary>Writes the value being edited to the property: a value a check box holds, else the text
-        /// being typed in the focused value (the inner grid's text box).</summary>
+        /// being typed in the focused value (Mono's PropertyGrid text box).</summary>
         public void CloseEditor()
         {
             var post = pendingPost; pendingPost = null;
