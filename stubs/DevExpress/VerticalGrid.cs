@@ -117,7 +117,16 @@ namespace DevExpress.XtraVerticalGrid
             if (post != null) { post(); return; }
             var view = Grid.Controls.Count > 0 && Grid.Controls[0].Controls.Count > 0 ? Grid.Controls[0].Controls[0] : null;
             var box = view?.GetType().GetField("grid_textbox", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(view) as Control;
-            if (box != null && box.Visible) view.GetType().GetMethod("grid_textbox_Validate", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(view, new object[] { box, new CancelEventArgs() });
+            // Only typed text is written: an untouched box (e.g. blank for rows that differ) is left alone.
+            PropertyDescriptor pd = Grid.SelectedGridItem?.PropertyDescriptor;
+            string shown = "";
+            if (pd != null && Grid.SelectedObjects.Length > 0)
+            {
+                var texts = new HashSet<string>();
+                foreach (object o in Grid.SelectedObjects) { object v = pd.GetValue(o); texts.Add(v == null ? "" : pd.Converter.ConvertToString(v)); }
+                if (texts.Count == 1) foreach (string t in texts) shown = t;
+            }
+            if (box != null && box.Visible && box.Text != shown) view.GetType().GetMethod("grid_textbox_Validate", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(view, new object[] { box, new CancelEventArgs() });
         }
         public void PostEditor() { CloseEditor(); }
         public override void Refresh() { base.Refresh(); Grid.Refresh(); }
