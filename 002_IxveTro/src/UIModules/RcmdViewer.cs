@@ -402,9 +402,9 @@ namespace IxveTro.UIModules
             RCMDData data = gridView_RCMD.GetFocusedRow() as RCMDData;
             if (data == null) return;
 
-            foreach (var item in gridView_CP.GetSelectedRows())
+            // The rows are read before any removal, as a removal moves the later row handles.
+            foreach (var sData in gridView_CP.GetSelectedRows().Select(item => gridView_CP.GetRow(item) as RCMDCPData).ToList())
             {
-                var sData = gridView_CP.GetRow(item) as RCMDCPData;
                 data.RCMDCPData.Remove(sData);
             }
         }

@@ -97,11 +97,8 @@ namespace IxveTro.UIModules
 
             // Setting Checked raises chkAllSpoolEnabled_CheckedChanged. That handler disables both
             // grids, and if SpoolList still holds rows, it first asks to delete them. A false flag
-            // leaves the checkbox as it is.
-            if (_dataManager.SpoolAllEnable)
-            {
-                chkAllSpoolEnabled.Checked = true;
-            }
+            // clears the checkbox a project opened earlier may have left set.
+            chkAllSpoolEnabled.Checked = _dataManager.SpoolAllEnable;
 
             this._dataManager.SetLog(string.Format("[Spool] Spool List Count : {0}", this._dataManager.SpoolList.Count));
         }

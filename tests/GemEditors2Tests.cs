@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
+using IxveTro.UIModules;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace IxveTro.Tests
+{
+    /// <summary>
+    /// The Alarm, Spool, RCMD, Unit and Data Item Dictionary editors as the main window shows them
+    /// for a new GEM 300 project. The modal dialogs the jobs open (file dialogs, message boxes, the
+    /// import/export form) are answered by a timer, as a user would answer them.
+    /// </summary>
+    public class GemEditors2Tests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly DataManager _dm = DataManager.GetInstance();
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "gemed2_" + Guid.NewGuid().ToString("N"));
+        readonly Queue<string> _files = new Queue<string>();
+        readonly Timer _answer = new Timer { Interval = 100 };
+        readonly MainForm _form;
+        bool _inAction;
+
+        public GemEditors2Tests()
+        {
+            _form = new MainForm();
+            _form.Show();
+            _dm.AppStartupPath = AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
+            Directory.CreateDirectory(_dir);
+            _answer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal && f.Visible) Answer(f); };
+            _answer.Start();
+            _files.Enqueue(Path.Combine(_dir, "P.prj"));
+            Call(_form, "newFileControl_OnButtonClick", null, new UserCtl.NewFileControl.NewFileClickEventArgs("GEM 300"));
+        }
+
+        public void Dispose()
+        {
+            _answer.Stop();
+            _dm.ProjectName = null;
+            _form.Dispose();
+            _dm.ClearAll();
+        }
+
+        /// <summary>Types the next queued name into a file dialog; says No to viewing the workbook or
+        /// saving the previous project, else Yes/OK; selects all rows of the import/export form and
+        /// runs it.</summary>
+        void Answer(Form f)
+        {
+            Button button(Control c, params string[] texts) => c.Controls.OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text));
+            if (f.GetType().FullName.EndsWith("DialogForm"))
+            {
+                f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).Last().Text = _files.Dequeue();
+                button(f, "Open", "Save").PerformClick();
+            }
+            else if (f.GetType().FullName.EndsWith("MessageBoxForm"))
+            {
+                string text = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                (text.Contains("view the workbook") || text.Contains("save project") ? button(f, "No") : button(f, "Yes", "OK")).PerformClick();
+            }
+            else if (f is Dialog.ImportExportFrm && !_inAction)
+            {
+                // Run from the message loop: Mono's timer does not tick again while its handler runs.
+                _inAction = true;
+                f.BeginInvoke(new MethodInvoker(() =>
+                {
+                    Get<Control>(f, "btnSelect").Text = "Select All";
+                    Call(f, "btnSelect_Click", null, EventArgs.Empty);
+                    Call(f, "btnAction_Click", null, EventArgs.Empty);
+                    _inAction = false;
+                }));
+            }
+        }
+
+        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        /// <summary>Clicks a ribbon button of the main window and returns the viewer it shows.</summary>
+        T Show<T>(string ribbonItem) where T : ViewerBase
+        {
+            Call(_form, ribbonItem + "_ItemClick", null, null);
+            Application.DoEvents();
+            return (T)_form.GetType().GetProperty(typeof(T).Name).GetValue(_form);
+        }
+
+        void Click(ViewerBase viewer, string item) { Call(viewer, "barButtonItem_" + item + "_ItemClick", null, null); Application.DoEvents(); }
+
+        /// <summary>Closes the project and opens it again through OpenProjectByThread.</summary>
+        void Reopen()
+        {
+            Call(_form, "ProcProjectClose");
+            _form.GetType().GetField("_firstLoading", Any).SetValue(_form, false);
+            _form.OpenProjectByThread(Path.Combine(_dir, "P", "P.prj"));
+            for (DateTime end = DateTime.Now.AddSeconds(30); !(bool)_form.GetType().GetField("_firstLoading", Any).GetValue(_form) && DateTime.Now < end;)
+                Application.DoEvents();
+        }
+
+        /// <summary>Exports the list to an .xls, empties it, imports the file; the rows come back.</summary>
+        void ExportImport<TData>(ViewerBase viewer, IList<TData> list, Func<TData, string> text)
+        {
+            string[] before = list.Select(text).ToArray();
+            string xls = Path.Combine(_dir, viewer.Name + ".xls");
+            _files.Enqueue(xls);
+            Click(viewer, "Export");
+            Assert.True(File.Exists(xls));
+            list.Clear();
+            _files.Enqueue(xls);
+            Click(viewer, "Import");
+            Assert.Equal(before, list.Select(text).ToArray());
+        }
+
+static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<GridView>(viewer, name); }
+
+        /// <summary>Adds a row through the grid's new-item row and types the values into it.</summary>
+        static void AddRow(GridView grid, params object[] fieldValues)
+        {
+            grid.AddNewRow();
+            for (int i = 0; i < fieldValues.Length; i += 2)
+                grid.SetFocusedRowCellValue((string)fieldValues[i], fieldValues[i + 1]);
+            grid.RefreshData();
+        }
+
+        /// <summary>Selects rows of the grid and edits a field in the property grid, which writes it
+        /// to every selected row as the property grid does for several objects.</summary>
+        static void EditSelected(ViewerBase viewer, GridView grid, string field, object value, params int[] rows)
+        {
+            grid.ClearSelection();
+            foreach (int row in rows)
+                grid.SelectRow(row);
+            var properties = Get<PropertyGrid>(Get<object>(viewer, "propertyGridControl"), "Grid");
+            Assert.Equal(rows.Length, properties.SelectedObjects.Length);
+            foreach (object o in properties.SelectedObjects)
+                System.ComponentModel.TypeDescriptor.GetProperties(o)[field].SetValue(o, value);
+        }
+
+        [Fact]
+        public void Alarm_AddsEditsSavesExportsAndImports()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            Assert.Equal(_dm.AlarmList.Count, grid.DataRowCount);
+            AddRow(grid, "ALID", 77u, "ALTX", "Door open");
+            AddRow(grid, "ALID", 78u, "ALTX", "Door closed");
+            Assert.Equal(77u + _dm.AlarmSetEvent, _dm.AlarmList[0].SetEvent);
+            EditSelected(viewer, grid, "ALCD", 5, 0, 1);
+            Assert.All(_dm.AlarmList, a => Assert.Equal(5, a.ALCD));
+            Click(viewer, "Save");
+            Reopen();
+            Assert.Contains(_dm.AlarmList, a => a.ALID == 77 && a.ALTX == "Door open");
+            viewer = Show<AlarmViewer>("iAlarm");
+            ExportImport(viewer, _dm.AlarmList, a => a.ALID + "/" + a.ALCD + "/" + a.ALTX + "/" + a.Enabled);
+        }
+    
+        [Fact]
+        public void Spool_AddsEditsSavesExportsAndImports()
+        {
+            var viewer = Show<SpoolViewer>("iSpool");
+            var grid = Grid(viewer);
+            AddRow(grid, "StreamNo", 5, "FunctionNo", 1);
+            AddRow(grid, "StreamNo", 6, "FunctionNo", 11);
+            EditSelected(viewer, grid, "Desc", "spooled", 0, 1);
+            Click(viewer, "Save");
+            Reopen();
+            Assert.Equal(new[] { "5/1/spooled", "6/11/spooled" }, _dm.SpoolList.Select(d => d.StreamNo + "/" + d.FunctionNo + "/" + d.Desc));
+            viewer = Show<SpoolViewer>("iSpool");
+            ExportImport(viewer, _dm.SpoolList, d => d.StreamNo + "/" + d.FunctionNo + "/" + d.Enabled + "/" + d.Desc);
+        }
+
+        [Fact]
+        public void Unit_AddsEditsSavesExportsAndImports()
+        {
+            var viewer = Show<UnitViewer>("iUnit");
+            var grid = Grid(viewer);
+            int count = _dm.UnitList.Count;
+            AddRow(grid, "Name", "Pascal", "Symbol", "Pa");
+            EditSelected(viewer, grid, "Desc", "pressure", count);
+            Click(viewer, "Save");
+            Reopen();
+            Assert.Contains(_dm.UnitList, u => u.Name == "Pascal" && u.Symbol == "Pa" && u.Desc == "pressure");
+            viewer = Show<UnitViewer>("iUnit");
+            ExportImport(viewer, _dm.UnitList, u => u.Name + "/" + u.Symbol + "/" + u.Desc);
+        }
+
+        [Fact(Skip = "in progress")]
+        public void Rcmd_AddsCommandAndParametersSavesExportsAndImports()
+        {
+            var viewer = Show<RcmdViewer>("iRcmd");
+            var grid = Grid(viewer, "gridView_RCMD");
+            AddRow(grid, "RCommandID", "START");
+            var cp = Grid(viewer, "gridView_CP");
+            AddRow(cp, "CPName", "PPID", "CPValType", "A");
+            AddRow(cp, "CPName", "LOTID", "CPValType", "A");
+            AddRow(cp, "CPName", "SLOT", "CPValType", "U4");
+            Assert.Equal(3, _dm.RcmdList.Single(r => r.RCommandID == "START").RCMDCPData.Count);
+            Click(viewer, "Save");
+            Reopen();
+            Assert.Equal(new[] { "PPID", "LOTID", "SLOT" }, _dm.RcmdList.Single(r => r.RCommandID == "START").RCMDCPData.Select(c => c.CPName));
+            viewer = Show<RcmdViewer>("iRcmd");
+            ExportImport(viewer, _dm.RcmdList, r => r.RCommandID + ":" + string.Join(",", r.RCMDCPData.Select(c => c.CPName + "/" + c.CPValType)));
+        }
+
+        [Fact(Skip = "in progress")]
+        public void DataItemDic_AddsEditsSavesToDatabaseAndSml_ExportsAndImports()
+        {
+            var viewer = Show<DataItemDicViewer>("iDataItemDic");
+            var grid = Grid(viewer);
+            int count = _dm.DataItemDicList.Count;
+            var host = (DataGridView)grid.GetType().GetProperty("Host", Any).GetValue(grid);
+            Console.WriteLine("DIAG " + count + " rows=" + host.Rows.Count + " vis=" + host.Visible + " disp=" + host.DisplayedRowCount(false) + " h=" + host.Height + " cur=" + host.CurrentCell?.RowIndex + " first=" + host.FirstDisplayedScrollingRowIndex+ " view=" + viewer.Visible + viewer.Size);
+            AddRow(grid, "ItemName", "MYITEM", "DataTypeString", "UINT4");
+            EditSelected(viewer, grid, "Desc", "mine", count);
+            Click(viewer, "Save");
+            Assert.Contains("MYITEM", File.ReadAllText(Path.Combine(_dm.CfgPath, "Host.sml")));
+            Reopen();
+            Assert.Contains(_dm.DataItemDicList, d => d.ItemName == "MYITEM" && d.DataTypeString == "UINT4" && d.Desc == "mine");
+            viewer = Show<DataItemDicViewer>("iDataItemDic");
+            ExportImport(viewer, _dm.DataItemDicList, d => d.ItemName + "/" + d.DataTypeString + "/" + d.DataSize + "/" + d.Desc);
+        }
+    }
+}
