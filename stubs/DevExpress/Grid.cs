@@ -577,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
         }
-        internal void OnSelectionChanged() { if (!binding) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(-1)); }
+        internal void OnSelectionChanged() { if (!binding) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
         public GridColumn FocusedColumn
         {
             get { var c = Host?.CurrentCell; return c == null ? null : Host.Columns[c.ColumnIndex].Tag as GridColumn; }
@@ -616,11 +616,12 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (list is IBindingList bl && bl.AllowNew) bl.AddNew();
             else return;
             pendingNew = list.Count - 1;
-            lastFocused = pendingNew;
-            SetFocus(pendingNew);
-            MakeVisible(pendingNew);
+            // InitNewRow comes first: focus handlers may end the new row.
             OnInitNewRow(GridControl.NewItemRowHandle);
-            Host?.InvalidateRow(pendingNew);
+            SetFocus(pendingNew);
+            CheckFocusChanged();
+            MakeVisible(pendingNew);
+            RefreshRow(pendingNew);
         }
         internal void EndNewRow()
         {

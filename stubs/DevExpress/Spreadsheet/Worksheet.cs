@@ -72,8 +72,8 @@ namespace DevExpress.Spreadsheet
                         cell.SetCellValue((bool)value);
                     else if (type >= TypeCode.SByte && type <= TypeCode.Decimal)
                         cell.SetCellValue(Convert.ToDouble(value));
-                    else
-                        cell.SetCellValue(value.ToString());
+                    else // a leading apostrophe only marks the cell as text, as in a typed cell
+                        cell.SetCellValue(value is string s && s.StartsWith("'") ? s.Substring(1) : value.ToString());
                 }
                 row++;
             }
