@@ -43,6 +43,8 @@ namespace IxveTro.Tests
         {
             _answer.Stop();
             _dm.ProjectName = null;
+            // The lists outlive the window: its grids let go of them, as the next test binds them again.
+            Unbind(_form);
             _form.Dispose();
             _dm.ClearAll();
         }
@@ -75,6 +77,14 @@ namespace IxveTro.Tests
                     _inAction = false;
                 }));
             }
+        }
+
+        static void Unbind(Control c)
+        {
+            if (c is DevExpress.XtraGrid.GridControl grid)
+                grid.DataSource = null;
+            foreach (Control child in c.Controls)
+                Unbind(child);
         }
 
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
@@ -217,6 +227,106 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Assert.Contains(_dm.DataItemDicList, d => d.ItemName == "MYITEM" && d.DataTypeString == "UINT4" && d.Desc == "mine");
             viewer = Show<DataItemDicViewer>("iDataItemDic");
             ExportImport(viewer, _dm.DataItemDicList, d => d.ItemName + "/" + d.DataTypeString + "/" + d.DataSize + "/" + d.Desc, d => !d.CreateMode);
+        }
+    
+        [Fact]
+        public void Alarm_CopyPasteDeleteWithConfirmation_AndGoToError()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            AddRow(grid, "ALID", 1u);
+            AddRow(grid, "ALID", 2u);
+            grid.SelectRange(0, 1);
+            Click(viewer, "Copy");
+            Click(viewer, "Paste");
+            Assert.Equal(4, _dm.AlarmList.Count);
+            grid.ClearSelection();
+            grid.SelectRange(1, 3);
+            Click(viewer, "Delete");
+            Assert.Single(_dm.AlarmList);
+            AddRow(grid, "ALID", 9u);
+            viewer.GoToValidationError(new ValidationResultData { ErrorType = eValidationErrorType.ID_Duplicated, TargetObj = _dm.AlarmList[1] });
+            Assert.Equal(1, grid.FocusedRowHandle);
+        }
+
+        [Fact]
+        public void Alarm_InitViewRecomputesTheEventsFromAlid()
+        {
+            _dm.AlarmList.Add(new AlarmData { ALID = 3, SetEvent = 1, ClearEvent = 2 });
+            Show<AlarmViewer>("iAlarm");
+            Assert.Equal(new[] { 3 + _dm.AlarmSetEvent, 3 + _dm.AlarmClearEvent }, new[] { _dm.AlarmList[0].SetEvent, _dm.AlarmList[0].ClearEvent });
+        }
+
+        [Fact]
+        public void Spool_InitViewFollowsSpoolAll()
+        {
+            var viewer = Show<SpoolViewer>("iSpool");
+            var all = Get<DevExpress.XtraEditors.CheckEdit>(viewer, "chkAllSpoolEnabled");
+            _dm.SpoolAllEnable = true;
+            viewer.InitView();
+            Assert.False(Get<Control>(viewer, "gridControl").Enabled);
+            _dm.SpoolAllEnable = false;
+            viewer.InitView();
+            Assert.False(all.Checked);
+            Assert.True(Get<Control>(viewer, "gridControl").Enabled);
+        }
+
+        [Fact]
+        public void Rcmd_ReordersAndDeletesTheSelectedParameters()
+        {
+            var viewer = Show<RcmdViewer>("iRcmd");
+            AddRow(Grid(viewer, "gridView_RCMD"), "RCommandID", "START");
+            var cp = Grid(viewer, "gridView_CP");
+            foreach (string name in new[] { "PPID", "LOTID", "SLOT" })
+                AddRow(cp, "CPName", name, "CPValType", "A");
+            cp.ClearSelection();
+            cp.SelectRow(0);
+            Call(viewer, "btnBottom_Click", null, EventArgs.Empty);
+            var cps = _dm.RcmdList.Single().RCMDCPData;
+            Assert.Equal(new[] { "LOTID", "SLOT", "PPID" }, cps.Select(c => c.CPName));
+            cp.ClearSelection();
+            cp.SelectRange(0, 1);
+            Click(viewer, "Delete_LinkedVID");
+            Assert.Equal(new[] { "PPID" }, cps.Select(c => c.CPName));
+        }
+
+        /// <summary>A format list as the format editor hands it to the viewer when it opens; a click
+        /// selects and checks an entry.</summary>
+        static void CheckFormat(ViewerBase viewer, DevExpress.XtraEditors.CheckedListBoxControl list, string format)
+        {
+            Call(viewer, "repositoryItemCheckedComboBoxEdit_Format_Popup", list, EventArgs.Empty);
+            int i = Enumerable.Range(0, list.Items.Count).First(n => list.GetItemText(n) == format);
+            list.SelectedIndex = i;
+            list.SetItemChecked(i, true);
+        }
+
+        static string[] Checked(DevExpress.XtraEditors.CheckedListBoxControl list)
+        {
+            return Enumerable.Range(0, list.Items.Count).Where(n => list.Items[n].CheckState == CheckState.Checked).Select(list.GetItemText).ToArray();
+        }
+
+        [Fact]
+        public void DataItemDic_FormatRules_SingleFormatAndAny()
+        {
+            var viewer = Show<DataItemDicViewer>("iDataItemDic");
+            var grid = Grid(viewer);
+            grid.FocusedRowHandle = _dm.DataItemDicList.IndexOf(_dm.DataItemDicList.First(d => !d.MultiDataType && d.SupportTypeList.Count > 1));
+            var list = new DevExpress.XtraEditors.CheckedListBoxControl();
+            foreach (string format in new[] { "ANY", "ASCII", "BINARY", "UINT4" })
+                list.Items.Add(format);
+            CheckFormat(viewer, list, "ASCII");
+            CheckFormat(viewer, list, "UINT4");
+            Assert.Equal(new[] { "UINT4" }, Checked(list));
+
+            _dm.UseANY = true;
+            AddRow(grid, "ItemName", "MULTI");
+            Assert.Equal("ANY", _dm.DataItemDicList.Last().SupportTypeList[0]);
+            CheckFormat(viewer, list, "ASCII");
+            Assert.Equal(new[] { "ASCII", "UINT4" }, Checked(list));
+            CheckFormat(viewer, list, "ANY");
+            Assert.Equal(new[] { "ANY" }, Checked(list));
+            CheckFormat(viewer, list, "BINARY");
+            Assert.Equal(new[] { "BINARY" }, Checked(list));
         }
     }
 }

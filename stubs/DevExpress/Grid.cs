@@ -577,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
         }
-        internal void OnSelectionChanged() { if (!binding) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
+        internal void OnSelectionChanged() { if (!binding && lockData == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
         public GridColumn FocusedColumn
         {
             get { var c = Host?.CurrentCell; return c == null ? null : Host.Columns[c.ColumnIndex].Tag as GridColumn; }
