@@ -220,11 +220,15 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
         {
             var viewer = Show<DataItemDicViewer>("iDataItemDic");
             var grid = Grid(viewer);
-            AddRow(grid, "ItemName", "MYITEM", "DataTypeString", "UINT4", "Desc", "mine");
+            int count = _dm.DataItemDicList.Count;
+            AddRow(grid, "ItemName", "MYITEM", "DataTypeString", "UINT4");
+            AddRow(grid, "ItemName", "MYITEM2", "DataTypeString", "UINT4");
+            EditSelected(viewer, grid, "Desc", "mine", count, count + 1);
             Click(viewer, "Save");
             Assert.Contains("MYITEM", File.ReadAllText(Path.Combine(_dm.CfgPath, "Host.sml")));
             Reopen();
             Assert.Contains(_dm.DataItemDicList, d => d.ItemName == "MYITEM" && d.DataTypeString == "UINT4" && d.Desc == "mine");
+            Assert.Contains(_dm.DataItemDicList, d => d.ItemName == "MYITEM2" && d.Desc == "mine");
             viewer = Show<DataItemDicViewer>("iDataItemDic");
             ExportImport(viewer, _dm.DataItemDicList, d => d.ItemName + "/" + d.DataTypeString + "/" + d.DataSize + "/" + d.Desc, d => !d.CreateMode);
         }

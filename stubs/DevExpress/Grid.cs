@@ -557,17 +557,19 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetFocus(int row)
         {
             var h = Host; if (h == null) return;
-            if (row < 0 || row >= h.Rows.Count || h.Columns.Count == 0) { if (row < 0) { try { h.CurrentCell = null; } catch (InvalidOperationException) { } } return; }
+            // With several rows selectable, focusing a row from code keeps the selection.
+            var keep = h.MultiSelect ? GetSelectedRows() : new int[0];
+            if (row < 0 || row >= h.Rows.Count || h.Columns.Count == 0) { if (row < 0) { try { h.CurrentCell = null; } catch (InvalidOperationException) { } Reselect(keep); } return; }
             int col = h.CurrentCell?.ColumnIndex ?? 0;
             if (col < 0 || col >= h.Columns.Count) col = 0;
             try
             {
-                bool multi = h.MultiSelect; 
                 h.CurrentCell = h.Rows[row].Cells[col];
-                if (!multi || SelectedRowsCount == 0) { } 
+                Reselect(keep);
             }
             catch (InvalidOperationException) { }
         }
+        void Reselect(int[] rows) { foreach (int r in rows) if (r < Host.Rows.Count) Host.Rows[r].Selected = true; }
         internal void CheckFocusChanged()
         {
             if (binding) return;
