@@ -64,7 +64,7 @@ namespace DevExpress.XtraVerticalGrid
                 // Values written through declared rows have raised CellValueChanged already.
                 if (Rows.Count == 0) OnCellValueChanged(new CellValueChangedEventArgs(FocusedRow, 0, e.ChangedItem?.Value));
             };
-            Grid.SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
+            Grid.SelectedGridItemChanged += (s, e) => { typed = false; FocusedRowChanged?.Invoke(this, EventArgs.Empty); };
             HookMouse(Grid);
         }
         readonly HashSet<Control> hooked = new HashSet<Control>();
@@ -76,6 +76,7 @@ namespace DevExpress.XtraVerticalGrid
             if (!(c is TextBoxBase)) c.ContextMenu = null;
             c.MouseDown += (s, e) => OnMouseDown(ToClient(c, e));
             c.MouseUp += (s, e) => OnMouseUp(ToClient(c, e));
+            if (c is TextBoxBase) c.KeyDown += (s, e) => typed = true;
             c.ControlAdded += (s, e) => HookMouse(e.Control);
             foreach (Control child in c.Controls) HookMouse(child);
         }
@@ -117,17 +118,11 @@ namespace DevExpress.XtraVerticalGrid
             if (post != null) { post(); return; }
             var view = Grid.Controls.Count > 0 && Grid.Controls[0].Controls.Count > 0 ? Grid.Controls[0].Controls[0] : null;
             var box = view?.GetType().GetField("grid_textbox", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(view) as Control;
-            // Only typed text is written: an untouched box (e.g. blank for rows that differ) is left alone.
-            PropertyDescriptor pd = Grid.SelectedGridItem?.PropertyDescriptor;
-            string shown = "";
-            if (pd != null && Grid.SelectedObjects.Length > 0)
-            {
-                var texts = new HashSet<string>();
-                foreach (object o in Grid.SelectedObjects) { object v = pd.GetValue(o); texts.Add(v == null ? "" : pd.Converter.ConvertToString(v)); }
-                if (texts.Count == 1) foreach (string t in texts) shown = t;
-            }
-            if (box != null && box.Visible && box.Text != shown) view.GetType().GetMethod("grid_textbox_Validate", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(view, new object[] { box, new CancelEventArgs() });
+            // Only text a user typed is written: an untouched box may be stale or blank (rows that differ).
+            if (typed && box != null && box.Visible) view.GetType().GetMethod("grid_textbox_Validate", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(view, new object[] { box, new CancelEventArgs() });
+            typed = false;
         }
+        bool typed;
         public void PostEditor() { CloseEditor(); }
         public override void Refresh() { base.Refresh(); Grid.Refresh(); }
         public void BeginInit() { }
