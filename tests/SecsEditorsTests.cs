@@ -25,6 +25,8 @@ namespace IxveTro.Tests
 
         public SecsEditorsTests()
         {
+            // A project another test left open would make Open ask to save it first.
+            IxveTro.DataClasses.DataManager.GetInstance().ClearAll();
             string app = AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
             string name = "secs" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string dir = Path.Combine(Path.GetTempPath(), name), basic = Path.Combine(dir, name);
