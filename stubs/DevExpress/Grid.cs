@@ -1051,7 +1051,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var col = h.Columns[hit.ColumnIndex].Tag as GridColumn;
                 bool mouseDownFocused = OptionsBehavior.EditorShowMode == EditorShowMode.MouseDownFocused || OptionsBehavior.EditorShowMode == EditorShowMode.MouseDown;
-                if ((mouseDownFocused || wasFocused) && Control.ModifierKeys == Keys.None && CanEdit(col) && (wasFocused || OptionsBehavior.EditorShowMode == EditorShowMode.MouseDown))
+                // Default mode without multi-select toggles a check box on the first click.
+                bool onDown = OptionsBehavior.EditorShowMode == EditorShowMode.MouseDown || OptionsBehavior.EditorShowMode == EditorShowMode.Default && !OptionsSelection.MultiSelect && h.Columns[hit.ColumnIndex] is DataGridViewCheckBoxColumn;
+                if ((mouseDownFocused || wasFocused || onDown) && Control.ModifierKeys == Keys.None && CanEdit(col) && (wasFocused || onDown))
                 {
                     h.BeginInvoke((Action)(() => { if (FocusedRowHandle == hit.RowIndex) ShowEditor(); }));
                 }
