@@ -191,6 +191,7 @@ namespace DevExpress.XtraVerticalGrid
                     }
                 }
                 Add(grid.Rows, null);
+                for (int i = 0; i < list.Count; i++) ((RowDescriptor)list[i]).Order = new string('\u200B', list.Count - i);
                 return new PropertyDescriptorCollection(list.ToArray());
             }
             public AttributeCollection GetAttributes() { return TypeDescriptor.GetAttributes(target); }
@@ -208,11 +209,12 @@ namespace DevExpress.XtraVerticalGrid
 
         sealed class RowDescriptor : PropertyDescriptor
         {
-            readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index;
+            readonly PropertyGridControl grid; readonly BaseRow row; readonly PropertyDescriptor inner; readonly string category; readonly int index; internal string Order;
             internal RowDescriptor(PropertyGridControl grid, BaseRow row, PropertyDescriptor inner, string category, int index) : base(inner.Name, null)
             { this.grid = grid; this.row = row; this.inner = inner; this.category = category; this.index = index; }
             object Target(object component) { return component is RowView rv ? rv.Target : component; }
-            public override string DisplayName => row.Properties.Caption ?? inner.DisplayName;
+            // Mono's grid sorts rows by label: leading zero-width spaces (more for earlier rows) keep the declared order.
+            public override string DisplayName => Order + (row.Properties.Caption ?? inner.DisplayName);
             public override string Category => category ?? "Misc";
             public override string Description => inner.Description;
             public override Type ComponentType => inner.ComponentType;
