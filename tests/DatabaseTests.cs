@@ -16,7 +16,7 @@ namespace IxveTro.Tests
     {
         private string CopyTemplateDatabase()
         {
-            string template = Path.Combine(AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin")), "XDataBase", "XGem.mdb");
+            string template = Path.Combine(TestProject.AppBin, "XDataBase", "XGem.mdb");
             Directory.CreateDirectory(Path.GetDirectoryName(_dm.ProjectDBPath));
             File.Copy(template, _dm.ProjectDBPath);
             return _dm.ProjectDBPath;

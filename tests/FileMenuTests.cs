@@ -23,9 +23,7 @@ namespace IxveTro.Tests
         public FileMenuTests()
         {
             // The templates and the update database are the program's own, next to its exe.
-            string testOut = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            string appDir = Path.GetFullPath(Path.Combine(testOut, "..", "..", "..", "..", "002_IxveTro", "bin",
-                Path.GetFileName(Path.GetDirectoryName(testOut)), Path.GetFileName(testOut)));
+            string appDir = TestProject.AppBin;
             _dm.ClearAll();
             _dm.AppStartupPath = appDir;
             UpdateDataManager.GetInstance().AppStartupPath = appDir;

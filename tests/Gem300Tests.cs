@@ -60,8 +60,7 @@ namespace IxveTro.Tests
             var form = new MainForm();
             form.Show();
             // The templates lie beside the program, not beside the test host.
-            string bin = Path.GetDirectoryName(new Uri(typeof(Gem300Tests).Assembly.CodeBase).LocalPath);
-            DM.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = bin.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
+            DM.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = TestProject.AppBin;
             string dir = Path.Combine(Path.GetTempPath(), "gem300-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (AnswerDialogs(Path.Combine(dir, "p.prj"), "No"))

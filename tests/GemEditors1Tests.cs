@@ -33,19 +33,8 @@ namespace IxveTro.Tests
 
         public GemEditors1Tests()
         {
-            string testOut = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            string appDir = Path.GetFullPath(Path.Combine(testOut, "..", "..", "..", "..", "002_IxveTro", "bin",
-                Path.GetFileName(Path.GetDirectoryName(testOut)), Path.GetFileName(testOut)));
-            string basic = Path.Combine(_dir, "P", "P");
-            foreach (string sub in new[] { "XCfg", "XPreMessage", "XDataBase", "XWork" })
-                Directory.CreateDirectory(Path.Combine(basic, sub));
-            foreach (string sub in new[] { "XCfg", "XPreMessage" })
-                foreach (string file in Directory.GetFiles(Path.Combine(appDir, sub)))
-                    File.Copy(file, Path.Combine(basic, sub, Path.GetFileName(file)));
-            File.Copy(Path.Combine(appDir, "XCfg", "XGem.cfg"), Path.Combine(basic, "XGem.cfg"));
-            File.Copy(Path.Combine(appDir, "XDataBase", "XGem.mdb"), Path.Combine(basic, "XDataBase", "XGem.mdb"));
             _prj = Path.Combine(_dir, "P", "P.prj");
-            File.WriteAllLines(_prj, new[] { "[BASIC]", "Type=2FAB9416-6746-4E11-BAF2-E5A0EA209D22", "Ver=3.3.0.0", "AppType=1" });
+            TestProject.LayOut(_prj);
 
             _form = new MainForm();
             _form.Show();

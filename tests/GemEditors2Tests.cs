@@ -31,7 +31,7 @@ namespace IxveTro.Tests
         {
             _form = new MainForm();
             _form.Show();
-            _dm.AppStartupPath = AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
+            _dm.AppStartupPath = TestProject.AppBin;
             Directory.CreateDirectory(_dir);
             _answer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal && f.Visible) Answer(f); };
             _answer.Start();

@@ -27,23 +27,9 @@ namespace IxveTro.Tests
         {
             // A project another test left open would make Open ask to save it first.
             IxveTro.DataClasses.DataManager.GetInstance().ClearAll();
-            string app = AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_IxveTro", "bin"));
             string name = "secs" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dir = Path.Combine(Path.GetTempPath(), name), basic = Path.Combine(dir, name);
-            foreach (string sub in new[] { "XCfg", "XPreMessage" })
-            {
-                Directory.CreateDirectory(Path.Combine(basic, sub));
-                foreach (string file in Directory.GetFiles(Path.Combine(app, sub)))
-                    File.Copy(file, Path.Combine(basic, sub, Path.GetFileName(file)));
-            }
-            File.Copy(Path.Combine(app, "XCfg", "XGem.cfg"), Path.Combine(basic, "XGem.cfg"));
-            Directory.CreateDirectory(Path.Combine(basic, "XDataBase"));
-            File.Copy(Path.Combine(app, "XDataBase", "XGem.mdb"), Path.Combine(basic, "XDataBase", "XGem.mdb"));
-            const string type = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22";
-            string ini = Path.Combine(basic, "XPreMessage", "ConfigTool.ini");
-            File.WriteAllLines(ini, File.ReadAllLines(ini).Where(l => !l.StartsWith("Project")).Concat(new[] { "Project Version=" + _form.Version, "Project Type=" + type }));
-            _prj = Path.Combine(dir, name + ".prj");
-            File.WriteAllLines(_prj, new[] { "[BASIC]", "Type=" + type, "Ver=" + _form.Version, "AppType=1" });
+            _prj = Path.Combine(Path.GetTempPath(), name, name + ".prj");
+            TestProject.LayOut(_prj);
             _form.Show();
             _form.OpenProject(_prj);
         }

@@ -17,9 +17,7 @@ namespace IxveTro.Tests
         [Fact]
         public void TemplateFiles_CopiedIntoAProject_AreReadWithoutFaults()
         {
-            string testOut = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            string appDir = Path.GetFullPath(Path.Combine(testOut, "..", "..", "..", "..", "002_IxveTro", "bin",
-                Path.GetFileName(Path.GetDirectoryName(testOut)), Path.GetFileName(testOut)));
+            string appDir = TestProject.AppBin;
             foreach (string file in Directory.GetFiles(Path.Combine(appDir, "XCfg")))
                 File.Copy(file, Path.Combine(Path.GetFileName(file) == "XGem.cfg" ? _dm.ProjectBasicPath : _dm.CfgPath, Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(appDir, "XPreMessage")))

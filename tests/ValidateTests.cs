@@ -26,9 +26,7 @@ namespace IxveTro.Tests
         public ValidateTests()
         {
             // The program runs from the folder that holds its template files.
-            string testOut = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            string appDir = Path.GetFullPath(Path.Combine(testOut, "..", "..", "..", "..", "002_IxveTro", "bin",
-                Path.GetFileName(Path.GetDirectoryName(testOut)), Path.GetFileName(testOut)));
+            string appDir = TestProject.AppBin;
             _dm.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = appDir;
             Directory.CreateDirectory(_dir);
             _form.Show();
