@@ -242,13 +242,12 @@ namespace IxveTro
             db.EnterLock();
             try
             {
-                ReadUpdateRows(db, "SELECT * FROM GEM300_SV_DVVAL ORDER BY KeyIndex ASC", () => update.GEM300_SvList.Add(ReadUpdateVID(db)));
-                ReadUpdateRows(db, "SELECT * FROM GEM300_ECV ORDER BY KeyIndex ASC", () => update.GEM300_EcvList.Add(ReadUpdateVID(db)));
-                ReadUpdateRows(db, "SELECT * FROM EPT_SV_DVVAL ORDER BY KeyIndex ASC", () => update.EPT_SvList.Add(ReadUpdateVID(db)));
+                ReadUpdateRows(db, "SELECT * FROM GEM300_SV_DVVAL ORDER BY KeyIndex ASC", () => update.GEM300_SvList.Add(db.ReadVIDRow()));
+                ReadUpdateRows(db, "SELECT * FROM GEM300_ECV ORDER BY KeyIndex ASC", () => update.GEM300_EcvList.Add(db.ReadVIDRow()));
+                ReadUpdateRows(db, "SELECT * FROM EPT_SV_DVVAL ORDER BY KeyIndex ASC", () => update.EPT_SvList.Add(db.ReadVIDRow()));
                 ReadUpdateRows(db, "SELECT * FROM Link_Variable ORDER BY KeyIndex ASC", () =>
                 {
-                    GemData.VIDData vid = ReadUpdateVID(db);
-                    vid.Link = db.GetFieldValue("Link");
+                    GemData.VIDData vid = db.ReadVIDRow();
                     switch (vid.Link)
                     {
                         case "LoadPort": update.GEM300_LoadPort_LinkSvList.Add(vid); break;
@@ -270,24 +269,7 @@ namespace IxveTro
                     rptid.VariableNames = (db.GetFieldValue("VariableNames") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     update.GEM300_RptidList.Add(rptid);
                 });
-                ReadUpdateRows(db, "SELECT * FROM GEM300_CEID ORDER BY KeyIndex ASC", () =>
-                {
-                    GemData.CEIDData ceid = new GemData.CEIDData();
-                    ceid.KeyIndex = StrParser.Convert_Int(db.GetFieldValue("KeyIndex"), 0);
-                    ceid.ModuleInfo = db.GetFieldValue("ModuleInfo") ?? "";
-                    ceid.CEID = (uint)StrParser.Convert_Int(db.GetFieldValue("ID"), 0);
-                    ceid.Name = db.GetFieldValue("Name");
-                    ceid.Used = db.GetFieldValue("Used") != "False";
-                    ceid.Enabled = StrParser.Convert_Int(db.GetFieldValue("Enabled"), 0) == 1;
-                    ceid.RPTIDs = ReadUpdateXValue(db, "RPTIDs", ceid.SubRPTIDs2);
-                    ceid.Desc = db.GetFieldValue("Description") ?? "";
-                    ceid.StateNumber = StrParser.Convert_Int(db.GetFieldValue("StateNumber"), 0);
-                    ceid.IDCount = StrParser.Convert_Int(db.GetFieldValue("IDCount"), 0);
-                    ceid.Use = db.GetFieldValue("Use") == "True";
-                    ceid.StateModelType = db.GetFieldValue("StateModelType") ?? "";
-                    ceid.CreateMode = db.GetFieldValue("CreateMode") == "Auto";
-                    update.GEM300_CeidList.Add(ceid);
-                });
+                ReadUpdateRows(db, "SELECT * FROM GEM300_CEID ORDER BY KeyIndex ASC", () => update.GEM300_CeidList.Add(db.ReadGem300CEIDRow()));
                 ReadUpdateRows(db, "SELECT * FROM EPT_DATA ORDER BY KeyIndex ASC", () =>
                 {
                     GemData.EPT_MODULE module = new GemData.EPT_MODULE();
@@ -331,38 +313,6 @@ namespace IxveTro
                 while (!db.IsEOF())
                     readRow();
             }
-        }
-
-        /// <summary>
-        /// One variable template row. A table with no CreateMode column (Link_Variable) holds
-        /// standard variables only, so its rows read as Auto.
-        /// </summary>
-        private static GemData.VIDData ReadUpdateVID(DBManager db)
-        {
-            GemData.VIDData vid = new GemData.VIDData();
-            XValue format = new XValue();
-            vid.KeyIndex = StrParser.Convert_Int(db.GetFieldValue("KeyIndex"), 0);
-            vid.ModuleInfo = db.GetFieldValue("ModuleInfo") ?? "";
-            vid.VID = (uint)StrParser.Convert_Int(db.GetFieldValue("VID"), 0);
-            vid.Init_VID = (uint)StrParser.Convert_Int(db.GetFieldValue("Init_VID"), 0);
-            vid.Name = db.GetFieldValue("Name");
-            format.LoadFromString(db.GetFieldValue("ValueFormat") ?? "");
-            vid.Value = XValueAPI.GetValueOfXValue(format);
-            vid.ValueFormat = format;
-            vid.DataType = format.GetItemTypeStr();
-            vid.ValueSize = StrParser.Convert_Int(db.GetFieldValue("ValueSize"), 0);
-            vid.Classification = db.GetFieldValue("Classification");
-            vid.Desc = db.GetFieldValue("Description") ?? "";
-            vid.MinValue = db.GetFieldValue("MinValue") ?? "";
-            vid.MaxValue = db.GetFieldValue("MaxValue") ?? "";
-            vid.Unit = db.GetFieldValue("Unit") ?? "";
-            vid.DefaultValue = db.GetFieldValue("DefaultValue") ?? "";
-            vid.CarrierType = db.GetFieldValue("CarrierType") ?? "";
-            vid.Used = db.GetFieldValue("Used") != "False";
-            vid.UseFile = db.GetFieldValue("UseFile") == "True";
-            vid.EqModeling = db.GetFieldValue("Modeling") == "True";
-            vid.CreateMode = (db.GetFieldValue("CreateMode") ?? "Auto") == "Auto";
-            return vid;
         }
 
         /// <summary>

@@ -167,9 +167,10 @@ namespace IxveTro.Database
 
         /// <summary>
         /// The variable of the current row, set in the order Read_VID uses: CreateMode last, since
-        /// it locks Name, Classification and UseFile.
+        /// it locks Name, Classification and UseFile. A table without CreateMode (the update
+        /// database's Link_Variable) holds standard variables, which read as Auto.
         /// </summary>
-        private VIDData ReadVIDRow()
+        internal VIDData ReadVIDRow()
         {
             var vidData = new VIDData();
             var valData = new XValue();
@@ -191,7 +192,7 @@ namespace IxveTro.Database
             vidData.DefaultValue = FieldText("DefaultValue");
             vidData.Used = GetFieldValue("Used") != "False";
             vidData.UseFile = FieldBool("UseFile");
-            vidData.CreateMode = GetFieldValue("CreateMode") == "Auto";
+            vidData.CreateMode = (GetFieldValue("CreateMode") ?? "Auto") == "Auto";
             vidData.EqModeling = FieldBool("Modeling");
             vidData.Link = FieldText("Link");
             vidData.CarrierType = FieldText("CarrierType");
@@ -292,28 +293,31 @@ namespace IxveTro.Database
         public int Read_GEM300_CEID()
         {
             _dataManager.GEM300_CEIDList.Clear();
-            return ReadTable("GEM300_CEID", () =>
-            {
-                var ceidData = new CEIDData();
-                var rptids = new XValue();
-                ceidData.KeyIndex = FieldInt("KeyIndex");
-                ceidData.ModuleInfo = FieldText("ModuleInfo");
-                ceidData.CEID = FieldUInt("ID");
-                ceidData.Name = FieldText("Name");
-                ceidData.Used = GetFieldValue("Used") != "False";
-                ceidData.Enabled = FieldInt("Enabled") == 1;
-                rptids.LoadFromString(FieldText("RPTIDs"));
-                ceidData.RPTIDs = rptids;
-                ceidData.SubRPTIDs2.AddRange(rptids.GetU4() ?? new uint[0]);
-                ceidData.Desc = FieldText("Description");
-                ceidData.CreateMode = GetFieldValue("CreateMode") == "Auto";
-                ceidData.StateNumber = FieldInt("StateNumber");
-                ceidData.IDCount = FieldInt("IDCount");
-                ceidData.Use = FieldBool("Use");
-                ceidData.StateModelType = FieldText("StateModelType");
-                ceidData.GemApply = FieldBool("GemApply");
-                _dataManager.GEM300_CEIDList.Add(ceidData);
-            });
+            return ReadTable("GEM300_CEID", () => _dataManager.GEM300_CEIDList.Add(ReadGem300CEIDRow()));
+        }
+
+        /// <summary>The GEM300 event of the current row (also the update database's rows).</summary>
+        internal CEIDData ReadGem300CEIDRow()
+        {
+            var ceidData = new CEIDData();
+            var rptids = new XValue();
+            ceidData.KeyIndex = FieldInt("KeyIndex");
+            ceidData.ModuleInfo = FieldText("ModuleInfo");
+            ceidData.CEID = FieldUInt("ID");
+            ceidData.Name = FieldText("Name");
+            ceidData.Used = GetFieldValue("Used") != "False";
+            ceidData.Enabled = FieldInt("Enabled") == 1;
+            rptids.LoadFromString(FieldText("RPTIDs"));
+            ceidData.RPTIDs = rptids;
+            ceidData.SubRPTIDs2.AddRange(rptids.GetU4() ?? new uint[0]);
+            ceidData.Desc = FieldText("Description");
+            ceidData.CreateMode = GetFieldValue("CreateMode") == "Auto";
+            ceidData.StateNumber = FieldInt("StateNumber");
+            ceidData.IDCount = FieldInt("IDCount");
+            ceidData.Use = FieldBool("Use");
+            ceidData.StateModelType = FieldText("StateModelType");
+            ceidData.GemApply = FieldBool("GemApply");
+            return ceidData;
         }
 
         public int Write_Gem300_CEID()
