@@ -1030,3 +1030,35 @@ namespace DevExpress.XtraEditors.Drawing
 
 namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceAnchor { } }
+
+// The zoom track bar's EditValueChanged.
+namespace DevExpress.XtraEditors
+{
+    public partial class ZoomTrackBarControl
+    {
+        public event EventHandler EditValueChanged;
+        // Mono's TrackBar raises ValueChanged without calling OnValueChanged.
+        public ZoomTrackBarControl() { ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e); }
+    }
+}
+
+// A modal XtraForm closed by setting its DialogResult is closed by code, not by the user, as .NET
+// reports it (Mono reports UserClosing, so a form that hides itself on a user close would turn its
+// OK into Cancel).
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!Modal || DialogResult == DialogResult.None || e.CloseReason != CloseReason.UserClosing)
+            {
+                base.OnFormClosing(e);
+                return;
+            }
+            var byCode = new FormClosingEventArgs(CloseReason.None, e.Cancel);
+            base.OnFormClosing(byCode);
+            e.Cancel = byCode.Cancel;
+        }
+    }
+}

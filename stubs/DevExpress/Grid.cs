@@ -1238,3 +1238,95 @@ namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class Namespace
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Tile { internal static class NamespaceAnchor { } }
+
+// Grid keys: KeyUp reaches the view, and ProcessGridKey comes before the grid's own handling.
+namespace DevExpress.XtraGrid
+{
+    internal partial class GridHost
+    {
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); owner.MainView?.RaiseKeyUp(e); }
+    }
+
+    public partial class GridControl
+    {
+        /// <summary>Raised for a key pressed in the grid before the grid handles it.</summary>
+        public event KeyEventHandler ProcessGridKey;
+        protected override void OnKeyDown(KeyEventArgs e) { ProcessGridKey?.Invoke(this, e); if (!e.Handled) base.OnKeyDown(e); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class BaseView
+    {
+        public event KeyEventHandler KeyUp;
+        internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
+    }
+}
+
+// A drag started from the grid ends with its drop handled, as on Windows, before DoDragDrop
+// returns; a disposed grid lets go of its data.
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        /// <summary>
+        /// Mono's X11 drag returns before the drop reaches its target; the drop is pumped in here
+        /// (for at most half a second) so callers see it done when this returns.
+        /// </summary>
+        public new DragDropEffects DoDragDrop(object data, DragDropEffects allowedEffects)
+        {
+            bool dropped = false;
+            DragEventHandler drop = (s, e) => dropped = true;
+            foreach (Form form in Application.OpenForms) foreach (Control c in All(form)) if (c.AllowDrop) c.DragDrop += drop;
+            DragDropEffects result = base.DoDragDrop(data, allowedEffects);
+            for (DateTime end = DateTime.Now.AddMilliseconds(500); !dropped && DateTime.Now < end; ) Application.DoEvents();
+            foreach (Form form in Application.OpenForms) foreach (Control c in All(form)) c.DragDrop -= drop;
+            return result;
+        }
+
+        /// <summary>A disposed grid lets go of its data, as a list it showed may live on.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dataSource != null) DataSource = null;
+            base.Dispose(disposing);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls) { yield return c; foreach (Control d in All(c)) yield return d; }
+        }
+    }
+}
+
+// The grid raises SelectionChanged once the focus has moved, as DevExpress does, so a handler that
+// moves the focus itself does not run inside the DataGridView's own current-cell change, nor raise
+// it again.
+namespace DevExpress.XtraGrid
+{
+    internal partial class GridHost
+    {
+        bool moving, selectionChanged, raising;
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            bool move = !moving && rowIndex != (CurrentCell?.RowIndex ?? -1);
+            if (move) { moving = true; if (IsHandleCreated) BeginInvoke(new MethodInvoker(EndMove)); }
+            bool done = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (move && !done) EndMove();
+            return done;
+        }
+        protected override void OnSelectionChanged(EventArgs e) { if (moving) selectionChanged = true; else RaiseSelectionChanged(); }
+        protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); EndMove(); }
+        void EndMove()
+        {
+            moving = false;
+            if (selectionChanged) { selectionChanged = false; RaiseSelectionChanged(); }
+        }
+        void RaiseSelectionChanged()
+        {
+            if (raising) return;
+            raising = true;
+            try { base.OnSelectionChanged(EventArgs.Empty); } finally { raising = false; }
+        }
+    }
+}
