@@ -12,18 +12,24 @@ namespace IxveTro.Tests
     /// and written through the shared DataManager. One class, so the singleton is never shared
     /// by two tests at once.
     /// </summary>
-    public partial class DataLayerTests
+    public partial class DataLayerTests : IDisposable
     {
         private readonly DataManager _dm = DataManager.GetInstance();
+        private readonly TestFolder _dir = new TestFolder("ixvetro-");
 
         public DataLayerTests()
         {
             _dm.ClearAll();
-            _dm.ProjectStartupPath = Path.Combine(Path.GetTempPath(), "ixvetro-" + Guid.NewGuid().ToString("N"));
+            _dm.ProjectStartupPath = _dir;
             _dm.ProjectName = "Proj";
             _dm.ProjectVersion = "3.3.0.0";
             Directory.CreateDirectory(_dm.CfgPath);
             Directory.CreateDirectory(_dm.MessagePath);
+        }
+
+        public void Dispose()
+        {
+            _dir.Dispose();
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace IxveTro.Tests
     /// </summary>
     public class FileMenuTests : IDisposable
     {
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "filemenu_" + Guid.NewGuid().ToString("N"));
+        readonly TestFolder _dir = new TestFolder("filemenu_");
         readonly MainForm _form = new MainForm();
         readonly DataManager _dm = DataManager.GetInstance();
 
@@ -27,7 +27,6 @@ namespace IxveTro.Tests
             _dm.ClearAll();
             _dm.AppStartupPath = appDir;
             UpdateDataManager.GetInstance().AppStartupPath = appDir;
-            Directory.CreateDirectory(_dir);
             // Mono's file dialogs fall back to the desktop folder when their last folder is gone
             // (an earlier test's), and refuse to save while it does not exist.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
@@ -38,10 +37,7 @@ namespace IxveTro.Tests
         {
             _dm.ProjectName = null;
             _form.Dispose();
-            Directory.Delete(_dir, true);
-            RecentFileInfo recent = RecentProjectReader.LoadRecentProjectPath();
-            recent.PathList.RemoveAll(path => path.StartsWith(_dir));
-            RecentProjectReader.SaveRecentProjectPath(recent);
+            _dir.Dispose();
         }
 
         /// <summary>Runs job while a timer answers, in turn, each modal form it opens.</summary>

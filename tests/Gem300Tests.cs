@@ -18,8 +18,9 @@ namespace IxveTro.Tests
     /// The XGem300 and EPT pages on a project made with File > New > GEM 300, driven through the
     /// ribbon items and the viewers MainForm shows.
     /// </summary>
-    public class Gem300Tests
+    public class Gem300Tests : IDisposable
     {
+        readonly TestFolder _dir = new TestFolder("gem300-");
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
         static void Click(object o, string item) { ((BarItem)Get(o, item)).PerformClick(); }
@@ -55,17 +56,20 @@ namespace IxveTro.Tests
             return timer;
         }
 
-        static MainForm NewGem300Project(out string prj)
+        public void Dispose()
+        {
+            _dir.Dispose();
+        }
+
+        MainForm NewGem300Project(out string prj)
         {
             var form = new MainForm();
             form.Show();
             // The templates lie beside the program, not beside the test host.
             DM.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = TestProject.AppBin;
-            string dir = Path.Combine(Path.GetTempPath(), "gem300-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            using (AnswerDialogs(Path.Combine(dir, "p.prj"), "No"))
+            using (AnswerDialogs(Path.Combine(_dir, "p.prj"), "No"))
                 form.GetType().GetMethod("newFileControl_OnButtonClick", Any).Invoke(form, new object[] { form, new NewFileControl.NewFileClickEventArgs("GEM 300") });
-            prj = Path.Combine(dir, "p", "p.prj");
+            prj = Path.Combine(_dir, "p", "p.prj");
             Assert.Equal("p", DM.ProjectName);
             return form;
         }

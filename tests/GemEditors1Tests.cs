@@ -24,7 +24,7 @@ namespace IxveTro.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         readonly DataManager _dm = DataManager.GetInstance();
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "ixvetro-ed1-" + Guid.NewGuid().ToString("N"));
+        readonly TestFolder _dir = new TestFolder("ixvetro-ed1-");
         readonly string _prj;
         readonly MainForm _form;
         readonly Queue<object> _answers = new Queue<object>();
@@ -49,7 +49,7 @@ namespace IxveTro.Tests
             _dm.ClearAll();
             _dm.ProjectName = null;
             _form.Dispose();
-            Directory.Delete(_dir, true);
+            _dir.Dispose();
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace IxveTro.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly DataManager _dm = DataManager.GetInstance();
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "gemed2_" + Guid.NewGuid().ToString("N"));
+        readonly TestFolder _dir = new TestFolder("gemed2_");
         readonly Queue<string> _files = new Queue<string>();
         readonly Timer _answer = new Timer { Interval = 100 };
         readonly MainForm _form;
@@ -32,7 +32,6 @@ namespace IxveTro.Tests
             _form = new MainForm();
             _form.Show();
             _dm.AppStartupPath = TestProject.AppBin;
-            Directory.CreateDirectory(_dir);
             _answer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal && f.Visible) Answer(f); };
             _answer.Start();
             _files.Enqueue(Path.Combine(_dir, "P.prj"));
@@ -47,6 +46,7 @@ namespace IxveTro.Tests
             Unbind(_form);
             _form.Dispose();
             _dm.ClearAll();
+            _dir.Dispose();
         }
 
         /// <summary>Types the next queued name into a file dialog; says No to viewing the workbook or

@@ -22,13 +22,13 @@ namespace IxveTro.Tests
         readonly MainForm _form = new MainForm();
         readonly DataManager _dm = DataManager.GetInstance();
         readonly string _prj;
+        readonly TestFolder _dir = new TestFolder("secs");
 
         public SecsEditorsTests()
         {
             // A project another test left open would make Open ask to save it first.
             IxveTro.DataClasses.DataManager.GetInstance().ClearAll();
-            string name = "secs" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            _prj = Path.Combine(Path.GetTempPath(), name, name + ".prj");
+            _prj = Path.Combine(_dir, "P.prj");
             TestProject.LayOut(_prj);
             _form.Show();
             _form.OpenProject(_prj);
@@ -38,6 +38,7 @@ namespace IxveTro.Tests
         {
             Call(_form, "ProcProjectClose");
             _form.Dispose();
+            _dir.Dispose();
         }
 
         static object Call(object target, string name, params object[] args)

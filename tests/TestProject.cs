@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using IxveTro.UserCtl;
 
 namespace IxveTro.Tests
 {
@@ -21,6 +22,30 @@ namespace IxveTro.Tests
             File.Copy(Path.Combine(AppBin, "XCfg", "XGem.cfg"), Path.Combine(basic, "XGem.cfg"));
             File.Copy(Path.Combine(AppBin, "XDataBase", "XGem.mdb"), Path.Combine(basic, "XDataBase", "XGem.mdb"));
             File.WriteAllLines(prj, new[] { "[BASIC]", "Type=2FAB9416-6746-4E11-BAF2-E5A0EA209D22", "Ver=3.3.0.0", "AppType=1" });
+        }
+    }
+
+    /// <summary>
+    /// A test's own folder under the temp folder. Disposing it deletes the folder and puts back the
+    /// user's recent-project list as the test found it (the program lists each project it opens there).
+    /// </summary>
+    sealed class TestFolder : IDisposable
+    {
+        readonly RecentFileInfo _recent = RecentProjectReader.LoadRecentProjectPath();
+        readonly string _path;
+
+        public TestFolder(string prefix)
+        {
+            _path = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_path);
+        }
+
+        public static implicit operator string(TestFolder folder) { return folder._path; }
+
+        public void Dispose()
+        {
+            Directory.Delete(_path, true);
+            RecentProjectReader.SaveRecentProjectPath(_recent);
         }
     }
 }

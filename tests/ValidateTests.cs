@@ -19,7 +19,7 @@ namespace IxveTro.Tests
     /// </summary>
     public class ValidateTests : IDisposable
     {
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "valjobs-" + Guid.NewGuid().ToString("N"));
+        readonly TestFolder _dir = new TestFolder("valjobs-");
         readonly DataManager _dm = DataManager.GetInstance();
         readonly MainForm _form = new MainForm();
 
@@ -28,7 +28,6 @@ namespace IxveTro.Tests
             // The program runs from the folder that holds its template files.
             string appDir = TestProject.AppBin;
             _dm.AppStartupPath = UpdateDataManager.GetInstance().AppStartupPath = appDir;
-            Directory.CreateDirectory(_dir);
             _form.Show();
         }
 
@@ -36,7 +35,7 @@ namespace IxveTro.Tests
         {
             _dm.ProjectName = null;
             _form.Dispose();
-            Directory.Delete(_dir, true);
+            _dir.Dispose();
         }
 
         static object Call(object target, string method, params object[] args)

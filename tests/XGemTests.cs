@@ -5,11 +5,18 @@ using XGEM300PRO.Library;
 
 namespace IxveTro.Tests
 {
-    public class XGemTests
+    public class XGemTests : IDisposable
     {
-        static string NewCfg()
+        readonly TestFolder _dir = new TestFolder("xgem-");
+
+        public void Dispose()
         {
-            string cfg = Path.Combine(Path.GetTempPath(), "xgem-" + Guid.NewGuid().ToString("N") + ".cfg");
+            _dir.Dispose();
+        }
+
+        string NewCfg()
+        {
+            string cfg = Path.Combine(_dir, "xgem.cfg");
             File.WriteAllText(cfg, "[XGem]\n");
             return cfg;
         }

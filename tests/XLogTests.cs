@@ -6,19 +6,19 @@ using XLog4CLR;
 
 namespace IxveTro.Tests
 {
-    public class XLogTests
+    public class XLogTests : IDisposable
     {
-        static string NewDir()
+        readonly TestFolder _dir = new TestFolder("xlog-");
+
+        public void Dispose()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "xlog-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            _dir.Dispose();
         }
 
         [Fact]
         public void ConfiguredAsTheDatabaseWrapperDoes_WritesALineToItsFile()
         {
-            string dir = NewDir();
+            string dir = _dir;
             using (var log = new XLogNet())
             {
                 log.Prefix = "Exception";
@@ -43,7 +43,7 @@ namespace IxveTro.Tests
         [Fact]
         public void DailyFiles_AreNamedByDate_AndFilesPastKeepDayAreRemoved()
         {
-            string dir = NewDir();
+            string dir = _dir;
             string old = Path.Combine(dir, "App_20000101.txt");
             string recent = Path.Combine(dir, "App_" + DateTime.Now.AddDays(-1).ToString("yyyyMMdd") + ".txt");
             File.WriteAllText(old, "old");
