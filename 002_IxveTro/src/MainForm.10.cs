@@ -709,9 +709,7 @@ namespace IxveTro
         {
             // The template files the tool ships with.
             Global.SetProcessing(10, "Project Creating...");
-            foreach (string folder in new[] { Path.GetDirectoryName(_dataManager.DefaultDBPath.Replace('\\', Path.DirectorySeparatorChar)), _dataManager.DefaultCfgPath, _dataManager.DefaultMessagePath })
-                Global.DirectoryCopy(DataManager.CombinePath(_dataManager.ProjectBasicPath, folder), DataManager.CombinePath(_dataManager.AppStartupPath, folder));
-            Directory.CreateDirectory(_dataManager.ProjectXWorkPath);
+            CopyProjectTemplates();
 
             // The GEM data of the XGem database and its user-defined messages, read in the value
             // format of the XGem project's own version (its ConfigTool.ini).

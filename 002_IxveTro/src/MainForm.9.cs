@@ -65,16 +65,7 @@ namespace IxveTro
                 _dataManager.ProjectAppType = appType;
                 _dataManager.ProjectVersion = Version;
 
-                string appPath = _dataManager.AppStartupPath;
-                Global.DirectoryCopy(_dataManager.CfgPath, DataManager.CombinePath(appPath, _dataManager.DefaultCfgPath));
-                Global.DirectoryCopy(_dataManager.MessagePath, DataManager.CombinePath(appPath, _dataManager.DefaultMessagePath));
-                // XGem.cfg lives in the project folder itself (Read_XGemConfigFile).
-                string xgemCfg = DataManager.CombinePath(appPath, Path.Combine(_dataManager.DefaultCfgPath, "XGem.cfg"));
-                if (File.Exists(xgemCfg))
-                    File.Copy(xgemCfg, Path.Combine(_dataManager.ProjectBasicPath, "XGem.cfg"));
-                Directory.CreateDirectory(Path.GetDirectoryName(_dataManager.ProjectDBPath));
-                File.Copy(DataManager.CombinePath(appPath, _dataManager.DefaultDBPath), _dataManager.ProjectDBPath);
-                Directory.CreateDirectory(_dataManager.ProjectXWorkPath);
+                CopyProjectTemplates();
 
                 // ConfigTool.ini keeps the template's settings and gets this project's version and
                 // type, which Read_Login requires.
@@ -104,6 +95,24 @@ namespace IxveTro
             if (appType == 0)
                 XGem300_DataRead();
             return true;
+        }
+
+        /// <summary>
+        /// Puts the templates beside the program into the project folder: XCfg, XPreMessage,
+        /// XGem.cfg, the database and an empty XWork (New and XGem Project Convert).
+        /// </summary>
+        private void CopyProjectTemplates()
+        {
+            string appPath = _dataManager.AppStartupPath;
+            Global.DirectoryCopy(_dataManager.CfgPath, DataManager.CombinePath(appPath, _dataManager.DefaultCfgPath));
+            Global.DirectoryCopy(_dataManager.MessagePath, DataManager.CombinePath(appPath, _dataManager.DefaultMessagePath));
+            // XGem.cfg lives in the project folder itself (Read_XGemConfigFile).
+            string xgemCfg = DataManager.CombinePath(appPath, Path.Combine(_dataManager.DefaultCfgPath, "XGem.cfg"));
+            if (File.Exists(xgemCfg))
+                File.Copy(xgemCfg, Path.Combine(_dataManager.ProjectBasicPath, "XGem.cfg"));
+            Directory.CreateDirectory(Path.GetDirectoryName(_dataManager.ProjectDBPath));
+            File.Copy(DataManager.CombinePath(appPath, _dataManager.DefaultDBPath), _dataManager.ProjectDBPath);
+            Directory.CreateDirectory(_dataManager.ProjectXWorkPath);
         }
 
         /// <summary>
