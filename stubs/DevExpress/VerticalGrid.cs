@@ -93,11 +93,34 @@ namespace DevExpress.XtraVerticalGrid
         public int RecordWidth { get; set; } = 100;
         public int RowHeaderWidth { get; set; } = 100;
         internal BaseRow focusOverride;
-        /// <summary>The row being edited, else the row of the selected property.</summary>
+        /// <summary>The row being edited, else the row of the selected property. Set, it selects its property.</summary>
         public BaseRow FocusedRow
         {
-            get { if (focusOverride != null) return focusOverride; var pd = Grid.SelectedGridItem?.PropertyDescriptor; return pd == null ? null : Rows.Find(pd.Name); }
-            set { }
+            get { if (focusOverride != null) return focusOverride; var pd = Grid.SelectedGridItem?.PropertyDescriptor; return pd == null ? null : GetRowByFieldName(pd.Name); }
+            set { var item = value == null ? null : FindItem(Grid.SelectedGridItem, value.Properties.FieldName); if (item != null) Grid.SelectedGridItem = item; }
+        }
+        readonly Dictionary<string, BaseRow> autoRows = new Dictionary<string, BaseRow>();
+        /// <summary>The declared row bound to a property; with no rows declared, the row the grid makes for a shown property.</summary>
+        public BaseRow GetRowByFieldName(string fieldName)
+        {
+            if (Rows.Count > 0) return Rows.Find(fieldName);
+            var shown = Grid.SelectedObject;
+            if (fieldName == null || shown == null || TypeDescriptor.GetProperties(shown).Find(fieldName, false) == null) return null;
+            BaseRow row;
+            if (!autoRows.TryGetValue(fieldName, out row)) autoRows[fieldName] = row = new EditorRow(fieldName);
+            return row;
+        }
+        /// <summary>The grid item of a property, searched from the root of the item given.</summary>
+        static GridItem FindItem(GridItem item, string field)
+        {
+            GridItem Find(GridItem i)
+            {
+                if (i.PropertyDescriptor?.Name == field) return i;
+                foreach (GridItem child in i.GridItems) { var found = Find(child); if (found != null) return found; }
+                return null;
+            }
+            while (item?.Parent != null) item = item.Parent;
+            return item == null ? null : Find(item);
         }
         protected void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
         internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }

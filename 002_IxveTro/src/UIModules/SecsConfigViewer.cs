@@ -26,6 +26,9 @@ namespace IxveTro.UIModules
             barManager.SetPopupContextMenu(groupControl3, popupMenu);
         }
 
+        // The rows of the keys Validate checks whose property is not named as the key (T1..T8 are).
+        private static readonly Dictionary<string, string> ValidatedFields = new Dictionary<string, string> { { "IP", "HsmsIPAddr" }, { "PORT", "HsmsPort" }, { "DEVICE ID", "DeviceID" }, { "LINK TEST INTERVAL", "TimeoutLinkTest" }, { "RETRY LIMIT", "TimeoutRetryLimit" } };
+
         private XComCfgManager CfgManager { get { return _isTrace ? _dataManager.XComTraceCfgManager : _dataManager.XComCfgManager; } }
         private XComLbmManager LbmManager { get { return _isTrace ? _dataManager.XComTraceLbmManager : _dataManager.XComLbmManager; } }
 
@@ -162,13 +165,20 @@ namespace IxveTro.UIModules
         }
 
         /// <summary>
-        /// Shows Host.cfg and focuses the grid; TargetObj may name the faulty key.
+        /// Shows the file whose setting (TargetObj) the error names and focuses that setting's row.
         /// </summary>
         public override void GoToValidationError(ValidationResultData data)
         {
-            if (radioGroup_Target.SelectedIndex != 0)
+            CfgItem item = data == null ? null : data.TargetObj as CfgItem;
+            int target = item != null && _dataManager.XComTraceCfgManager._CfgItemGroup.ContainsValue(item) ? 1 : 0;
+            if (radioGroup_Target.SelectedIndex != target)
             {
-                radioGroup_Target.SelectedIndex = 0;
+                radioGroup_Target.SelectedIndex = target;
+            }
+            if (item != null)
+            {
+                string field;
+                propertyGridControl.FocusedRow = propertyGridControl.GetRowByFieldName(ValidatedFields.TryGetValue(item.Key, out field) ? field : item.Key);
             }
             propertyGridControl.Focus();
             _dataManager.SetLog(string.Format("[SecsConfig] GoToValidationError : {0}", data == null ? "" : data.Message));
