@@ -111,21 +111,37 @@ namespace IxveTro.Tests
                 results.Select(r => string.Format("{0} {1} {2}", r.ControlType, (eValidationErrorType)r.ErrorType, r.TargetObj is VIDData ? ((VIDData)r.TargetObj).Name : ((RPTIDData)r.TargetObj).RPTIDName)));
 
             // A double-click on a row opens that editor on the offending row.
-            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form, "gridView_ValidationResult");
-            DataGridView grid = All(Field<Control>(_form, "gridControl_ValidationResult")).OfType<DataGridView>().First();
-            Action<int> doubleClick = row =>
-            {
-                var cell = grid.GetCellDisplayRectangle(0, row, false);
-                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-                Call(_form, "gridView_ValidationResult_MouseDown", view, click);
-                Call(_form, "gridView_ValidationResult_MouseDown", view, click);
-            };
-            doubleClick(1);
+            DoubleClickResult(1);
             Assert.Same(_form.SvDvValViewer, _form.LastViewer);
             Assert.Same(repeated, Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form.SvDvValViewer, "gridView").GetFocusedRow());
-            doubleClick(2);
+            DoubleClickResult(2);
             Assert.Same(_form.ReportViewer, _form.LastViewer);
             Assert.Same(report, Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form.ReportViewer, "gridView_RPTID").GetFocusedRow());
+        }
+
+        /// <summary>A double-click on a row of Validation Result.</summary>
+        void DoubleClickResult(int row)
+        {
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(_form, "gridView_ValidationResult");
+            DataGridView grid = All(Field<Control>(_form, "gridControl_ValidationResult")).OfType<DataGridView>().First();
+            var cell = grid.GetCellDisplayRectangle(0, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Call(_form, "gridView_ValidationResult_MouseDown", view, click);
+            Call(_form, "gridView_ValidationResult_MouseDown", view, click);
+        }
+
+        [Fact]
+        public void Validate_AHostTraceCfgError_GoesToHostTraceCfgOnItsRow()
+        {
+            NewProject();
+            _dm.XComTraceCfgManager._CfgItemGroup["PORT"].Data = "0";
+            Assert.Equal(2, Answer(() => Call(_form, "iValidate_ItemClick", null, null), "Yes", "OK"));
+            Assert.Contains("HostTrace.cfg 'PORT'", Field<System.ComponentModel.BindingList<ValidationResultData>>(_form, "_validationResultDataSource").Single().Message);
+
+            DoubleClickResult(0);
+            Assert.Same(_form.SecsConfigViewer, _form.LastViewer);
+            Assert.Equal(1, Field<DevExpress.XtraEditors.RadioGroup>(_form.SecsConfigViewer, "radioGroup_Target").SelectedIndex);
+            Assert.Equal("HsmsPort", Field<CustomPropertyGrid>(_form.SecsConfigViewer, "propertyGridControl").FocusedRow.Properties.FieldName);
         }
 
         [Fact]
@@ -182,6 +198,8 @@ namespace IxveTro.Tests
             Assert.Contains(_dm.SvList, v => v.VID == 1001 && v.Name == "XgSv");
             Assert.Equal(new uint[] { 1001 }, _dm.RptidList.Single(r => r.RPTID == 500).VIDs.GetU4());
             Assert.Contains("Project Type=2FAB9416-6746-4E11-BAF2-E5A0EA209D22", File.ReadAllText(Path.Combine(xgem, "XG", "XPreMessage", "ConfigTool.ini")));
+            // Its XGem.cfg is the template's, as New's is: GEM Configuration reads its settings.
+            Assert.Equal("30", _dm.XGemConfigManager._CfgItemGroup["KEEP DAYS"].Data);
         }
 
         [Fact]
