@@ -134,6 +134,31 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void RecentQuickAccess_OffersThatManyProjectsInTheFileMenu_AndOneOpensItsProject()
+        {
+            NewProject("GEM 300", "QA");
+            Invoke("bvItemClose_ItemClick", null, null);
+            NewProject("GEM", "QB");
+            Invoke("bvItemClose_ItemClick", null, null);
+            var recentList = (RecentItemsControl)typeof(MainForm).GetField("recentItemsControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+            recentList.QuickAccessEnabled = true;
+            recentList.QuickAccessMaxCount = 1;
+            RecentFileInfo stored = RecentProjectReader.LoadRecentProjectPath();   // saved at once
+            Assert.True(stored.QuickAccessModeEnabled && stored.QuickAccessMaxCount == 1);
+
+            // File menu: the entries after Recent are QB only; a click on it opens QB.
+            var ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(MainForm).GetField("ribbonControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+            ribbon.ShowApplicationButtonContentControl();
+            var menu = Controls(_form).OfType<ToolStrip>().Single(t => t.Items.OfType<ToolStripItem>().Any(i => i.Text == "Recent"));
+            var entries = menu.Items.OfType<ToolStripItem>().SkipWhile(i => i.Text != "Recent").Skip(1).TakeWhile(i => !(i is ToolStripSeparator));
+            Assert.Equal(new[] { "QB" }, entries.Select(i => i.Text));
+            entries.First().PerformClick();
+            for (int i = 0; i < 100 && _dm.ProjectName != "QB"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Assert.Equal("QB", _dm.ProjectName);
+            recentList.QuickAccessEnabled = false;
+        }
+
+        [Fact]
         public void SaveAs_PutsTheEditIntoTheNewCopyOnly()
         {
             NewProject("GEM 300", "Old");

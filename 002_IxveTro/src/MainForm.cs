@@ -89,6 +89,7 @@ namespace IxveTro
             // viewer that reads these paths while being built will not see them yet.
             newFileControl.OnButtonClick += new NewFileControl.NewFileClickEventHandler(newFileControl_OnButtonClick);
             recentItemsControl.ItemClick += (s, path) => { ribbonControl.HideApplicationButtonContentControl(); OpenProjectByThread(path); };
+            recentItemsControl.QuickAccessChanged += (s, e) => UpdateRecentProject();
             _dataManager.AppStartupPath = System.Windows.Forms.Application.StartupPath;
             _dataManager.ProjectStartupPath = System.Windows.Forms.Application.StartupPath;
             // These paths are relative; they are presumably resolved against the startup path set

@@ -235,7 +235,10 @@ namespace DevExpress.XtraBars.Ribbon
         public BackstageViewItemBase this[int index] => (BackstageViewItemBase)List[index];
         public int Add(BackstageViewItemBase item) { return List.Add(item); }
         public int IndexOf(BackstageViewItemBase item) { return List.IndexOf(item); }
+        public void Insert(int index, BackstageViewItemBase item) { List.Insert(index, item); }
+        public void Remove(BackstageViewItemBase item) { List.Remove(item); }
         protected override void OnInsertComplete(int index, object value) { ((BackstageViewItemBase)value).Owner = owner; owner.RefreshItems(); }
+        protected override void OnRemoveComplete(int index, object value) { ((BackstageViewItemBase)value).Owner = null; owner.RefreshItems(); }
     }
 
     public class BackstageViewClientControl : ScrollableControl { }

@@ -2,23 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 
 namespace IxveTro.UserCtl
 {
     /// <summary>
     /// The "Recent" page of the File menu: the recent project paths, newest first. Clicking an item
     /// raises ItemClick with its path. QuickAccessEnabled / QuickAccessMaxCount are the user's
-    /// quick-access settings (a check box and a number under the list), kept with the list.
+    /// quick-access settings (a check box and a number under the list), kept with the list: when
+    /// on, that many recent projects are also entries of the File menu, after this page's tab.
     /// </summary>
     public class RecentItemsControl : UserControl
     {
         public event EventHandler<string> ItemClick;
+        /// <summary>The user changed the quick-access settings (not raised while loading).</summary>
+        public event EventHandler QuickAccessChanged;
 
         private readonly List<string> _items = new List<string>();
         private readonly ListBox _listBox = new ListBox();
         private readonly CheckBox _chkQuickAccess = new CheckBox();
         private readonly NumericUpDown _numQuickAccess = new NumericUpDown();
+        private readonly List<BackstageViewButtonItem> _quickItems = new List<BackstageViewButtonItem>();
         private bool _isLoading;
 
         public RecentItemsControl()
@@ -48,7 +54,8 @@ namespace IxveTro.UserCtl
             _numQuickAccess.Width = 50;
             _numQuickAccess.ForeColor = SystemColors.WindowText;
             _numQuickAccess.Value = 4;
-            _chkQuickAccess.CheckedChanged += (s, e) => _numQuickAccess.Enabled = _chkQuickAccess.Checked;
+            _chkQuickAccess.CheckedChanged += (s, e) => { _numQuickAccess.Enabled = _chkQuickAccess.Checked; OnQuickAccessChanged(); };
+            _numQuickAccess.ValueChanged += (s, e) => OnQuickAccessChanged();
             _numQuickAccess.Enabled = false;
             bottom.Controls.Add(_chkQuickAccess);
             bottom.Controls.Add(_numQuickAccess);
@@ -131,6 +138,42 @@ namespace IxveTro.UserCtl
             foreach (string path in _items)
                 _listBox.Items.Add(string.Format("{0}    ({1})", Path.GetFileNameWithoutExtension(path), path));
             _listBox.EndUpdate();
+            RefreshQuickAccess();
+        }
+
+        private void OnQuickAccessChanged()
+        {
+            if (_isLoading)
+                return;
+            RefreshQuickAccess();
+            QuickAccessChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Puts the quick-access entries into the File menu (the backstage view holding this
+        /// control) after this page's tab; a click on one raises ItemClick as the list does.
+        /// </summary>
+        private void RefreshQuickAccess()
+        {
+            BackstageViewControl backstage = null;
+            for (Control c = Parent; c != null && backstage == null; c = c.Parent)
+                backstage = c as BackstageViewControl;
+            if (backstage == null)
+                return;
+            foreach (BackstageViewButtonItem item in _quickItems)
+                backstage.Items.Remove(item);
+            _quickItems.Clear();
+            if (!QuickAccessEnabled)
+                return;
+            BackstageViewTabItem tab = backstage.Items.OfType<BackstageViewTabItem>().FirstOrDefault(t => t.ContentControl != null && t.ContentControl.Contains(this));
+            int index = tab == null ? backstage.Items.Count : backstage.Items.IndexOf(tab) + 1;
+            foreach (string path in _items.Take(QuickAccessMaxCount))
+            {
+                BackstageViewButtonItem item = new BackstageViewButtonItem { Caption = Path.GetFileNameWithoutExtension(path) };
+                item.ItemClick += (s, e) => ItemClick?.Invoke(this, path);
+                backstage.Items.Insert(index++, item);
+                _quickItems.Add(item);
+            }
         }
     }
 }
