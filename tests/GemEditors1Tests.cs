@@ -298,20 +298,20 @@ namespace IxveTro.Tests
                 pre.ActiveEditor.EditValue = value;
                 pre.CloseEditor();
             };
-            typeCeid("EventLimit", 10);
-            typeCeid("AlarmSet", 12);
-            typeCeid("AlarmClear", 1);
-            Assert.Equal(new uint[] { 1, 2, 10 }, _dm.PreCeidList.Select(c => c.CEID));
-            Assert.Equal(10u, _dm.LimitEvent);
+            typeCeid("EventLimit", 4000);
+            typeCeid("AlarmSet", 4500);
+            typeCeid("AlarmClear", 1000);
+            Assert.Equal(new uint[] { 1000, 2000, 4000 }, _dm.PreCeidList.Select(c => c.CEID));
+            Assert.Equal(4000u, _dm.LimitEvent);
 
             Focus(pre, 1);
             // The property grid's editor checks a typed value through ValidatingEditor.
             var grid = Field(viewer, "propertyGridControl");
             Func<decimal, bool> typeInGrid = value => ((DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs)grid.GetType().GetMethod("RaiseValidating", Any)
                 .Invoke(grid, new[] { Field(viewer, "rowCEID"), (object)value })).Valid;
-            Assert.False(typeInGrid(10));
-            Assert.True(typeInGrid(5));
-            Assert.Equal(new uint[] { 1, 5, 10 }, new[] { _dm.AlarmSetEvent, _dm.AlarmClearEvent, _dm.LimitEvent });
+            Assert.False(typeInGrid(4000));
+            Assert.True(typeInGrid(2500));
+            Assert.Equal(new uint[] { 1000, 2500, 4000 }, new[] { _dm.AlarmSetEvent, _dm.AlarmClearEvent, _dm.LimitEvent });
         }
 
         [Fact]

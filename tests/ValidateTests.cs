@@ -129,6 +129,22 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void Validate_NewProjectWithAUserEventAndTwoAlarms_ListsNothing_AndEachAlarmHasItsOwnEvents()
+        {
+            NewProject();
+            _dm.CeidList.Add(new CEIDData { CEID = 100, Name = "EvUser", Used = true });
+            _dm.AlarmList.Add(new AlarmData { ALID = 10, ALTX = "A10" });
+            _dm.AlarmList.Add(new AlarmData { ALID = 11, ALTX = "A11" });
+            // The Alarm editor gives each alarm its set and clear events from the pre-defined ones.
+            Call(_form, "iAlarm_ItemClick", null, null);
+
+            Assert.Equal(2, Answer(() => Call(_form, "iValidate_ItemClick", null, null), "Yes", "OK"));
+
+            Assert.Empty(Field<System.ComponentModel.BindingList<ValidationResultData>>(_form, "_validationResultDataSource"));
+            Assert.Equal(4, _dm.AlarmList.SelectMany(a => new[] { a.SetEvent, a.ClearEvent }).Distinct().Count());
+        }
+
+        [Fact]
         public void Update_BringsTheStandardItemsIn_AndAfterReopenNumbersNewOnesPastTheModulesLast()
         {
             NewProject();

@@ -91,9 +91,11 @@ CREATE TABLE LocationID (KeyIndex INTEGER, Item TEXT COLLATE NOCASE, ItemValue T
 
 -- Rows a new project starts with.
 -- The pre-defined collection events, found by name with CreateMode Auto (DBManager.Read_CEID).
-INSERT INTO CEID VALUES (1, "E30", 1, "AlarmSet", "True", 1, "UINT4:", "An alarm was set", "Auto", "", "", 0);
-INSERT INTO CEID VALUES (2, "E30", 2, "AlarmClear", "True", 1, "UINT4:", "An alarm was cleared", "Auto", "", "", 0);
-INSERT INTO CEID VALUES (3, "E30", 3, "EventLimit", "True", 1, "UINT4:", "A limit was crossed", "Auto", "", "", 0);
+-- Validate wants user events below AlarmSet, AlarmClear above AlarmSet + max ALID and EventLimit
+-- above AlarmClear + max ALID: events 1-999 and ALIDs 1-999 fit.
+INSERT INTO CEID VALUES (1, "E30", 1000, "AlarmSet", "True", 1, "UINT4:", "An alarm was set", "Auto", "", "", 0);
+INSERT INTO CEID VALUES (2, "E30", 2000, "AlarmClear", "True", 1, "UINT4:", "An alarm was cleared", "Auto", "", "", 0);
+INSERT INTO CEID VALUES (3, "E30", 3000, "EventLimit", "True", 1, "UINT4:", "A limit was crossed", "Auto", "", "", 0);
 -- The communication constants the ECV editor locks and Get_XComParameter fills from Host.cfg.
 INSERT INTO ECV VALUES (1, "E30", 1, "DeviceID", "UINT2:0", 1, "ECV", "Device ID", "0", "32767", "", "0", "True", "Auto", "False", "False", "", 0);
 INSERT INTO ECV VALUES (2, "E30", 2, "IPAddress", "ASCII:127.0.0.1", 15, "ECV", "HSMS IP address", "", "", "", "127.0.0.1", "True", "Auto", "False", "False", "", 0);
