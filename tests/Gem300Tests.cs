@@ -84,6 +84,16 @@ namespace IxveTro.Tests
 
         static T Row<T>(object viewer, string view, int row) { return (T)((GridView)Get(viewer, view)).GetRow(row); }
 
+        /// <summary>What the nav bar's Load Port item drags onto the layout's cell at x (first row).</summary>
+        static void DropLoadPort(object viewer, int x)
+        {
+            var loadPort = new ModelingDragObject { DragType = 1, Name = ModelingObjectName.LoadPort, ObjectType = "LoadPort", ImageIndex = 0, InitName = DM.InitLocIDData.Load_Port, Col = -1, Row = -1 };
+            Control grid = (Control)Get(viewer, "gridControl_Modeling");
+            Point cell = grid.PointToScreen(new Point(x, 20));
+            viewer.GetType().GetMethod("gridControl_Modeling_DragDrop", Any).Invoke(viewer, new object[] { grid,
+                new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+        }
+
         [Fact]
         public void Equipment_AppliedModuleEvents_AreSavedAndShownAppliedAfterReopen()
         {
@@ -119,12 +129,7 @@ namespace IxveTro.Tests
 
                 Click(form, "iModeling");
                 var viewer = form.ModelingViewer;
-                // What the nav bar's Load Port item drags onto the first cell of the layout.
-                var loadPort = new ModelingDragObject { DragType = 1, Name = ModelingObjectName.LoadPort, ObjectType = "LoadPort", ImageIndex = 0, InitName = DM.InitLocIDData.Load_Port, Col = -1, Row = -1 };
-                Control grid = (Control)Get(viewer, "gridControl_Modeling");
-                Point cell = grid.PointToScreen(new Point(20, 20));
-                viewer.GetType().GetMethod("gridControl_Modeling_DragDrop", Any).Invoke(viewer, new object[] { grid,
-                    new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+                DropLoadPort(viewer, 20);
                 int templates = UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList.Count;
                 Assert.True(templates > 0);
                 Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
@@ -136,6 +141,32 @@ namespace IxveTro.Tests
                 Assert.Equal(1, ((GridView)Get(viewer, "gridView_LPLoc")).DataRowCount);
                 Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
                 Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(prj), "p", "XDataBase", "Eq_Modeling.xml")));
+            }
+        }
+
+        [Fact]
+        public void Modeling_TwoLoadPortsAfterE87_GetLinkVariablesOfTheirOwn_ValidateFindsNoDuplicate()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                Click(form, "iEquipment");
+                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
+                ((EquipmentConfigData)Get(form.EquipmentViewer, "_equipmentConfigData")).E87_Init_VID = "4000";
+                ((Button)Get(form.EquipmentViewer, "btnApply")).PerformClick();
+
+                Click(form, "iModeling");
+                var viewer = form.ModelingViewer;
+                DropLoadPort(viewer, 20);
+                DropLoadPort(viewer, 100);
+                Assert.Equal(2, DM.LoadPortList.Count);
+                ((Button)Get(viewer, "btnApply")).PerformClick();
+
+                Assert.Equal(2 * UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList.Count, DM.SvList.Count(v => v.EqModeling));
+                using (AnswerDialogs(null, "Yes"))
+                    form.GetType().GetMethod("iValidate_ItemClick", Any).Invoke(form, new object[] { null, null });
+                var results = (System.ComponentModel.BindingList<ValidationResultData>)Get(form, "_validationResultDataSource");
+                Assert.DoesNotContain(results, r => (eValidationErrorType)r.ErrorType == eValidationErrorType.ID_Duplicated);
             }
         }
 

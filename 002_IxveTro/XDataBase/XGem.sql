@@ -108,6 +108,21 @@ INSERT INTO ECV VALUES (8, "E30", 8, "T7Timeout", "UINT1:10", 1, "ECV", "Not sel
 INSERT INTO ECV VALUES (9, "E30", 9, "T8Timeout", "UINT1:5", 1, "ECV", "Network intercharacter timeout", "1", "120", "sec", "5", "True", "Auto", "False", "False", "", 0);
 INSERT INTO ECV VALUES (10, "E30", 10, "LinkTestInterval", "UINT2:30", 1, "ECV", "Link test interval", "0", "3600", "sec", "30", "True", "Auto", "False", "False", "", 0);
 INSERT INTO ECV VALUES (11, "E30", 11, "RetryLimit", "UINT1:0", 1, "ECV", "Retry limit", "0", "31", "", "0", "True", "Auto", "False", "False", "", 0);
+-- The GEM300 modeling's VID intervals (Item = LocationIDData member, DBManager.Read_EquipmentType).
+-- From the E87 Init VID: load ports at + 100, carrier locations at + 2 x 100 + LPCar, partitions
+-- at + 3 x 100 + CarPar; from the E90 Init VID: substrate locations at + 50, batch locations at
+-- + 2 x 50 + Sub; 10 VIDs per location (ModelingViewer Add_Variable). The Modeling view's first
+-- load sets LPCar, CarPar and Sub to 0 and widens them by 100 as a block fills.
+INSERT INTO LocationID VALUES (1, "E87_Objects_Interval", "100", "E87 module variables before the load ports", "", "", 0);
+INSERT INTO LocationID VALUES (2, "E87_LoadportLoc_Interval", "10", "VIDs per load port", "", "", 0);
+INSERT INTO LocationID VALUES (3, "E87_Objects_LPCar_Interval", "200", "Load port VIDs before the carrier locations", "", "", 0);
+INSERT INTO LocationID VALUES (4, "E87_CarrierLoc_Interval", "10", "VIDs per carrier location", "", "", 0);
+INSERT INTO LocationID VALUES (5, "E87_Objects_CarPar_Interval", "200", "Carrier location VIDs before the partitions", "", "", 0);
+INSERT INTO LocationID VALUES (6, "E87_PartitionLoc_Interval", "10", "VIDs per partition", "", "", 0);
+INSERT INTO LocationID VALUES (7, "E90_Objects_Interval", "50", "E90 module variables before the substrate locations", "", "", 0);
+INSERT INTO LocationID VALUES (8, "E90_SubstrateLoc_Interval", "10", "VIDs per substrate location", "", "", 0);
+INSERT INTO LocationID VALUES (9, "E90_Objects_Sub_Interval", "300", "Substrate location VIDs before the batch locations", "", "", 0);
+INSERT INTO LocationID VALUES (10, "E90_BatchLoc_Interval", "10", "VIDs per batch location", "", "", 0);
 -- The standard data items the GEM messages and the editors carry (Auto rows cannot be renamed).
 INSERT INTO DataItemDictionary VALUES (1, "ALCD", "BINARY", 1, "BINARY", "Alarm code", 1, "Auto", "", "", 0);
 INSERT INTO DataItemDictionary VALUES (2, "ALID", "UINT4", 1, "UINT1,UINT2,UINT4,UINT8", "Alarm identification", 4, "Auto", "", "", 0);
