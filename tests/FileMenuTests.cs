@@ -134,6 +134,18 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void NewGem_Save_StoresTheActiveModeOfHostCfgAsBoolFalse()
+        {
+            NewProject("GEM", "PBool");
+            Assert.Contains("Active=false", File.ReadAllText(Path.Combine(_dir, "PBool", "PBool", "XCfg", "Host.cfg")));
+            Invoke("bvItemSave_ItemClick", null, null);
+            Invoke("bvItemClose_ItemClick", null, null);
+
+            WithAnswers(() => Invoke("bvItemOpen_ItemClick", null, null), FileName(Path.Combine(_dir, "PBool", "PBool.prj")));
+            Assert.Equal("BOOL:0", _dm.EcvList.Single(v => v.Name == "ActiveMode").ValueFormat.ToString());
+        }
+
+        [Fact]
         public void SaveAs_PutsTheEditIntoTheNewCopyOnly()
         {
             NewProject("GEM 300", "Old");

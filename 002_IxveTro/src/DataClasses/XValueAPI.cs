@@ -29,8 +29,9 @@ namespace IxveTro.DataClasses
 
         /// <summary>
         /// Sets xValue to the given type (short or long name, any case) holding the value text.
-        /// A list type gives an empty list; a value that does not fit the type gives a single
-        /// zero of that type; an unknown type keeps the text as ASCII.
+        /// A list type gives an empty list; a BOOL takes TRUE/FALSE (any case) as 1/0; a value
+        /// that does not fit the type gives a single zero of that type; an unknown type keeps
+        /// the text as ASCII.
         /// </summary>
         public static void SetXValueByValue(string sType, string sValue, XValue xValue)
         {
@@ -54,7 +55,12 @@ namespace IxveTro.DataClasses
             }
 
             string name = DataManager.GetInstance().ProjectVersion.CompareTo("3.3.0.0") < 0 ? ShortNames[index] : LongNames[index];
-            if (xValue.LoadFromString(name + ":" + (sValue ?? "").Trim()) < 0 || xValue.GetCount() == 0)
+            string value = (sValue ?? "").Trim();
+            // The cfg files write a BOOL as TRUE/FALSE; XValue's text takes 1/0.
+            bool flag;
+            if (index == 3 && bool.TryParse(value, out flag))
+                value = flag ? "1" : "0";
+            if (xValue.LoadFromString(name + ":" + value) < 0 || xValue.GetCount() == 0)
                 xValue.LoadFromString(name + ":" + (index == 2 ? "00" : "0"));
         }
 
