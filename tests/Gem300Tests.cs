@@ -84,6 +84,24 @@ namespace IxveTro.Tests
 
         static T Row<T>(object viewer, string view, int row) { return (T)((GridView)Get(viewer, view)).GetRow(row); }
 
+        /// <summary>
+        /// E87 used (Equipment), then on Modeling what the nav bar's Load Port item drags onto the
+        /// first cell of the layout.
+        /// </summary>
+        static void PlaceLoadPort(MainForm form)
+        {
+            Click(form, "iEquipment");
+            ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
+            Click(form.EquipmentViewer, "barButtonItem_Save");
+            Click(form, "iModeling");
+            var viewer = form.ModelingViewer;
+            var loadPort = new ModelingDragObject { DragType = 1, Name = ModelingObjectName.LoadPort, ObjectType = "LoadPort", ImageIndex = 0, InitName = DM.InitLocIDData.Load_Port, Col = -1, Row = -1 };
+            Control grid = (Control)Get(viewer, "gridControl_Modeling");
+            Point cell = grid.PointToScreen(new Point(20, 20));
+            viewer.GetType().GetMethod("gridControl_Modeling_DragDrop", Any).Invoke(viewer, new object[] { grid,
+                new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+        }
+
         [Fact]
         public void Equipment_AppliedModuleEvents_AreSavedAndShownAppliedAfterReopen()
         {
@@ -113,18 +131,8 @@ namespace IxveTro.Tests
             string prj;
             using (MainForm form = NewGem300Project(out prj))
             {
-                Click(form, "iEquipment");
-                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
-                Click(form.EquipmentViewer, "barButtonItem_Save");
-
-                Click(form, "iModeling");
+                PlaceLoadPort(form);
                 var viewer = form.ModelingViewer;
-                // What the nav bar's Load Port item drags onto the first cell of the layout.
-                var loadPort = new ModelingDragObject { DragType = 1, Name = ModelingObjectName.LoadPort, ObjectType = "LoadPort", ImageIndex = 0, InitName = DM.InitLocIDData.Load_Port, Col = -1, Row = -1 };
-                Control grid = (Control)Get(viewer, "gridControl_Modeling");
-                Point cell = grid.PointToScreen(new Point(20, 20));
-                viewer.GetType().GetMethod("gridControl_Modeling_DragDrop", Any).Invoke(viewer, new object[] { grid,
-                    new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
                 int templates = UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList.Count;
                 Assert.True(templates > 0);
                 Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
@@ -179,6 +187,23 @@ namespace IxveTro.Tests
                 Assert.Equal(equipment.Ceid, DM.EPT_EquipmentList.Single().Ceid);
                 Assert.Equal(equipment.lstTaskInfo.Count, DM.EPT_EquipmentList.Single().lstTaskInfo.Count);
                 Assert.NotEmpty(DM.EPT_DvValList);
+            }
+        }
+
+        [Fact]
+        public void Modeling_FileSaveBeforeModelingIsShown_KeepsTheSavedLayout()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                PlaceLoadPort(form);
+                Click(form.ModelingViewer, "barButtonItem1");
+
+                Reopen(form, prj);
+                form.GetType().GetMethod("bvItemSave_ItemClick", Any).Invoke(form, new object[] { null, null });
+                string xml = Path.Combine(Path.GetDirectoryName(prj), "p", "XDataBase", "Eq_Modeling.xml");
+                Assert.Single(IxveTro.DataClasses.Manager.XMLHandler.GetObjectFromXMLFile(xml)._objectList);
+                Assert.Single(DM.LoadPortList);
             }
         }
     }

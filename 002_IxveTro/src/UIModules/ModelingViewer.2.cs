@@ -313,14 +313,14 @@ namespace IxveTro.UIModules
             _dataManager.SetLog(string.Format("[Modeling] InitView"));
             // The saved layout is loaded only on the first InitView after the main form sets
             // _firstLoading. ClearAll runs before it so nothing from an earlier project leaks into
-            // the new load. The flag is cleared afterwards so later calls only rebuild the view.
+            // the new load. The flag is cleared before the load, so a save the load makes writes
+            // the loaded layout, and later calls only rebuild the view.
             if (_mainForm._firstLoading == true)
             {
                 ClearAll();
                 _dataManager.SetLog(string.Format("[Modeling] First Loading..."));
-                LoadingData_CreateView();
-
                 _mainForm._firstLoading = false;
+                LoadingData_CreateView();
             }
 
             // The module list is rebuilt on every call from the current EqType flags. Clearing and

@@ -983,11 +983,17 @@ namespace IxveTro.UIModules
 
         /// <summary>
         /// Writes the diagram objects to Eq_Modeling.xml. It returns false only when an exception
-        /// is thrown, and the catch outputs no message of its own.
+        /// is thrown, and the catch outputs no message of its own. Until the first InitView after
+        /// an open has loaded the saved layout, the file stays as it is.
         /// </summary>
         public bool DiagramControl_Save()
         {
             bool bRet = true;
+
+            if (_mainForm._firstLoading == true)
+            {
+                return bRet;
+            }
 
             try
             {
