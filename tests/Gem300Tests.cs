@@ -102,6 +102,14 @@ namespace IxveTro.Tests
                 new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
+        /// <summary>The EPT page (its question to convert the project answered Yes), then its Modeling.</summary>
+        static void ShowEptModeling(MainForm form)
+        {
+            using (AnswerDialogs(null, "Yes"))
+                form.Ribbon.SelectedPage = (DevExpress.XtraBars.Ribbon.RibbonPage)Get(form, "EPTribbonPage");
+            Click(form, "iEptModeling");
+        }
+
         [Fact]
         public void Equipment_AppliedModuleEvents_AreSavedAndShownAppliedAfterReopen()
         {
@@ -174,10 +182,8 @@ namespace IxveTro.Tests
             string prj;
             using (MainForm form = NewGem300Project(out prj))
             {
-                using (AnswerDialogs(null, "Yes"))
-                    form.Ribbon.SelectedPage = (DevExpress.XtraBars.Ribbon.RibbonPage)Get(form, "EPTribbonPage");
+                ShowEptModeling(form);
                 Assert.NotEmpty(DM.EPT_DvValList);
-                Click(form, "iEptModeling");
                 EPT_MODULE equipment = DM.EPT_EquipmentList.Single();
                 Assert.NotEqual(0u, equipment.Ceid);
                 Assert.NotEmpty(equipment.lstTaskInfo);
@@ -204,6 +210,37 @@ namespace IxveTro.Tests
                 string xml = Path.Combine(Path.GetDirectoryName(prj), "p", "XDataBase", "Eq_Modeling.xml");
                 Assert.Single(IxveTro.DataClasses.Manager.XMLHandler.GetObjectFromXMLFile(xml)._objectList);
                 Assert.Single(DM.LoadPortList);
+            }
+        }
+
+        [Fact]
+        public void EptModeling_DeletingAModule_KeepsTheTasksOfTheModuleFocusedNext()
+        {
+            using (MainForm form = NewGem300Project(out _))
+            {
+                ShowEptModeling(form);
+                var viewer = form.EptModelViewer;
+                var modules = (GridView)Get(viewer, "gridView_ProductionEPT");
+                var tasks = (GridView)Get(viewer, "gridView_TASK");
+                viewer.GetType().GetMethod("gridView_ProductionEPT_GotFocus", Any).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                foreach (string name in new[] { "PM1", "PM2" })
+                {
+                    modules.AddNewRow();
+                    modules.SetRowCellValue(modules.FocusedRowHandle, "Name", name);
+                }
+                modules.FocusedRowHandle = 0;
+                tasks.AddNewRow();
+                tasks.SetRowCellValue(tasks.FocusedRowHandle, "TaskName", "Run");
+                modules.FocusedRowHandle = 1;
+                // The module grid's pop-up clears the other grids' selection; PM2 alone is selected.
+                tasks.ClearSelection();
+                modules.ClearSelection();
+                modules.SelectRow(1);
+                Click(viewer, "barButtonItem_Delete");
+
+                EPT_MODULE pm1 = DM.EPT_ProductionModuleList.Single();
+                Assert.Equal("PM1", pm1.Name);
+                Assert.Equal("Run", pm1.lstTaskInfo.Single().TaskName);
             }
         }
     }

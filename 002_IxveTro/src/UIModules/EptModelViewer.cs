@@ -2355,6 +2355,18 @@ namespace IxveTro.UIModules
             List<EPT_MODULE> _SelectedEfemLoadportModule = new List<EPT_MODULE>();
             List<EPT_TASK_INFO> _selectedTaskList = new List<EPT_TASK_INFO>();
 
+            // The selected tasks are taken first: removing a module moves the focus, and the task
+            // grid then shows (and selects) the tasks of the module focused next.
+            foreach (int rowHandle in gridView_TASK.GetSelectedRows())
+            {
+                EPT_TASK_INFO data = (EPT_TASK_INFO)gridView_TASK.GetRow(rowHandle);
+                if (data == null)
+                {
+                    return;
+                }
+                _selectedTaskList.Add(data);
+            }
+
             // A null row, such as the new-item row, stops the whole delete at that point.
             // Deletions already done in earlier grids stay in place, and ResetEPTData is skipped.
             foreach (int rowHandle in gridView_ProductionEPT.GetSelectedRows())
@@ -2390,16 +2402,6 @@ namespace IxveTro.UIModules
                 _dataManager.EPT_EfemModuleList.Remove(data);
             }
             gridView_EFEM_EPT.EndDataUpdate();
-
-            foreach (int rowHandle in gridView_TASK.GetSelectedRows())
-            {
-                EPT_TASK_INFO data = (EPT_TASK_INFO)gridView_TASK.GetRow(rowHandle);
-                if (data == null)
-                {
-                    return;
-                }
-                _selectedTaskList.Add(data);
-            }
 
             // Tasks are removed from the module focused in the grid that last had focus. With the
             // Equipment grid focused, no module is found and selected tasks are not removed.
