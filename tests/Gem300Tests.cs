@@ -243,5 +243,27 @@ namespace IxveTro.Tests
                 Assert.Equal("Run", pm1.lstTaskInfo.Single().TaskName);
             }
         }
+
+        [Fact]
+        public void Equipment_ReportLinkStep_ShowsAppliedWhenTheStandardReportIsThere()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                Click(form, "iEquipment");
+                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(0, "SelectModule", true);
+                Click(form.EquipmentViewer, "barButtonItem_Save");
+                Assert.False(Row<AppliedToGemData>(form.EquipmentViewer, "gridView_AppliedGem", 2).AppliedToGem);
+                // The E40 standard report, as the Report editor enters it.
+                DM.RptidList.Add(UpdateDataManager.GetInstance().GEM300_RptidList.First(r => r.ModuleInfo == "E40").GetClone());
+                Click(form, "iReport");
+                Click(form, "iEquipment");
+                Assert.True(Row<AppliedToGemData>(form.EquipmentViewer, "gridView_AppliedGem", 2).AppliedToGem);
+                form.GetType().GetMethod("bvItemSave_ItemClick", Any).Invoke(form, new object[] { null, null });
+
+                Reopen(form, prj);
+                Assert.True(DM.EqType.AppliedReportLink);
+            }
+        }
     }
 }

@@ -26,8 +26,8 @@ namespace IxveTro.UIModules
         /// <summary>
         /// Brings the applied-to-GEM rows in line with the current state, then derives from the
         /// four EqType flags which buttons, labels, module columns and initial-ID rows are enabled.
-        /// Variable, CollectionEvent and EventLink take their state from _mainForm and write it
-        /// back into EqType.
+        /// Variable, CollectionEvent, ReportLink and EventLink take their state from _mainForm and
+        /// write it back into EqType.
         /// </summary>
         private void UpdateAppliedState()
         {
@@ -88,9 +88,9 @@ namespace IxveTro.UIModules
                 }
             }
 
-            // ReportLink works the other way round from the other three items. Its row is copied
-            // from EqType.AppliedReportLink, and nothing on _mainForm is asked, so EqType stays
-            // the only source for this flag.
+            // ReportLink takes its state from _mainForm into EqType first, and its row is then
+            // copied from EqType.AppliedReportLink.
+            _dataManager.EqType.AppliedReportLink = _mainForm.CheckAppliedReportLink();
             foreach (AppliedToGemData Data in _appliedGem)
             {
                 if (Data.Item == "ReportLink")
