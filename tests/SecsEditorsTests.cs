@@ -209,6 +209,19 @@ namespace IxveTro.Tests
             Assert.Equal("first key", _dm.ModuleList[0].Desc);
         }
 
+        [Fact]
+        public void Module_ObjectNameSaved_IsKeptByReopen()
+        {
+            var viewer = Show<UIModules.ModuleViewer>("iModule_ItemClick");
+            int row = _dm.ModuleList.IndexOf(_dm.ModuleList.Single(m => m.Section == "E30" && m.Key == "ObjectName"));
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(viewer, "gridView").SetRowCellValue(row, "Value", "MyTool");
+            Call(viewer, "barButtonItem_Save_ItemClick", null, null);
+            Reopen();
+
+            Assert.Equal("MyTool", _dm.ModuleList.Single(m => m.Section == "E30" && m.Key == "ObjectName").Value);
+            Assert.Contains("ObjectName=MyTool", File.ReadAllText(Path.Combine(_dm.CfgPath, "Factory.cfg")));
+        }
+
         /// <summary>A column of the rows a query finds in the project database.</summary>
         string[] Rows(string sql, string column)
         {

@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
 using IxveTro.Database;
 
 namespace IxveTro.UIModules
@@ -11,7 +14,8 @@ namespace IxveTro.UIModules
     /// <summary>
     /// XGem module settings: the grid edits DataManager.ModuleList (Value and Description; Module,
     /// Section and Key name the setting). Save (popup menu, Ctrl+S) writes it with
-    /// DBManager.Update_ModuleInfo, as the project save does.
+    /// DBManager.Update_ModuleInfo, as the project save does, and the values to XGemModuleInfo
+    /// and Factory.cfg.
     /// </summary>
     public class ModuleViewer : ViewerBase
     {
@@ -96,6 +100,15 @@ namespace IxveTro.UIModules
             {
                 if (mDBManager.Update_ModuleInfo() == 0)
                 {
+                    // Open takes Factory.cfg's values over the rows, so the file follows them.
+                    foreach (ModuleInfoData row in _dataManager.ModuleList)
+                    {
+                        PropertyInfo property = typeof(XGemModuleInfoData).GetProperty(row.Section + "_" + row.Key);
+                        if (property != null && property.PropertyType == typeof(string))
+                            property.SetValue(_dataManager.XGemModuleInfo, row.Value);
+                    }
+                    if (_dataManager.ProjectAppType == 1)
+                        new XGemCfgWriter().WriteTo_XGemFactoryCfgFile(Path.Combine(_dataManager.CfgPath, "Factory.cfg"));
                     _mainForm.SetOutputMessage(new OutputData { Type = eOutputType.Information, Message = "[XGem module] All of the Module settings are saved." });
                 }
                 else
