@@ -98,6 +98,24 @@ namespace IxveTro.Tests
                 new DragEventArgs(new DataObject(loadPort), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
+        /// <summary>The EPT page (its question to convert the project answered Yes), then its Modeling.</summary>
+        static void ShowEptModeling(MainForm form)
+        {
+            using (AnswerDialogs(null, "Yes"))
+                form.Ribbon.SelectedPage = (DevExpress.XtraBars.Ribbon.RibbonPage)Get(form, "EPTribbonPage");
+            Click(form, "iEptModeling");
+        }
+
+        /// <summary>E87 used (Equipment), then on Modeling a load port dropped on the first cell of the layout.</summary>
+        static void PlaceLoadPort(MainForm form)
+        {
+            Click(form, "iEquipment");
+            ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
+            Click(form.EquipmentViewer, "barButtonItem_Save");
+            Click(form, "iModeling");
+            DropLoadPort(form.ModelingViewer, 20);
+        }
+
         [Fact]
         public void Equipment_AppliedModuleEvents_AreSavedAndShownAppliedAfterReopen()
         {
@@ -127,13 +145,8 @@ namespace IxveTro.Tests
             string prj;
             using (MainForm form = NewGem300Project(out prj))
             {
-                Click(form, "iEquipment");
-                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(1, "SelectModule", true);
-                Click(form.EquipmentViewer, "barButtonItem_Save");
-
-                Click(form, "iModeling");
+                PlaceLoadPort(form);
                 var viewer = form.ModelingViewer;
-                DropLoadPort(viewer, 20);
                 int templates = UpdateDataManager.GetInstance().GEM300_LoadPort_LinkSvList.Count;
                 Assert.True(templates > 0);
                 Assert.Equal(templates, ((GridView)Get(viewer, "gridView_LPLocVID")).DataRowCount);
@@ -201,10 +214,8 @@ namespace IxveTro.Tests
             string prj;
             using (MainForm form = NewGem300Project(out prj))
             {
-                using (AnswerDialogs(null, "Yes"))
-                    form.Ribbon.SelectedPage = (DevExpress.XtraBars.Ribbon.RibbonPage)Get(form, "EPTribbonPage");
+                ShowEptModeling(form);
                 Assert.NotEmpty(DM.EPT_DvValList);
-                Click(form, "iEptModeling");
                 EPT_MODULE equipment = DM.EPT_EquipmentList.Single();
                 Assert.NotEqual(0u, equipment.Ceid);
                 Assert.NotEmpty(equipment.lstTaskInfo);
@@ -214,6 +225,76 @@ namespace IxveTro.Tests
                 Assert.Equal(equipment.Ceid, DM.EPT_EquipmentList.Single().Ceid);
                 Assert.Equal(equipment.lstTaskInfo.Count, DM.EPT_EquipmentList.Single().lstTaskInfo.Count);
                 Assert.NotEmpty(DM.EPT_DvValList);
+            }
+        }
+
+        [Fact]
+        public void Modeling_FileSaveBeforeModelingIsShown_KeepsTheSavedLayout()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                PlaceLoadPort(form);
+                Click(form.ModelingViewer, "barButtonItem1");
+
+                Reopen(form, prj);
+                form.GetType().GetMethod("bvItemSave_ItemClick", Any).Invoke(form, new object[] { null, null });
+                string xml = Path.Combine(Path.GetDirectoryName(prj), "p", "XDataBase", "Eq_Modeling.xml");
+                Assert.Single(IxveTro.DataClasses.Manager.XMLHandler.GetObjectFromXMLFile(xml)._objectList);
+                Assert.Single(DM.LoadPortList);
+            }
+        }
+
+        [Fact]
+        public void EptModeling_DeletingAModule_KeepsTheTasksOfTheModuleFocusedNext()
+        {
+            using (MainForm form = NewGem300Project(out _))
+            {
+                ShowEptModeling(form);
+                var viewer = form.EptModelViewer;
+                var modules = (GridView)Get(viewer, "gridView_ProductionEPT");
+                var tasks = (GridView)Get(viewer, "gridView_TASK");
+                viewer.GetType().GetMethod("gridView_ProductionEPT_GotFocus", Any).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                foreach (string name in new[] { "PM1", "PM2" })
+                {
+                    modules.AddNewRow();
+                    modules.SetRowCellValue(modules.FocusedRowHandle, "Name", name);
+                }
+                modules.FocusedRowHandle = 0;
+                tasks.AddNewRow();
+                tasks.SetRowCellValue(tasks.FocusedRowHandle, "TaskName", "Run");
+                modules.FocusedRowHandle = 1;
+                // The module grid's pop-up clears the other grids' selection; PM2 alone is selected.
+                tasks.ClearSelection();
+                modules.ClearSelection();
+                modules.SelectRow(1);
+                Click(viewer, "barButtonItem_Delete");
+
+                EPT_MODULE pm1 = DM.EPT_ProductionModuleList.Single();
+                Assert.Equal("PM1", pm1.Name);
+                Assert.Equal("Run", pm1.lstTaskInfo.Single().TaskName);
+            }
+        }
+
+        [Fact]
+        public void Equipment_ReportLinkStep_ShowsAppliedWhenTheStandardReportIsThere()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                Click(form, "iEquipment");
+                ((GridView)Get(form.EquipmentViewer, "gridView_SelectModule")).SetRowCellValue(0, "SelectModule", true);
+                Click(form.EquipmentViewer, "barButtonItem_Save");
+                Assert.False(Row<AppliedToGemData>(form.EquipmentViewer, "gridView_AppliedGem", 2).AppliedToGem);
+                // The E40 standard report, as the Report editor enters it.
+                DM.RptidList.Add(UpdateDataManager.GetInstance().GEM300_RptidList.First(r => r.ModuleInfo == "E40").GetClone());
+                Click(form, "iReport");
+                Click(form, "iEquipment");
+                Assert.True(Row<AppliedToGemData>(form.EquipmentViewer, "gridView_AppliedGem", 2).AppliedToGem);
+                form.GetType().GetMethod("bvItemSave_ItemClick", Any).Invoke(form, new object[] { null, null });
+
+                Reopen(form, prj);
+                Assert.True(DM.EqType.AppliedReportLink);
             }
         }
     }
