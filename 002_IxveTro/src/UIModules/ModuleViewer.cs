@@ -107,8 +107,7 @@ namespace IxveTro.UIModules
                         if (property != null && property.PropertyType == typeof(string))
                             property.SetValue(_dataManager.XGemModuleInfo, row.Value);
                     }
-                    if (_dataManager.ProjectAppType == 1)
-                        new XGemCfgWriter().WriteTo_XGemFactoryCfgFile(Path.Combine(_dataManager.CfgPath, "Factory.cfg"));
+                    new XGemCfgWriter().WriteTo_XGemFactoryCfgFile(Path.Combine(_dataManager.CfgPath, "Factory.cfg"));
                     _mainForm.SetOutputMessage(new OutputData { Type = eOutputType.Information, Message = "[XGem module] All of the Module settings are saved." });
                 }
                 else
