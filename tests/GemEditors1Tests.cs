@@ -230,6 +230,22 @@ namespace IxveTro.Tests
             Assert.Equal(new uint[] { 1, 2, 4 }, _dm.RptidList.Single(r => r.RPTID == 10).SubVIDs2);
         }
 
+        /// <summary>The focused last link unlinked: the link grid shows the one left, nothing throws.</summary>
+        [Fact]
+        public void Report_FocusedLastLinkUnlinked_GridShowsTheRest()
+        {
+            var viewer = Show<ReportViewer>("iReport");
+            var report = (RPTIDData)AddRow((GridView)Field(viewer, "gridView_RPTID"), "RPTID", 10, "RPTIDName", "R10");
+            Drop(viewer, "gridControl_LinkedVID", _dm.EcvList[0], _dm.EcvList[1]);
+            var linked = (GridView)Field(viewer, "gridView_LinkedVID");
+            Focus(linked, 1);
+            SelectOnly(linked, 1);
+            Click(viewer, "barButtonItem_Delete_LinkedVID");
+            Assert.Equal(new uint[] { 1 }, report.SubVIDs2);
+            Assert.Equal(1u, ((VIDData)linked.GetRow(0)).VID);
+            Assert.Equal(1, linked.RowCount);
+        }
+
         [Fact]
         public void Report_ExportedLinks_ComeBackByImport()
         {

@@ -397,8 +397,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
                 if (Columns.Count == 0 && list != null && AutoPopulate) PopulateColumns(src);
                 ApplyOptions();
-                Rebuild();
+                // Unbound first, with a new position: a list cleared and refilled in place may have lost the current row.
                 h.DataSource = null;
+                h.BindingContext = new BindingContext();
+                Rebuild();
                 h.DataSource = list;
                 if (focus >= 0 && focus < h.Rows.Count) SetFocus(focus);
                 // The selection survives a refresh, as far as the rows still exist.
