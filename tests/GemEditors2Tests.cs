@@ -253,6 +253,26 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Assert.Equal(1, grid.FocusedRowHandle);
         }
 
+        /// <summary>Opens the cell editor of the focused row's column, as a click on the focused cell does.</summary>
+        static DevExpress.XtraEditors.BaseEdit ShowCellEditor(GridView grid, string column)
+        {
+            grid.FocusedColumn = grid.Columns.ColumnByFieldName(column);
+            grid.ShowEditor();
+            return grid.ActiveEditor;
+        }
+
+        /// <summary>An ALCD caption picked in the cell's editor (opened on the row's number) is stored as its number.</summary>
+        [Fact]
+        public void Alarm_AlcdCaptionPicked_IsStoredAsItsNumber()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            AddRow(grid, "ALID", 1u);
+            ((DevExpress.XtraEditors.ComboBoxEdit)ShowCellEditor(grid, "ALCD")).SelectedItem = "4 : Parameter control error";
+            grid.CloseEditor();
+            Assert.Equal(new[] { 4 }, _dm.AlarmList.Select(a => a.ALCD));
+        }
+
         [Fact]
         public void Alarm_InitViewRecomputesTheEventsFromAlid()
         {

@@ -238,12 +238,15 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set { SetEditValue(value); }
         }
+        bool loading;
+        /// <summary>Loads a value into the editor, as a grid does when it opens it: no EditValueChanging.</summary>
+        internal void LoadValue(object value) { loading = true; try { EditValue = value; } finally { loading = false; } }
         /// <summary>Sets the value unless a handler cancels; returns whether it was taken.</summary>
         internal bool SetEditValue(object value)
         {
             if (Equals(value, editValue)) { ShowValue(); return true; }
             var args = new ChangingEventArgs(editValue, value);
-            OnEditValueChanging(args);
+            if (!loading) OnEditValueChanging(args);
             if (args.Cancel) { ShowValue(); return false; }
             editValue = args.NewValue;
             ShowValue();

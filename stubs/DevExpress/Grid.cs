@@ -957,7 +957,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             var item = col.ColumnEdit ?? new RepositoryItemTextEdit();
             var ed = item.CreateEditor();
-            ed.EditValue = GetRowCellValue(row, col);
+            ed.LoadValue(GetRowCellValue(row, col));
             ed.IsModified = false;
             var rect = h.GetCellDisplayRectangle(col.GridCol.Index, row, false);
             if (rect.Height < 20 && ed is MemoEdit) rect.Height = 60;
