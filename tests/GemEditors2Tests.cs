@@ -261,7 +261,7 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             return grid.ActiveEditor;
         }
 
-        /// <summary>An ALCD caption picked in the cell's editor (opened on the row's number) is stored as its number.</summary>
+        /// <summary>An ALCD caption picked in the cell's editor (opened on the row's number) or in the property grid is stored as its number.</summary>
         [Fact]
         public void Alarm_AlcdCaptionPicked_IsStoredAsItsNumber()
         {
@@ -270,7 +270,9 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             AddRow(grid, "ALID", 1u);
             ((DevExpress.XtraEditors.ComboBoxEdit)ShowCellEditor(grid, "ALCD")).SelectedItem = "4 : Parameter control error";
             grid.CloseEditor();
-            Assert.Equal(new[] { 4 }, _dm.AlarmList.Select(a => a.ALCD));
+            AddRow(grid, "ALID", 2u);
+            EditSelected(viewer, grid, "ALCD", "5 : Irrecoverable error", 1);
+            Assert.Equal(new[] { 4, 5 }, _dm.AlarmList.Select(a => a.ALCD));
         }
 
         [Fact]

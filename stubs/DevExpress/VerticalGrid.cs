@@ -240,7 +240,12 @@ namespace DevExpress.XtraVerticalGrid
                 if (!grid.RaiseShowing(row)) return;
                 object editorValue = value;
                 if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
-                var v = grid.RaiseValidating(row, editorValue);
+                if (row.Properties.RowEdit is RepositoryItemComboBox && value != null) editorValue = Convert.ToString(value);
+                // The row's editor (a combo holds the text) takes the value first: its EditValueChanging handlers may turn it into another.
+                var changing = new ChangingEventArgs(GetValue(component), editorValue);
+                row.Properties.RowEdit?.RaiseEditValueChanging(grid, changing);
+                if (changing.Cancel) return;
+                var v = grid.RaiseValidating(row, changing.NewValue);
                 // A refused value closes the editor too (no PropertyValueChanged follows).
                 if (!v.Valid) { grid.RaiseHiddenEditor(); throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText); }
                 object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
