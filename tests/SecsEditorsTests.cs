@@ -198,6 +198,19 @@ namespace IxveTro.Tests
             Assert.Equal(Path.Combine("./Logs", "XCom"), _dm.XComCfgManager._CfgItemGroup["DIR"].Data);
         }
 
+        /// <summary>Text typed into the Port spin row is refused, as a value that fails to convert: Port keeps its number.</summary>
+        [Fact]
+        public void GemConfiguration_TextInPortSpinRow_IsRefused()
+        {
+            var viewer = Show<UIModules.GemConfigViewer>("iConfig_Sys_ItemClick");
+            var grid = Field<Control>(viewer, "propertyGridControl_XGemConfig");
+            object port = Row(grid, "Port").GetValue(grid.Controls.OfType<PropertyGrid>().Single().SelectedObject);
+            Assert.ThrowsAny<Exception>(() => Edit(grid, "Port", "abc"));
+            Call(viewer, "barButtonItem_Save_ItemClick", null, null);
+            Reopen();
+            Assert.Equal(port, _dm.EqConfigManager._CfgItemGroup["PORT"].Data);
+        }
+
         [Fact]
         public void Module_EditSavedToDatabase()
         {

@@ -239,7 +239,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (!grid.RaiseShowing(row)) return;
                 object editorValue = value;
-                if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
+                if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) editorValue = Convert.ToDecimal(value);
                 if (row.Properties.RowEdit is RepositoryItemComboBox && value != null) editorValue = Convert.ToString(value);
                 // The row's editor (a combo holds the text) takes the value first: its EditValueChanging handlers may turn it into another.
                 var changing = new ChangingEventArgs(GetValue(component), editorValue);
