@@ -275,6 +275,21 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Assert.Equal(new[] { 4, 5 }, _dm.AlarmList.Select(a => a.ALCD));
         }
 
+        /// <summary>Enter, as the message loop hands it on (dialog keys first), commits the text typed in the ALTX cell.</summary>
+        [Fact]
+        public void Alarm_AltxTypedInTheCell_EnterCommits()
+        {
+            var grid = Grid(Show<AlarmViewer>("iAlarm"));
+            AddRow(grid, "ALID", 1u);
+            var box = ShowCellEditor(grid, "ALTX").Controls[0];
+            box.Text = "Door open";
+            var m = Message.Create(box.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
+            if (box.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                Call(box, "WndProc", m);
+            Assert.False(grid.IsEditing);
+            Assert.Equal("Door open", _dm.AlarmList[0].ALTX);
+        }
+
         [Fact]
         public void Alarm_InitViewRecomputesTheEventsFromAlid()
         {

@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+        // Enter in an open cell editor reaches the editor (which commits it) instead of moving the grid to the next row.
+        protected override bool ProcessDialogKey(Keys keyData) { return !(keyData == Keys.Enter && (owner.MainView as GridView)?.IsEditing == true) && base.ProcessDialogKey(keyData); }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); (owner.MainView as GridView)?.PaintNewItemRow(e.Graphics); }
     }
 
