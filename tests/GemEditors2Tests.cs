@@ -198,6 +198,22 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             ExportImport(viewer, _dm.UnitList, u => u.Name + "/" + u.Symbol + "/" + u.Desc);
         }
 
+        /// <summary>The focused unit deleted: the property grid shows the unit focused in its place.</summary>
+        [Fact]
+        public void Unit_FocusedRowDeleted_PropertyGridShowsTheRowLeft()
+        {
+            var viewer = Show<UnitViewer>("iUnit");
+            var grid = Grid(viewer);
+            int count = _dm.UnitList.Count;
+            AddRow(grid, "Name", "Pascal", "Symbol", "Pa");
+            AddRow(grid, "Name", "Bar", "Symbol", "bar");
+            grid.FocusedRowHandle = count;
+            grid.ClearSelection();
+            grid.SelectRow(count);
+            Click(viewer, "Delete");
+            Assert.Equal(new object[] { _dm.UnitList[count] }, Get<DevExpress.XtraVerticalGrid.PropertyGridControl>(viewer, "propertyGridControl").SelectedObjects);
+        }
+
         [Fact]
         public void Rcmd_AddsCommandAndParametersSavesExportsAndImports()
         {

@@ -368,7 +368,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding, selectionMissed;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -583,7 +583,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
         }
-        internal void OnSelectionChanged() { if (!binding && lockData == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
+        // A selection changed inside BeginDataUpdate (rows removed) is raised once EndDataUpdate has refreshed the rows.
+        internal void OnSelectionChanged() { selectionMissed |= !binding && lockData > 0; if (!binding && lockData == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
         public GridColumn FocusedColumn
         {
             get { var c = Host?.CurrentCell; return c == null ? null : Host.Columns[c.ColumnIndex].Tag as GridColumn; }
@@ -653,7 +654,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
 
         public override void BeginDataUpdate() { lockData++; }
-        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) RefreshData(); }
+        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) { RefreshData(); if (selectionMissed) { selectionMissed = false; OnSelectionChanged(); } } }
         public override void RefreshData() { if (lockData == 0) Bind(); }
         public void RefreshRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.InvalidateRow(rowHandle); }
         public override void BeginUpdate() { Host?.SuspendLayout(); }
