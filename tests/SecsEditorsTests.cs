@@ -173,6 +173,24 @@ namespace IxveTro.Tests
             Assert.Equal(new[] { "S1F1", "S6F11" }, _dm.XComLbmManager.m_ColDoLogList);
         }
 
+        /// <summary>After Edit Device ID > OK the focused Device ID row shows the new list.</summary>
+        [Fact]
+        public void SecsConfiguration_EditedDeviceIds_ShownAtOnce()
+        {
+            var viewer = Show<UIModules.SecsConfigViewer>("iConfig_Secs_ItemClick");
+            var grid = Field<Control>(viewer, "propertyGridControl").Controls.OfType<PropertyGrid>().Single();
+            Control view = grid.Controls[0].Controls[0];
+            using (Answer<Dialog.FrmEditDeviceID>(dialog =>
+            {
+                Field<DevExpress.XtraEditors.SpinEdit>(dialog, "spinDeviceId").Value = 12;
+                Field<Button>(dialog, "btnAdd").PerformClick();
+                Field<Button>(dialog, "btnOk").PerformClick();
+            }))
+                Call(viewer, "btnEditDeviceID_Click", null, EventArgs.Empty);
+            Assert.Equal("Device ID", grid.SelectedGridItem.Label);
+            Assert.Equal("0,12", Field<Control>(view, "grid_textbox").Controls.OfType<TextBox>().Single().Text);
+        }
+
         [Fact]
         public void GemConfiguration_NetworkPasswordAndAnySaved()
         {

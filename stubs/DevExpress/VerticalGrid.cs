@@ -155,7 +155,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.PropertySort = !rows && OptionsBehavior.PropertySort == PropertySort.Categorized ? System.Windows.Forms.PropertySort.CategorizedAlphabetical : System.Windows.Forms.PropertySort.NoSort;
             var shown = new object[selected.Length];
             for (int i = 0; i < shown.Length; i++) shown[i] = rows && selected[i] != null ? new RowView(this, selected[i], i) : selected[i];
-            if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
+            // Through SelectedObjects: Mono's SelectedObject ignores the object it already shows, whose rows would keep old values.
+            if (shown.Length == 1 && shown[0] == null) Grid.SelectedObject = null; else Grid.SelectedObjects = shown;
         }
         public void RetrieveFields() { Show(); }
         // Mono's PropertyGrid, refreshed or shown, lists the objects behind the row views: the rows are shown again.
