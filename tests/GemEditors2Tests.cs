@@ -198,6 +198,22 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             ExportImport(viewer, _dm.UnitList, u => u.Name + "/" + u.Symbol + "/" + u.Desc);
         }
 
+        /// <summary>The focused unit deleted: the property grid shows the unit focused in its place.</summary>
+        [Fact]
+        public void Unit_FocusedRowDeleted_PropertyGridShowsTheRowLeft()
+        {
+            var viewer = Show<UnitViewer>("iUnit");
+            var grid = Grid(viewer);
+            int count = _dm.UnitList.Count;
+            AddRow(grid, "Name", "Pascal", "Symbol", "Pa");
+            AddRow(grid, "Name", "Bar", "Symbol", "bar");
+            grid.FocusedRowHandle = count;
+            grid.ClearSelection();
+            grid.SelectRow(count);
+            Click(viewer, "Delete");
+            Assert.Equal(new object[] { _dm.UnitList[count] }, Get<DevExpress.XtraVerticalGrid.PropertyGridControl>(viewer, "propertyGridControl").SelectedObjects);
+        }
+
         [Fact]
         public void Rcmd_AddsCommandAndParametersSavesExportsAndImports()
         {
@@ -251,6 +267,43 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             AddRow(grid, "ALID", 9u);
             viewer.GoToValidationError(new ValidationResultData { ErrorType = eValidationErrorType.ID_Duplicated, TargetObj = _dm.AlarmList[1] });
             Assert.Equal(1, grid.FocusedRowHandle);
+        }
+
+        /// <summary>Opens the cell editor of the focused row's column, as a click on the focused cell does.</summary>
+        static DevExpress.XtraEditors.BaseEdit ShowCellEditor(GridView grid, string column)
+        {
+            grid.FocusedColumn = grid.Columns.ColumnByFieldName(column);
+            grid.ShowEditor();
+            return grid.ActiveEditor;
+        }
+
+        /// <summary>An ALCD caption picked in the cell's editor (opened on the row's number) or in the property grid is stored as its number.</summary>
+        [Fact]
+        public void Alarm_AlcdCaptionPicked_IsStoredAsItsNumber()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            AddRow(grid, "ALID", 1u);
+            ((DevExpress.XtraEditors.ComboBoxEdit)ShowCellEditor(grid, "ALCD")).SelectedItem = "4 : Parameter control error";
+            grid.CloseEditor();
+            AddRow(grid, "ALID", 2u);
+            EditSelected(viewer, grid, "ALCD", "5 : Irrecoverable error", 1);
+            Assert.Equal(new[] { 4, 5 }, _dm.AlarmList.Select(a => a.ALCD));
+        }
+
+        /// <summary>Enter, as the message loop hands it on (dialog keys first), commits the text typed in the ALTX cell.</summary>
+        [Fact]
+        public void Alarm_AltxTypedInTheCell_EnterCommits()
+        {
+            var grid = Grid(Show<AlarmViewer>("iAlarm"));
+            AddRow(grid, "ALID", 1u);
+            var box = ShowCellEditor(grid, "ALTX").Controls[0];
+            box.Text = "Door open";
+            var m = Message.Create(box.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
+            if (box.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                Call(box, "WndProc", m);
+            Assert.False(grid.IsEditing);
+            Assert.Equal("Door open", _dm.AlarmList[0].ALTX);
         }
 
         [Fact]

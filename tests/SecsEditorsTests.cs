@@ -174,6 +174,24 @@ namespace IxveTro.Tests
             Assert.Equal(new[] { "S1F1", "S6F11" }, _dm.XComLbmManager.m_ColDoLogList);
         }
 
+        /// <summary>After Edit Device ID > OK the focused Device ID row shows the new list.</summary>
+        [Fact]
+        public void SecsConfiguration_EditedDeviceIds_ShownAtOnce()
+        {
+            var viewer = Show<UIModules.SecsConfigViewer>("iConfig_Secs_ItemClick");
+            var grid = Field<Control>(viewer, "propertyGridControl").Controls.OfType<PropertyGrid>().Single();
+            Control view = grid.Controls[0].Controls[0];
+            using (Answer<Dialog.FrmEditDeviceID>(dialog =>
+            {
+                Field<DevExpress.XtraEditors.SpinEdit>(dialog, "spinDeviceId").Value = 12;
+                Field<Button>(dialog, "btnAdd").PerformClick();
+                Field<Button>(dialog, "btnOk").PerformClick();
+            }))
+                Call(viewer, "btnEditDeviceID_Click", null, EventArgs.Empty);
+            Assert.Equal("Device ID", grid.SelectedGridItem.Label);
+            Assert.Equal("0,12", Field<Control>(view, "grid_textbox").Controls.OfType<TextBox>().Single().Text);
+        }
+
         [Fact]
         public void GemConfiguration_NetworkPasswordAndAnySaved()
         {
@@ -197,6 +215,19 @@ namespace IxveTro.Tests
             Assert.Equal("10.0.0.5", _dm.EqConfigManager._CfgItemGroup["IP"].Data);
             Assert.Equal("./Logs", _dm.XGemConfigManager._CfgItemGroup["DIR"].Data);
             Assert.Equal(Path.Combine("./Logs", "XCom"), _dm.XComCfgManager._CfgItemGroup["DIR"].Data);
+        }
+
+        /// <summary>Text typed into the Port spin row is refused, as a value that fails to convert: Port keeps its number.</summary>
+        [Fact]
+        public void GemConfiguration_TextInPortSpinRow_IsRefused()
+        {
+            var viewer = Show<UIModules.GemConfigViewer>("iConfig_Sys_ItemClick");
+            var grid = Field<Control>(viewer, "propertyGridControl_XGemConfig");
+            object port = Row(grid, "Port").GetValue(grid.Controls.OfType<PropertyGrid>().Single().SelectedObject);
+            Assert.ThrowsAny<Exception>(() => Edit(grid, "Port", "abc"));
+            Call(viewer, "barButtonItem_Save_ItemClick", null, null);
+            Reopen();
+            Assert.Equal(port, _dm.EqConfigManager._CfgItemGroup["PORT"].Data);
         }
 
         [Fact]

@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+        // Enter in an open cell editor reaches the editor (which commits it) instead of moving the grid to the next row.
+        protected override bool ProcessDialogKey(Keys keyData) { return !(keyData == Keys.Enter && (owner.MainView as GridView)?.IsEditing == true) && base.ProcessDialogKey(keyData); }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); (owner.MainView as GridView)?.PaintNewItemRow(e.Graphics); }
     }
 
@@ -366,7 +368,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding, selectionMissed;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -397,8 +399,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (src is DataTable && list == null) list = ((DataTable)src).DefaultView;
                 if (Columns.Count == 0 && list != null && AutoPopulate) PopulateColumns(src);
                 ApplyOptions();
-                Rebuild();
+                // Unbound first, with a new position: a list cleared and refilled in place may have lost the current row.
                 h.DataSource = null;
+                h.BindingContext = new BindingContext();
+                Rebuild();
                 h.DataSource = list;
                 if (focus >= 0 && focus < h.Rows.Count) SetFocus(focus);
                 // The selection survives a refresh, as far as the rows still exist.
@@ -579,7 +583,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = lastFocused; lastFocused = f;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, f));
         }
-        internal void OnSelectionChanged() { if (!binding && lockData == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
+        // A selection changed inside BeginDataUpdate (rows removed) is raised once EndDataUpdate has refreshed the rows.
+        internal void OnSelectionChanged() { selectionMissed |= !binding && lockData > 0; if (!binding && lockData == 0) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(FocusedRowHandle)); }
         public GridColumn FocusedColumn
         {
             get { var c = Host?.CurrentCell; return c == null ? null : Host.Columns[c.ColumnIndex].Tag as GridColumn; }
@@ -649,7 +654,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
 
         public override void BeginDataUpdate() { lockData++; }
-        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) RefreshData(); }
+        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) { RefreshData(); if (selectionMissed) { selectionMissed = false; OnSelectionChanged(); } } }
         public override void RefreshData() { if (lockData == 0) Bind(); }
         public void RefreshRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.InvalidateRow(rowHandle); }
         public override void BeginUpdate() { Host?.SuspendLayout(); }
@@ -955,7 +960,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             var item = col.ColumnEdit ?? new RepositoryItemTextEdit();
             var ed = item.CreateEditor();
-            ed.EditValue = GetRowCellValue(row, col);
+            ed.LoadValue(GetRowCellValue(row, col));
             ed.IsModified = false;
             var rect = h.GetCellDisplayRectangle(col.GridCol.Index, row, false);
             if (rect.Height < 20 && ed is MemoEdit) rect.Height = 60;

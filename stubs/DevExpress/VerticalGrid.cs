@@ -178,7 +178,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.PropertySort = !rows && OptionsBehavior.PropertySort == PropertySort.Categorized ? System.Windows.Forms.PropertySort.CategorizedAlphabetical : System.Windows.Forms.PropertySort.NoSort;
             var shown = new object[selected.Length];
             for (int i = 0; i < shown.Length; i++) shown[i] = rows && selected[i] != null ? new RowView(this, selected[i], i) : selected[i];
-            if (shown.Length == 1) Grid.SelectedObject = shown[0]; else Grid.SelectedObjects = shown;
+            // Through SelectedObjects: Mono's SelectedObject ignores the object it already shows, whose rows would keep old values.
+            if (shown.Length == 1 && shown[0] == null) Grid.SelectedObject = null; else Grid.SelectedObjects = shown;
         }
         public void RetrieveFields() { Show(); }
         // Mono's PropertyGrid, refreshed or shown, lists the objects behind the row views: the rows are shown again.
@@ -262,8 +263,13 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (!grid.RaiseShowing(row)) return;
                 object editorValue = value;
-                if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) try { editorValue = Convert.ToDecimal(value); } catch (FormatException) { }
-                var v = grid.RaiseValidating(row, editorValue);
+                if (row.Properties.RowEdit is RepositoryItemSpinEdit && value != null) editorValue = Convert.ToDecimal(value);
+                if (row.Properties.RowEdit is RepositoryItemComboBox && value != null) editorValue = Convert.ToString(value);
+                // The row's editor (a combo holds the text) takes the value first: its EditValueChanging handlers may turn it into another.
+                var changing = new ChangingEventArgs(GetValue(component), editorValue);
+                row.Properties.RowEdit?.RaiseEditValueChanging(grid, changing);
+                if (changing.Cancel) return;
+                var v = grid.RaiseValidating(row, changing.NewValue);
                 // A refused value closes the editor too (no PropertyValueChanged follows).
                 if (!v.Valid) { grid.RaiseHiddenEditor(); throw new ArgumentException(string.IsNullOrEmpty(v.ErrorText) ? "Invalid value." : v.ErrorText); }
                 object result = XtraGrid.Views.Base.ColumnView.ConvertTo(v.Value, inner.PropertyType);
