@@ -639,11 +639,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is DataView dv && p < dv.Count) dv[p].CancelEdit();
             else if (list is ICancelAddNew c) c.CancelNew(p);
         }
-        internal void MakeVisible(int row)
-        {
-            var h = Host; if (h == null || row < 0 || row >= h.Rows.Count || h.Rows[row].Displayed) return;
-            try { h.FirstDisplayedScrollingRowIndex = row; } catch (InvalidOperationException) { }
-        }
+        /// <summary>Scrolls the row into view by moving the current cell onto it: Mono's DataGridView ignores FirstDisplayedScrollingRowIndex.</summary>
+        internal void MakeVisible(int row) { if (row >= 0) SetFocus(row); }
         internal virtual void OnInitNewRow(int rowHandle) { }
         public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
@@ -788,7 +785,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int TopRowIndex
         {
             get { return Host?.FirstDisplayedScrollingRowIndex ?? 0; }
-            set { var h = Host; if (h != null && value >= 0 && value < h.Rows.Count) try { h.FirstDisplayedScrollingRowIndex = value; } catch (InvalidOperationException) { } }
+            set { MakeVisible(value); }
         }
         public BaseEdit ActiveEditor => editor;
         public bool IsEditing => editor != null;
