@@ -332,5 +332,52 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             CheckFormat(viewer, list, "BINARY");
             Assert.Equal(new[] { "BINARY" }, Checked(list));
         }
+
+        /// <summary>Presses and releases a mouse button on a row of the grid, as the user does: on its
+        /// header, or on its first cell.</summary>
+        static void Press(GridView grid, int row, bool header = false, MouseButtons button = MouseButtons.Left)
+        {
+            var host = grid.GridControl.Controls.OfType<DataGridView>().Single();
+            var bounds = host.GetRowDisplayRectangle(row, false);
+            var e = new MouseEventArgs(button, 1, header ? 5 : host.RowHeadersWidth + 10, bounds.Y + bounds.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(host, new object[] { e });
+            typeof(Control).GetMethod("OnMouseUp", Any).Invoke(host, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks an item of the viewer's pop-up menu while it is shown.</summary>
+        static void Menu(ViewerBase viewer, string item)
+        {
+            var strip = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", Any).GetValue(Get<object>(viewer, "popupMenu"));
+            strip.Items.OfType<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void Spool_ClickedRow_PopupCopyAndPaste_AddsTheRowAgain()
+        {
+            var viewer = Show<SpoolViewer>("iSpool");
+            var grid = Grid(viewer);
+            AddRow(grid, "StreamNo", 5, "FunctionNo", 1);
+            Press(grid, 0);
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Copy");
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Paste");
+            Assert.Equal(new[] { "5/1", "5/1" }, _dm.SpoolList.Select(d => d.StreamNo + "/" + d.FunctionNo));
+        }
+
+        [Fact]
+        public void DataItemDic_RowHeaderClick_SelectsOnlyThatRowForDelete()
+        {
+            var viewer = Show<DataItemDicViewer>("iDataItemDic");
+            var grid = Grid(viewer);
+            int count = _dm.DataItemDicList.Count;
+            foreach (string name in new[] { "ITEM0", "ITEM1", "ITEM2" })
+                AddRow(grid, "ItemName", name, "DataTypeString", "UINT4");
+            Press(grid, count, header: true);
+            Click(viewer, "Delete");
+            Assert.Equal(new[] { "ITEM1", "ITEM2" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
+        }
     }
 }

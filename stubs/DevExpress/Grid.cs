@@ -49,7 +49,8 @@ namespace DevExpress.XtraGrid
         protected override void OnGiveFeedback(GiveFeedbackEventArgs e) { base.OnGiveFeedback(e); owner.Raise(c => c.OnGiveFeedbackCore(e)); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); owner.Raise(c => c.OnClickCore(e)); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.Raise(c => c.OnDoubleClickCore(e)); }
-        protected override void OnMouseDown(MouseEventArgs e) { var v = owner.MainView as GridView; if (v == null || !v.HandleMouseDown(e)) base.OnMouseDown(e); owner.Raise(c => c.OnMouseDownCore(e)); }
+        // A press takes the keyboard focus even while nothing in the window has it (Mono's click does not then).
+        protected override void OnMouseDown(MouseEventArgs e) { Focus(); var v = owner.MainView as GridView; if (v == null || !v.HandleMouseDown(e)) BaseMouseDown(e, v); owner.Raise(c => c.OnMouseDownCore(e)); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.Raise(c => c.OnMouseUpCore(e)); (owner.MainView as GridView)?.HandleMouseUp(e); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.Raise(c => c.OnMouseMoveCore(e)); (owner.MainView as GridView)?.RaiseMouse(e, false); }
         protected override void OnKeyDown(KeyEventArgs e) { owner.Raise(c => c.OnKeyDownCore(e)); if (!e.Handled) (owner.MainView as GridView)?.HandleKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
@@ -1313,6 +1314,26 @@ namespace DevExpress.XtraGrid
             return done;
         }
         protected override void OnSelectionChanged(EventArgs e) { if (moving) selectionChanged = true; else RaiseSelectionChanged(); }
+        /// <summary>
+        /// Mono's grid selects a row whose header is pressed but leaves the current cell where it
+        /// was; the row is focused as well, as DevExpress does, before the selection change is raised.
+        /// </summary>
+        void BaseMouseDown(MouseEventArgs e, GridView view)
+        {
+            var hit = HitTest(e.X, e.Y);
+            if (view == null || e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) { base.OnMouseDown(e); return; }
+            raising = true;
+            try
+            {
+                base.OnMouseDown(e);
+                var selected = new DataGridViewRow[SelectedRows.Count]; SelectedRows.CopyTo(selected, 0);
+                view.SetFocus(hit.RowIndex);
+                ClearSelection();
+                foreach (var r in selected) r.Selected = true;
+            }
+            finally { raising = false; }
+            RaiseSelectionChanged();
+        }
         protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); EndMove(); }
         void EndMove()
         {
