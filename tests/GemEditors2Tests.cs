@@ -379,5 +379,19 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Click(viewer, "Delete");
             Assert.Equal(new[] { "ITEM1", "ITEM2" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
         }
+
+        [Fact]
+        public void Rcmd_TopPressedTwice_MovesOnlyTheClickedParameter()
+        {
+            var viewer = Show<RcmdViewer>("iRcmd");
+            AddRow(Grid(viewer, "gridView_RCMD"), "RCommandID", "START");
+            var cp = Grid(viewer, "gridView_CP");
+            foreach (string name in new[] { "P0", "P1", "P2", "P3" })
+                AddRow(cp, "CPName", name, "CPValType", "A");
+            Press(cp, 2);
+            Call(viewer, "btnTop_Click", null, EventArgs.Empty);
+            Call(viewer, "btnTop_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "P2", "P0", "P1", "P3" }, _dm.RcmdList.Single().RCMDCPData.Select(c => c.CPName));
+        }
     }
 }

@@ -367,7 +367,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding; object updated;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -646,8 +646,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
 
-        public override void BeginDataUpdate() { lockData++; }
-        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) RefreshData(); }
+        public override void BeginDataUpdate() { if (lockData++ == 0) updated = GetFocusedRow(); }
+        /// <summary>Refreshes the rows; when code moved the focused row, the focus goes with it and the old selection goes, as when the user clicks a row.</summary>
+        public override void EndDataUpdate()
+        {
+            if (lockData > 0) lockData--;
+            if (lockData > 0) return;
+            RefreshData();
+            int at = updated == null || list == null ? -1 : list.IndexOf(updated);
+            updated = null;
+            if (at >= 0 && at != FocusedRowHandle) { ClearSelection(); FocusedRowHandle = at; }
+        }
         public override void RefreshData() { if (lockData == 0) Bind(); }
         public void RefreshRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.InvalidateRow(rowHandle); }
         public override void BeginUpdate() { Host?.SuspendLayout(); }
