@@ -333,6 +333,19 @@ namespace IxveTro.Tests
             Assert.Equal(new uint[] { 1, 2 }, _dm.CollectionEventNamelistList.Where(n => n.CEID == 100).Select(n => n.VID));
         }
 
+        /// <summary>The name-list tab shown the first time binds its grids again; that focuses no pre-defined event.</summary>
+        [Fact]
+        public void CeidNamelist_DropOnTheShownTab_LandsOnTheHighlightedUserEvent()
+        {
+            var viewer = ShowCeid();
+            AddRow((GridView)Field(viewer, "gridView_CEID"), "CEID", 5001, "Name", "Started");
+            ((DevExpress.XtraTab.XtraTabControl)Field(viewer, "xtraTabControl")).SelectedTabPageIndex = 1;
+            Application.DoEvents();
+            Assert.Equal(5001u, ((CEIDData)((GridView)Field(viewer, "gridView_CEID_Namelist")).GetFocusedRow()).CEID);
+            Drop(viewer, "gridControl_LinkedVID", _dm.EcvList[0]);
+            Assert.Equal(new uint[] { 5001 }, _dm.CollectionEventNamelistList.Select(n => n.CEID));
+        }
+
         [Fact]
         public void Ceid_CopyPasteAndGoToError()
         {

@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyDown(KeyEventArgs e) { owner.Raise(c => c.OnKeyDownCore(e)); if (!e.Handled) (owner.MainView as GridView)?.HandleKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
+        // Mono's grid binds its rows again when its window is made (a tab page shown the first time).
+        protected override void OnHandleCreated(EventArgs e) { if (owner.MainView is ColumnView v) v.Rebind(() => base.OnHandleCreated(e)); else base.OnHandleCreated(e); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); (owner.MainView as GridView)?.PaintNewItemRow(e.Graphics); }
     }
@@ -413,6 +415,13 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { binding = false; }
             AfterBind();
             CheckFocusChanged();
+        }
+        /// <summary>Runs a binding of the DataGridView's own as a Bind: it raises no focus change unless the focused row really changed.</summary>
+        internal void Rebind(Action bind)
+        {
+            bool was = binding; binding = true;
+            try { bind(); } finally { binding = was; }
+            if (!was) CheckFocusChanged();
         }
         internal virtual bool AutoPopulate => true;
         internal virtual void AfterBind() { }
