@@ -353,6 +353,28 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Application.DoEvents();
         }
 
+        /// <summary>A shortcut key as the program's key filter hands it to the bar managers.</summary>
+        static bool Shortcut(Keys keys)
+        {
+            var filter = typeof(DevExpress.XtraBars.BarManager).Assembly.GetType("DevExpress.XtraBars.ShortcutFilter");
+            return (bool)filter.GetMethod("Dispatch", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { keys });
+        }
+
+        [Fact]
+        public void Alarm_ShortcutAfterAPopupMenuDialog_Saves()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            AddRow(grid, "ALID", 7u);
+            Press(grid, 0);
+            _files.Enqueue(Path.Combine(_dir, "alarm.xls"));
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Export");
+            Assert.True(Shortcut(Keys.Control | Keys.S));
+            Reopen();
+            Assert.Contains(_dm.AlarmList, a => a.ALID == 7);
+        }
+
         [Fact]
         public void Spool_ClickedRow_PopupCopyAndPaste_AddsTheRowAgain()
         {

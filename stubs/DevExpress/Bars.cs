@@ -237,7 +237,8 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// Raises ItemClick for an item's shortcut key: the bar managers whose form holds the focus
-    /// are asked first (innermost first), then the ribbon of the active window.
+    /// (or is shown, while no window holds it) are asked first (innermost first), then the ribbon
+    /// of the active window.
     /// </summary>
     internal sealed class ShortcutFilter : IMessageFilter
     {
@@ -261,13 +262,17 @@ namespace DevExpress.XtraBars
         internal static bool Dispatch(Keys keys)
         {
             var candidates = new List<KeyValuePair<int, BarManagerItems>>();
+            // Mono gives the focus back to no window when a dialog (one a pop-up menu opened, say)
+            // closes; until a window takes it again, the editors shown take the keys.
+            bool none = true;
+            foreach (Form f in Application.OpenForms) if (f.ContainsFocus) none = false;
             lock (managers)
             {
                 managers.RemoveAll(w => !w.IsAlive);
                 foreach (var w in managers)
                 {
                     var o = w.Target;
-                    if (o is BarManager bm && bm.Form != null && !bm.Form.IsDisposed && bm.Form.Visible && bm.Form.ContainsFocus)
+                    if (o is BarManager bm && bm.Form != null && !bm.Form.IsDisposed && bm.Form.Visible && (bm.Form.ContainsFocus || none))
                         candidates.Add(new KeyValuePair<int, BarManagerItems>(Depth(bm.Form), bm.Items));
                     else if (o is RibbonControl rc && !rc.IsDisposed && rc.FindForm() != null && (rc.FindForm() == Form.ActiveForm || rc.FindForm().ContainsFocus))
                         candidates.Add(new KeyValuePair<int, BarManagerItems>(-1, rc.Items));
