@@ -385,5 +385,88 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             CheckFormat(viewer, list, "BINARY");
             Assert.Equal(new[] { "BINARY" }, Checked(list));
         }
+
+        /// <summary>Presses and releases a mouse button on a row of the grid, as the user does: on its
+        /// header, or on its first cell.</summary>
+        static void Press(GridView grid, int row, bool header = false, MouseButtons button = MouseButtons.Left)
+        {
+            var host = grid.GridControl.Controls.OfType<DataGridView>().Single();
+            var bounds = host.GetRowDisplayRectangle(row, false);
+            var e = new MouseEventArgs(button, 1, header ? 5 : host.RowHeadersWidth + 10, bounds.Y + bounds.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(host, new object[] { e });
+            typeof(Control).GetMethod("OnMouseUp", Any).Invoke(host, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks an item of the viewer's pop-up menu while it is shown.</summary>
+        static void Menu(ViewerBase viewer, string item)
+        {
+            var strip = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", Any).GetValue(Get<object>(viewer, "popupMenu"));
+            strip.Items.OfType<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>A shortcut key as the program's key filter hands it to the bar managers.</summary>
+        static bool Shortcut(Keys keys)
+        {
+            var filter = typeof(DevExpress.XtraBars.BarManager).Assembly.GetType("DevExpress.XtraBars.ShortcutFilter");
+            return (bool)filter.GetMethod("Dispatch", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { keys });
+        }
+
+        [Fact]
+        public void Alarm_ShortcutAfterAPopupMenuDialog_Saves()
+        {
+            var viewer = Show<AlarmViewer>("iAlarm");
+            var grid = Grid(viewer);
+            AddRow(grid, "ALID", 7u);
+            Press(grid, 0);
+            _files.Enqueue(Path.Combine(_dir, "alarm.xls"));
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Export");
+            Assert.True(Shortcut(Keys.Control | Keys.S));
+            Reopen();
+            Assert.Contains(_dm.AlarmList, a => a.ALID == 7);
+        }
+
+        [Fact]
+        public void Spool_ClickedRow_PopupCopyAndPaste_AddsTheRowAgain()
+        {
+            var viewer = Show<SpoolViewer>("iSpool");
+            var grid = Grid(viewer);
+            AddRow(grid, "StreamNo", 5, "FunctionNo", 1);
+            Press(grid, 0);
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Copy");
+            Press(grid, 0, button: MouseButtons.Right);
+            Menu(viewer, "Paste");
+            Assert.Equal(new[] { "5/1", "5/1" }, _dm.SpoolList.Select(d => d.StreamNo + "/" + d.FunctionNo));
+        }
+
+        [Fact]
+        public void DataItemDic_RowHeaderClick_SelectsOnlyThatRowForDelete()
+        {
+            var viewer = Show<DataItemDicViewer>("iDataItemDic");
+            var grid = Grid(viewer);
+            int count = _dm.DataItemDicList.Count;
+            foreach (string name in new[] { "ITEM0", "ITEM1", "ITEM2" })
+                AddRow(grid, "ItemName", name, "DataTypeString", "UINT4");
+            Press(grid, count, header: true);
+            Click(viewer, "Delete");
+            Assert.Equal(new[] { "ITEM1", "ITEM2" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
+        }
+
+        [Fact]
+        public void Rcmd_TopPressedTwice_MovesOnlyTheClickedParameter()
+        {
+            var viewer = Show<RcmdViewer>("iRcmd");
+            AddRow(Grid(viewer, "gridView_RCMD"), "RCommandID", "START");
+            var cp = Grid(viewer, "gridView_CP");
+            foreach (string name in new[] { "P0", "P1", "P2", "P3" })
+                AddRow(cp, "CPName", name, "CPValType", "A");
+            Press(cp, 2);
+            Call(viewer, "btnTop_Click", null, EventArgs.Empty);
+            Call(viewer, "btnTop_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "P2", "P0", "P1", "P3" }, _dm.RcmdList.Single().RCMDCPData.Select(c => c.CPName));
+        }
     }
 }

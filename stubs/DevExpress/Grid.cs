@@ -49,12 +49,15 @@ namespace DevExpress.XtraGrid
         protected override void OnGiveFeedback(GiveFeedbackEventArgs e) { base.OnGiveFeedback(e); owner.Raise(c => c.OnGiveFeedbackCore(e)); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); owner.Raise(c => c.OnClickCore(e)); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.Raise(c => c.OnDoubleClickCore(e)); }
-        protected override void OnMouseDown(MouseEventArgs e) { var v = owner.MainView as GridView; if (v == null || !v.HandleMouseDown(e)) base.OnMouseDown(e); owner.Raise(c => c.OnMouseDownCore(e)); }
+        // A press takes the keyboard focus even while nothing in the window has it (Mono's click does not then).
+        protected override void OnMouseDown(MouseEventArgs e) { Focus(); var v = owner.MainView as GridView; if (v == null || !v.HandleMouseDown(e)) BaseMouseDown(e, v); owner.Raise(c => c.OnMouseDownCore(e)); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.Raise(c => c.OnMouseUpCore(e)); (owner.MainView as GridView)?.HandleMouseUp(e); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.Raise(c => c.OnMouseMoveCore(e)); (owner.MainView as GridView)?.RaiseMouse(e, false); }
         protected override void OnKeyDown(KeyEventArgs e) { owner.Raise(c => c.OnKeyDownCore(e)); if (!e.Handled) (owner.MainView as GridView)?.HandleKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.Raise(c => c.OnKeyPressCore(e)); (owner.MainView as GridView)?.HandleKeyPress(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); owner.MainView?.RaiseGotFocus(); }
+        // Mono's grid binds its rows again when its window is made (a tab page shown the first time).
+        protected override void OnHandleCreated(EventArgs e) { if (owner.MainView is ColumnView v) v.Rebind(() => base.OnHandleCreated(e)); else base.OnHandleCreated(e); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
         // Enter in an open cell editor reaches the editor (which commits it) instead of moving the grid to the next row.
         protected override bool ProcessDialogKey(Keys keyData) { return !(keyData == Keys.Enter && (owner.MainView as GridView)?.IsEditing == true) && base.ProcessDialogKey(keyData); }
@@ -368,7 +371,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public class ColumnView : BaseView
     {
-        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding, selectionMissed;
+        IList list; int lockData, lastFocused = GridControl.InvalidRowHandle, pendingNew = -1; bool binding, selectionMissed; object updated;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         internal GridHost Host => GridControl?.Host;
         public GridColumnCollection Columns { get; }
@@ -416,6 +419,13 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { binding = false; }
             AfterBind();
             CheckFocusChanged();
+        }
+        /// <summary>Runs a binding of the DataGridView's own as a Bind: it raises no focus change unless the focused row really changed.</summary>
+        internal void Rebind(Action bind)
+        {
+            bool was = binding; binding = true;
+            try { bind(); } finally { binding = was; }
+            if (!was) CheckFocusChanged();
         }
         internal virtual bool AutoPopulate => true;
         internal virtual void AfterBind() { }
@@ -644,17 +654,25 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is DataView dv && p < dv.Count) dv[p].CancelEdit();
             else if (list is ICancelAddNew c) c.CancelNew(p);
         }
-        internal void MakeVisible(int row)
-        {
-            var h = Host; if (h == null || row < 0 || row >= h.Rows.Count || h.Rows[row].Displayed) return;
-            try { h.FirstDisplayedScrollingRowIndex = row; } catch (InvalidOperationException) { }
-        }
+        /// <summary>Scrolls the row into view by moving the current cell onto it: Mono's DataGridView ignores FirstDisplayedScrollingRowIndex.</summary>
+        internal void MakeVisible(int row) { if (row >= 0) SetFocus(row); }
         internal virtual void OnInitNewRow(int rowHandle) { }
         public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !list.IsFixedSize && !list.IsReadOnly) { list.RemoveAt(rowHandle); RefreshData(); } }
         public void DeleteSelectedRows() { var rows = GetSelectedRows(); for (int i = rows.Length - 1; i >= 0; i--) if (IsValidRowHandle(rows[i])) list.RemoveAt(rows[i]); RefreshData(); }
 
-        public override void BeginDataUpdate() { lockData++; }
-        public override void EndDataUpdate() { if (lockData > 0) lockData--; if (lockData == 0) { RefreshData(); if (selectionMissed) { selectionMissed = false; OnSelectionChanged(); } } }
+        public override void BeginDataUpdate() { if (lockData++ == 0) updated = GetFocusedRow(); }
+        /// <summary>Refreshes the rows; when code moved the focused row, the focus goes with it and the old selection goes, as when the user clicks a row.</summary>
+        public override void EndDataUpdate()
+        {
+            if (lockData > 0) lockData--;
+            if (lockData > 0) return;
+            RefreshData();
+            int at = updated == null || list == null ? -1 : list.IndexOf(updated);
+            updated = null;
+            if (at >= 0 && at != FocusedRowHandle) { ClearSelection(); FocusedRowHandle = at; }
+            // A selection changed inside the update (rows removed) is raised once the rows are refreshed.
+            if (selectionMissed) { selectionMissed = false; OnSelectionChanged(); }
+        }
         public override void RefreshData() { if (lockData == 0) Bind(); }
         public void RefreshRow(int rowHandle) { if (Host != null && rowHandle >= 0 && rowHandle < Host.Rows.Count) Host.InvalidateRow(rowHandle); }
         public override void BeginUpdate() { Host?.SuspendLayout(); }
@@ -793,7 +811,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int TopRowIndex
         {
             get { return Host?.FirstDisplayedScrollingRowIndex ?? 0; }
-            set { var h = Host; if (h != null && value >= 0 && value < h.Rows.Count) try { h.FirstDisplayedScrollingRowIndex = value; } catch (InvalidOperationException) { } }
+            set { MakeVisible(value); }
         }
         public BaseEdit ActiveEditor => editor;
         public bool IsEditing => editor != null;
@@ -1321,6 +1339,26 @@ namespace DevExpress.XtraGrid
             return done;
         }
         protected override void OnSelectionChanged(EventArgs e) { if (moving) selectionChanged = true; else RaiseSelectionChanged(); }
+        /// <summary>
+        /// Mono's grid selects a row whose header is pressed but leaves the current cell where it
+        /// was; the row is focused as well, as DevExpress does, before the selection change is raised.
+        /// </summary>
+        void BaseMouseDown(MouseEventArgs e, GridView view)
+        {
+            var hit = HitTest(e.X, e.Y);
+            if (view == null || e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) { base.OnMouseDown(e); return; }
+            raising = true;
+            try
+            {
+                base.OnMouseDown(e);
+                var selected = new DataGridViewRow[SelectedRows.Count]; SelectedRows.CopyTo(selected, 0);
+                view.SetFocus(hit.RowIndex);
+                ClearSelection();
+                foreach (var r in selected) r.Selected = true;
+            }
+            finally { raising = false; }
+            RaiseSelectionChanged();
+        }
         protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); EndMove(); }
         void EndMove()
         {
