@@ -362,6 +362,24 @@ namespace IxveTro.Tests
             Assert.Equal(new uint[] { 5001 }, _dm.CollectionEventNamelistList.Select(n => n.CEID));
         }
 
+        /// <summary>The focused last event deleted: the link grid shows the reports of the event focused next.</summary>
+        [Fact]
+        public void Ceid_FocusedEventDeleted_LinkGridShowsTheReportsOfTheEventLeft()
+        {
+            var viewer = ShowCeid();
+            var view = (GridView)Field(viewer, "gridView_CEID");
+            AddRow(view, "CEID", 5001, "Name", "E1");
+            AddRow(view, "CEID", 5002, "Name", "E2");
+            Drop(viewer, "gridControl_LinkedRPTID", _dm.RptidList.Single(r => r.RPTID == 22));
+            var last = (CEIDData)AddRow(view, "CEID", 5003, "Name", "E3");
+            Drop(viewer, "gridControl_LinkedRPTID", _dm.RptidList.Single(r => r.RPTID == 21));
+            SelectOnly(view, _dm.CeidList.IndexOf(last));
+            ((Control)Field(viewer, "gridControl_CEID")).Focus();
+            Click(viewer, "barButtonItem_Delete");
+            Assert.Equal(5002u, ((CEIDData)view.GetFocusedRow()).CEID);
+            Assert.Equal(new uint[] { 22 }, ((IEnumerable<RPTIDData>)Field(viewer, "_linkedRptidList")).Select(r => r.RPTID));
+        }
+
         [Fact]
         public void Ceid_CopyPasteAndGoToError()
         {

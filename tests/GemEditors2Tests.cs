@@ -387,14 +387,21 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
         }
 
         /// <summary>Presses and releases a mouse button on a row of the grid, as the user does: on its
-        /// header, or on its first cell.</summary>
-        static void Press(GridView grid, int row, bool header = false, MouseButtons button = MouseButtons.Left)
+        /// header, or on its first cell; with ctrl, while Mono's keyboard state holds Ctrl down.</summary>
+        static void Press(GridView grid, int row, bool header = false, MouseButtons button = MouseButtons.Left, bool ctrl = false)
         {
             var host = grid.GridControl.Controls.OfType<DataGridView>().Single();
             var bounds = host.GetRowDisplayRectangle(row, false);
             var e = new MouseEventArgs(button, 1, header ? 5 : host.RowHeadersWidth + 10, bounds.Y + bounds.Height / 2, 0);
-            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(host, new object[] { e });
-            typeof(Control).GetMethod("OnMouseUp", Any).Invoke(host, new object[] { e });
+            var keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var keys = (byte[])keyboard.GetType().GetField("key_state_table", Any).GetValue(keyboard);
+            keys[(int)Keys.ControlKey] = (byte)(ctrl ? 0x80 : 0);
+            try
+            {
+                typeof(Control).GetMethod("OnMouseDown", Any).Invoke(host, new object[] { e });
+                typeof(Control).GetMethod("OnMouseUp", Any).Invoke(host, new object[] { e });
+            }
+            finally { keys[(int)Keys.ControlKey] = 0; }
             Application.DoEvents();
         }
 
@@ -442,17 +449,22 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Assert.Equal(new[] { "5/1", "5/1" }, _dm.SpoolList.Select(d => d.StreamNo + "/" + d.FunctionNo));
         }
 
+        /// <summary>A press on a row header selects only that row; a Ctrl+click on a cell adds its row.</summary>
         [Fact]
-        public void DataItemDic_RowHeaderClick_SelectsOnlyThatRowForDelete()
+        public void DataItemDic_RowHeaderClickAndCtrlClick_SelectTheRowsForDelete()
         {
             var viewer = Show<DataItemDicViewer>("iDataItemDic");
             var grid = Grid(viewer);
             int count = _dm.DataItemDicList.Count;
-            foreach (string name in new[] { "ITEM0", "ITEM1", "ITEM2" })
+            foreach (string name in new[] { "ITEM0", "ITEM1", "ITEM2", "ITEM3" })
                 AddRow(grid, "ItemName", name, "DataTypeString", "UINT4");
             Press(grid, count, header: true);
             Click(viewer, "Delete");
-            Assert.Equal(new[] { "ITEM1", "ITEM2" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
+            Assert.Equal(new[] { "ITEM1", "ITEM2", "ITEM3" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
+            Press(grid, count);
+            Press(grid, count + 1, ctrl: true);
+            Click(viewer, "Delete");
+            Assert.Equal(new[] { "ITEM3" }, _dm.DataItemDicList.Skip(count).Select(d => d.ItemName));
         }
 
         [Fact]

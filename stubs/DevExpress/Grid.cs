@@ -584,9 +584,10 @@ namespace DevExpress.XtraGrid.Views.Base
             catch (InvalidOperationException) { }
         }
         void Reselect(int[] rows) { foreach (int r in rows) if (r < Host.Rows.Count) Host.Rows[r].Selected = true; }
+        /// <summary>Raises FocusedRowChanged when the focused row moved; a move inside BeginDataUpdate is raised once, by EndDataUpdate.</summary>
         internal void CheckFocusChanged()
         {
-            if (binding) return;
+            if (binding || lockData > 0) return;
             int f = FocusedRowHandle;
             if (pendingNew >= 0 && f != pendingNew && f != lastFocused) EndNewRow();
             if (f == lastFocused) return;
@@ -664,12 +665,13 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Refreshes the rows; when code moved the focused row, the focus goes with it and the old selection goes, as when the user clicks a row.</summary>
         public override void EndDataUpdate()
         {
-            if (lockData > 0) lockData--;
-            if (lockData > 0) return;
-            RefreshData();
+            if (lockData > 1) { lockData--; return; }
+            Bind();
+            lockData = 0;
             int at = updated == null || list == null ? -1 : list.IndexOf(updated);
             updated = null;
-            if (at >= 0 && at != FocusedRowHandle) { ClearSelection(); FocusedRowHandle = at; }
+            if (at >= 0 && at != FocusedRowHandle) { ClearSelection(); SetFocus(at); }
+            CheckFocusChanged();
             // A selection changed inside the update (rows removed) is raised once the rows are refreshed.
             if (selectionMissed) { selectionMissed = false; OnSelectionChanged(); }
         }
@@ -1341,20 +1343,26 @@ namespace DevExpress.XtraGrid
         protected override void OnSelectionChanged(EventArgs e) { if (moving) selectionChanged = true; else RaiseSelectionChanged(); }
         /// <summary>
         /// Mono's grid selects a row whose header is pressed but leaves the current cell where it
-        /// was; the row is focused as well, as DevExpress does, before the selection change is raised.
+        /// was, and a Ctrl+click on a cell drops the other selected rows; the row is focused as well,
+        /// and a Ctrl+click adds it to the selection or takes it out, as DevExpress does, before the
+        /// selection change is raised.
         /// </summary>
         void BaseMouseDown(MouseEventArgs e, GridView view)
         {
             var hit = HitTest(e.X, e.Y);
-            if (view == null || e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) { base.OnMouseDown(e); return; }
+            bool toggle = hit.Type == DataGridViewHitTestType.Cell && MultiSelect && ModifierKeys == Keys.Control;
+            if (view == null || e.Button != MouseButtons.Left || !toggle && hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) { base.OnMouseDown(e); return; }
             raising = true;
             try
             {
-                base.OnMouseDown(e);
                 var selected = new DataGridViewRow[SelectedRows.Count]; SelectedRows.CopyTo(selected, 0);
+                bool was = Rows[hit.RowIndex].Selected;
+                base.OnMouseDown(e);
+                if (!toggle) { selected = new DataGridViewRow[SelectedRows.Count]; SelectedRows.CopyTo(selected, 0); }
                 view.SetFocus(hit.RowIndex);
                 ClearSelection();
                 foreach (var r in selected) r.Selected = true;
+                if (toggle) Rows[hit.RowIndex].Selected = !was;
             }
             finally { raising = false; }
             RaiseSelectionChanged();
