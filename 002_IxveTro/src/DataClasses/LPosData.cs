@@ -46,10 +46,9 @@ namespace IxveTro.DataClasses
             else if (a < b) return -1;
             else if (a == b)
             {
-                // Equal stream and function still returns 1, so the comparer never reports
-                // equality and is not symmetric; List.Sort may throw or misorder on duplicates.
-                if (c >= d) return 1;
-                else return -1;
+                // Equal stream and function returns 0; otherwise the function decides the order.
+                if (c > d) return 1;
+                else if (c < d) return -1;
             }
 
             return 0;
@@ -68,10 +67,10 @@ namespace IxveTro.DataClasses
             else if (a < b) return -1;
             else if (a == b)
             {
-                // Same ordering as LSecsMsgComparer: stream first, then function, with ties never
+                // Same ordering as LSecsMsgComparer: stream first, then function, with ties
                 // returning 0.
-                if (c >= d) return 1;
-                else return -1;
+                if (c > d) return 1;
+                else if (c < d) return -1;
             }
 
             return 0;
