@@ -91,6 +91,7 @@ namespace IxveTro.DataClasses
                                             // S1F1 S2F41" gives count "2" and entries "S1F1" and
                                             // "S2F41".
                                             len = t_sLine.Trim().IndexOf(" ");
+                                            if (len < 0) { len = t_sLine.Length; }
 
                                             sCount = t_sLine.Substring(0, len);
                                             t_sLine = t_sLine.Substring(len, t_sLine.Length - len);
@@ -142,6 +143,7 @@ namespace IxveTro.DataClasses
                                         {
                                             t_sLine = sLine.Substring(Indx + 1).Trim();
                                             len = t_sLine.Trim().IndexOf(" ");
+                                            if (len < 0) { len = t_sLine.Length; }
 
                                             sCount = t_sLine.Substring(0, len);
                                             t_sLine = t_sLine.Substring(len, t_sLine.Length - len);
