@@ -140,6 +140,9 @@ namespace IxveTro.Tests
             Assert.Equal("1 2 3", XValueAPI.GetValueOfXValue(value.GetFirstItem()));
             Assert.Equal("a-b", XValueAPI.GetValueOfXValue(value.GetNextItem()));
             Assert.Equal("LIST:{\nUINT4:1 2 3\nASCII:a%2Db\n}", value.ToString());
+            // Windows line ends end a value as a plain line end does.
+            Assert.Equal(0, value.LoadFromString("LIST:{\r\nBOOL:0\r\nUINT4:7\r\n}"));
+            Assert.Equal("LIST:{\nBOOL:0\nUINT4:7\n}", value.ToString());
         }
 
         [Fact]

@@ -1247,12 +1247,12 @@ namespace IxveTro.DataClasses
 
                 // Numeric, bool and binary values are read as space- or tab-separated tokens up to
                 // the end of the line. Each token is stored as a zero-terminated byte array.
-                while (nStart < s.Length && s[nStart] != 0 && s[nStart] != '\n' && tokenLength < MAX_ASCII_SIZE)
+                while (nStart < s.Length && s[nStart] != 0 && s[nStart] != '\n' && s[nStart] != '\r' && tokenLength < MAX_ASCII_SIZE)
                 {
                     REMOVESPACE(s, ref nStart);
 
                     tokenLength = 0;
-                    while (nStart < s.Length && s[nStart] != 0 && s[nStart] != '\n' &&
+                    while (nStart < s.Length && s[nStart] != 0 && s[nStart] != '\n' && s[nStart] != '\r' &&
                            s[nStart] != ' ' && s[nStart] != '\t' && tokenLength < MAX_ASCII_SIZE)
                     {
                         token[tokenLength++] = s[nStart++];
