@@ -12,8 +12,8 @@ namespace IxveTro.Database
         /// Replaces every row of EquipmentType with 31 rows built from _dataManager.EqType, with
         /// KeyIndex 1 through 31 in the fixed order below. Returns 0 when RetValue is still 0 at
         /// the end, and then the transaction is ended. Returns -10001 when no connection could be
-        /// made, and -10003 when the delete fails or any step throws. Otherwise it returns whatever
-        /// the last ExecSQL returned, and the transaction is rolled back.
+        /// made, and -10003 when the delete fails or any step throws. Otherwise it returns the last
+        /// non-zero result of an insert, and the transaction is rolled back.
         /// </summary>
         public int Write_Equipment()
         {
@@ -34,9 +34,10 @@ namespace IxveTro.Database
             int Reserve4 = 0;
 
             // Starts at 0, so if nothing below changes it the finally block ends the transaction.
-            // Each ExecSQL overwrites it, and the finally block looks only at the value it holds
-            // when the try block is left.
+            // Each ExecSQL overwrites it, and a non-zero insert result is also kept in FailValue,
+            // which the finally block falls back on when RetValue ends at 0.
             int RetValue = 0;
+            int FailValue = 0;
             // Connect before taking the lock. The -10001 return below leaves without calling
             // ExitLock, which only balances because EnterLock has not run yet.
             if (IsDBActive() != true)
@@ -79,12 +80,13 @@ namespace IxveTro.Database
                     // quotes, while i and Reserve4 go in bare as numbers.
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     // The write is logged whether or not it succeeded. For row 1 the line reads
                     // [XGemDB] Write EquipmentType. 1,E40,E40_USE,True,,,,0. A failure adds a
                     // second line with the return value right after it.
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
-                    // A non-zero result is only logged here, and the remaining rows are still
+                    // A non-zero result is logged here, and the remaining rows are still
                     // written.
                     if (RetValue != 0)
                     {
@@ -99,6 +101,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E87_Use);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -112,6 +115,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E90_Use);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -125,6 +129,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E94_Use);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -142,6 +147,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Multi_PJ_Use);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -155,6 +161,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.PJ_Queue_Max_Space);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -168,6 +175,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Buffer_Type);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -181,6 +189,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Carrier_Capacity);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -197,6 +206,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Material_Format);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -210,6 +220,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.CJ_Auto_Select);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -225,6 +236,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Material_Format);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -238,6 +250,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.CJ_Queue_Max_Space);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -251,6 +264,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Multi_CJ_Use);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -264,6 +278,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.Equipment_Verifies_Job);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -282,6 +297,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E40_Init_VID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -295,6 +311,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E87_Init_VID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -308,6 +325,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E90_Init_VID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -321,6 +339,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E94_Init_VID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -334,6 +353,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E40_Init_CEID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -347,6 +367,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E87_Init_CEID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -360,6 +381,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E90_Init_CEID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -373,6 +395,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E94_Init_CEID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -386,6 +409,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E40_Init_RPTID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -399,6 +423,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E87_Init_RPTID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -412,6 +437,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E90_Init_RPTID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -425,6 +451,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.E94_Init_RPTID);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -440,6 +467,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", false);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -457,6 +485,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.AppliedToCollectionEvent);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -470,6 +499,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.AppliedToVariable);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -483,6 +513,7 @@ namespace IxveTro.Database
                     ItemValue = String.Format("{0}", _dataManager.EqType.AppliedReportLink);
                     CommandString = "INSERT INTO EquipmentType (KeyIndex, ModuleInfo, Item, ItemValue, Description, Reserve1, Reserve2,Reserve3 ) Values (" + i + "," + '"' + ModuleInfo + '"' + "," + '"' + Item + '"' + "," + '"' + ItemValue + '"' + "," + '"' + Reserve1 + '"' + "," + '"' + Reserve2 + '"' + "," + '"' + Reserve3 + '"' + "," + Reserve4 + ")";
                     RetValue = this.ExecSQL(CommandString);
+                    if (RetValue != 0) FailValue = RetValue;
                     LogString = string.Format("[XGemDB] Write EquipmentType. {0},{1},{2},{3},{4},{5},{6},{7}", i, ModuleInfo, Item, ItemValue, Reserve1, Reserve2, Reserve3, Reserve4);
                     _dataManager.SetLog(LogString);
                     if (RetValue != 0)
@@ -529,7 +560,9 @@ namespace IxveTro.Database
             finally
             {
                 // The transaction is ended only when RetValue is exactly 0 here. Either -10003
-                // path, or a non-zero result from the last insert, rolls back instead.
+                // path, or a non-zero result from any insert, rolls back instead.
+                if (RetValue == 0)
+                    RetValue = FailValue;
                 if (RetValue == 0)
                     EndTransaction();
                 else
