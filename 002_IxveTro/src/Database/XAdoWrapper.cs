@@ -906,8 +906,8 @@ namespace IxveTro.Database
 
         /// <summary>
         /// Starts a transaction on the current connection. It needs a successful ConnectDB first,
-        /// and the exception from the provider is not caught here. Only ExecSQL(string) assigns it
-        /// to the command explicitly.
+        /// and the exception from the provider is not caught here. Only ExecSQL(string) and, on SQL
+        /// Server, ExecSPNonQuery assign it to the command explicitly.
         /// </summary>
         public void BeginTransaction()
         {
@@ -1700,6 +1700,7 @@ namespace IxveTro.Database
                     {
                         m_SqlReader.Close();
                     }
+                    m_SqlCmd.Transaction = m_SqlTransaction;
                     nResult = m_SqlCmd.ExecuteNonQuery();
                 }
                 else
@@ -1956,7 +1957,7 @@ namespace IxveTro.Database
         /// <summary>
         /// Returns the first column of the first row, or null when there are no rows, when
         /// disconnected, or on an error. A database NULL comes back as DBNull.Value. The current
-        /// reader is not closed first, so an open reader makes this call fail.
+        /// reader is closed first, because an open reader would make this call fail.
         /// </summary>
         public object ExecScalar()
         {
@@ -1968,10 +1969,18 @@ namespace IxveTro.Database
             {
                 if (DBTypes.SqlServer == m_eDBType)
                 {
+                    if (true == IsReaderActive())
+                    {
+                        m_SqlReader.Close();
+                    }
                     result = m_SqlCmd.ExecuteScalar();
                 }
                 else
                 {
+                    if (true == IsReaderActive())
+                    {
+                        m_OleDbReader.Close();
+                    }
                     result = m_OleDbCmd.ExecuteScalar();
                 }
             }
