@@ -184,6 +184,18 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void Open_ADamagedProject_SaysSoAndLeavesNoProjectOpen()
+        {
+            NewProject("GEM 300", "Bad");
+            Invoke("bvItemClose_ItemClick", null, null);
+            string ini = Path.Combine(_dir, "Bad", "Bad", "XPreMessage", "ConfigTool.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("Project Version=3.3.0.0", "Project Version=3.3.0.0b"));
+
+            WithAnswers(() => _form.OpenProject(Path.Combine(_dir, "Bad", "Bad.prj")), Press("OK"));
+            Assert.Null(_dm.ProjectName);
+        }
+
+        [Fact]
         public void Open_WithPassword_AsksForItAndRefusesAWrongOne()
         {
             NewProject("GEM 300", "Locked");

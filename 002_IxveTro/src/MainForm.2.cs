@@ -875,9 +875,19 @@ namespace IxveTro
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                _dataManager.SetLog(string.Format("[Project] Project open failed : {0}", ex.Message));
+                SetOutputMessage(new OutputData()
+                {
+                    Type = eOutputType.Error,
+                    Message = string.Format("[Project] Failed to open the project. [{0}].", ex.Message)
+                });
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, string.Format("Failed to open the project. [{0}].", ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (_dataManager.ProjectName != null && _dataManager.ProjectName != "")
+                {
+                    ProcProjectClose();
+                }
             }
         }
 
