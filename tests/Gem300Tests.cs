@@ -209,6 +209,26 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void UpdateModeling_NumbersNewLinkVariables_AndKeepsOneSetPerCarrierLocation()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                DM.LoadPortList.Add(new LoadPortData());
+                DM.CarrierLocList.Add(new CarrierLocData());
+                DM.CarrierLocList.Add(new CarrierLocData());
+                DM.GEM300_LinkLPList.Clear();
+                DM.GEM300_LinkCarList.Clear();
+                form.XGem300_UpdateModeling();
+                form.XGem300_UpdateModeling();
+
+                Assert.DoesNotContain(DM.GEM300_LinkLPList, v => v.VID == 0);
+                Assert.Equal(2 * UpdateDataManager.GetInstance().GEM300_Carrier_LinkSvList.Count, DM.GEM300_LinkCarList.Count);
+                Assert.Equal(DM.GEM300_LinkCarList.Count, DM.GEM300_LinkCarList.Select(v => v.Name).Distinct().Count());
+            }
+        }
+
+        [Fact]
         public void EptPage_ConvertsTheProject_AndTheModelIsSaved()
         {
             string prj;

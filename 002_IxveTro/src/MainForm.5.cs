@@ -103,7 +103,6 @@ namespace IxveTro
         public bool XGem300_UpdateModeling()
         {
             int LoopCnt = 1;
-            int LPCarCnt = 1;
             int LocCnt = 1;
             int BatCnt = 1;
             int SubCnt = 1;
@@ -118,14 +117,23 @@ namespace IxveTro
             int LPLIstLastIndex = _dataManager.GEM300_LinkLPList.Count - 1;
             uint NextVID = 0;
 
-            // An empty link list leaves NextVID at 0, so the first variable allocated here gets
-            // VID 0.
             if (LPLIstLastIndex > -1)
             {
-                // New load-port VIDs continue from the last entry in the list, not from the
-                // largest VID in it. If the last entry has VID 5000, new variables get 5001, 5002
-                // and so on.
-                NextVID = _dataManager.GEM300_LinkLPList[LPLIstLastIndex].VID + 1;
+                // New load-port VIDs continue from the largest VID in the list. If the largest
+                // VID is 5000, new variables get 5001, 5002 and so on.
+                foreach (VIDData LPData in _dataManager.GEM300_LinkLPList)
+                {
+                    if (LPData.VID >= NextVID)
+                    {
+                        NextVID = LPData.VID + 1;
+                    }
+                }
+            }
+            else
+            {
+                // An empty link list starts at the first load-port slot, as the Modeling view
+                // numbers it: E87_Init_VID + E87_Objects_Interval + 1.
+                NextVID = StrParser.Convert_UInt(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + 1;
             }
 
             bool flagsExist = false;
@@ -286,51 +294,54 @@ namespace IxveTro
             }
             //---------------------------------------- Carrier
             Idx = 0;
-            // In this branch the carrier entries are appended to the existing list without a
-            // Clear. In the rebuild branch below, the list is cleared first.
+            // In this branch and in the rebuild branch below, the list is cleared first.
             if (_updateDataManager.GEM300_Carrier_LinkSvList.Count * _dataManager.CarrierLocList.Count != _dataManager.GEM300_LinkCarList.Count)
             {
+                _dataManager.GEM300_LinkCarList.Clear();
                 int SV_Count = _updateDataManager.GEM300_Carrier_LinkSvList.Count;
-                foreach (VIDData tempVID in _updateDataManager.GEM300_Carrier_LinkSvList)
+                for (LoopCnt = 1; LoopCnt <= _dataManager.CarrierLocList.Count; LoopCnt++)
                 {
-                    // Every carrier variable gets the same suffix, which is the load-port count
-                    // plus the carrier-location count. With 2 ports and 4 locations, each name
-                    // ends in "6".
-                    CurSlotNoRSVcnt = _dataManager.LoadPortList.Count + _dataManager.CarrierLocList.Count;
-                    LoopCnt = LPCarCnt++;
-                    VarName = string.Format("{0}{1}", tempVID.Name, CurSlotNoRSVcnt);
-                    // The VID is E87_Init_VID + 2 × E87_Objects_Interval +
-                    // E87_Objects_LPCar_Interval + (LoopCnt−1) × E87_CarrierLoc_Interval + Idx.
-                    // Both LoopCnt and Idx grow by one per template. With Init 1000, Objects 100,
-                    // LPCar 10 and CarrierLoc 20, the first template gets 1210 and the second gets
-                    // 1231. Unparsable strings count as 0.
-                    VarVID = (uint)(StrParser.Convert_UInt(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_LPCar_Interval + ((LoopCnt - 1) * StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_CarrierLoc_Interval, 0)) + Idx);
-                    Idx++;
-                    VIDData InsertedSV = new VIDData();
+                    Idx = 1;
+                    foreach (VIDData tempVID in _updateDataManager.GEM300_Carrier_LinkSvList)
+                    {
+                        // Each carrier location gets its own suffix, the load-port count plus the
+                        // location number. With 2 ports, the names of location 1 end in "3" and
+                        // those of location 2 in "4".
+                        CurSlotNoRSVcnt = _dataManager.LoadPortList.Count + LoopCnt;
+                        VarName = string.Format("{0}{1}", tempVID.Name, CurSlotNoRSVcnt);
+                        // The VID is E87_Init_VID + 2 × E87_Objects_Interval +
+                        // E87_Objects_LPCar_Interval + (LoopCnt−1) × E87_CarrierLoc_Interval + Idx.
+                        // LoopCnt is the location number and Idx the 1-based template position. With
+                        // Init 1000, Objects 100, LPCar 10 and CarrierLoc 20, location 1 gets 1211,
+                        // 1212 and location 2 gets 1231, 1232. Unparsable strings count as 0.
+                        VarVID = (uint)(StrParser.Convert_UInt(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_LPCar_Interval + ((LoopCnt - 1) * StrParser.Convert_UInt(_dataManager.InitLocIDData.E87_CarrierLoc_Interval, 0)) + Idx);
+                        Idx++;
+                        VIDData InsertedSV = new VIDData();
 
-                    InsertedSV.KeyIndex = 0;
-                    InsertedSV.ModuleInfo = "E87";
-                    InsertedSV.VID = VarVID;
-                    InsertedSV.Name = VarName;
-                    InsertedSV.ValueFormat = tempVID.ValueFormat;
-                    InsertedSV.ValueSize = tempVID.ValueSize;
-                    InsertedSV.DataType = tempVID.DataType;
-                    InsertedSV.Classification = tempVID.Classification;
-                    InsertedSV.Unit = tempVID.Unit;
-                    InsertedSV.MinValue = tempVID.MinValue;
-                    InsertedSV.MaxValue = tempVID.MaxValue;
-                    InsertedSV.DefaultValue = tempVID.DefaultValue;
-                    InsertedSV.Value = tempVID.Value;
-                    InsertedSV.Desc = tempVID.Desc;
-                    InsertedSV.Used = tempVID.Used;
-                    InsertedSV.CreateMode = tempVID.CreateMode;
-                    InsertedSV.UseFile = tempVID.UseFile;
+                        InsertedSV.KeyIndex = 0;
+                        InsertedSV.ModuleInfo = "E87";
+                        InsertedSV.VID = VarVID;
+                        InsertedSV.Name = VarName;
+                        InsertedSV.ValueFormat = tempVID.ValueFormat;
+                        InsertedSV.ValueSize = tempVID.ValueSize;
+                        InsertedSV.DataType = tempVID.DataType;
+                        InsertedSV.Classification = tempVID.Classification;
+                        InsertedSV.Unit = tempVID.Unit;
+                        InsertedSV.MinValue = tempVID.MinValue;
+                        InsertedSV.MaxValue = tempVID.MaxValue;
+                        InsertedSV.DefaultValue = tempVID.DefaultValue;
+                        InsertedSV.Value = tempVID.Value;
+                        InsertedSV.Desc = tempVID.Desc;
+                        InsertedSV.Used = tempVID.Used;
+                        InsertedSV.CreateMode = tempVID.CreateMode;
+                        InsertedSV.UseFile = tempVID.UseFile;
 
-                    InsertedSV.CarrierType = tempVID.CarrierType;
-                    InsertedSV.EqModeling = true;
-                    InsertedSV.Link = tempVID.ModuleInfo;
+                        InsertedSV.CarrierType = tempVID.CarrierType;
+                        InsertedSV.EqModeling = true;
+                        InsertedSV.Link = tempVID.ModuleInfo;
 
-                    _dataManager.GEM300_LinkCarList.Add(InsertedSV);
+                        _dataManager.GEM300_LinkCarList.Add(InsertedSV);
+                    }
                 }
 
                 // This section is reported as updated even when the template list is empty and
@@ -366,40 +377,43 @@ namespace IxveTro
                     // here come from the formula, not from the previous values.
                     _dataManager.GEM300_LinkCarList.Clear();
                     int SV_Count = _updateDataManager.GEM300_Carrier_LinkSvList.Count;
-                    foreach (VIDData tempVID in _updateDataManager.GEM300_Carrier_LinkSvList)
+                    for (LoopCnt = 1; LoopCnt <= _dataManager.CarrierLocList.Count; LoopCnt++)
                     {
-                        CurSlotNoRSVcnt = _dataManager.LoadPortList.Count + _dataManager.CarrierLocList.Count;
-                        LoopCnt = LPCarCnt++;
-                        VarName = string.Format("{0}{1}", tempVID.Name, CurSlotNoRSVcnt);
-                        // This is the same formula as above, but it is parsed as int before the
-                        // cast to uint. A negative sum would wrap around to a large VID.
-                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_LPCar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_CarrierLoc_Interval, 0)) + Idx);
-                        Idx++;
-                        VIDData InsertedSV = new VIDData();
+                        Idx = 1;
+                        foreach (VIDData tempVID in _updateDataManager.GEM300_Carrier_LinkSvList)
+                        {
+                            CurSlotNoRSVcnt = _dataManager.LoadPortList.Count + LoopCnt;
+                            VarName = string.Format("{0}{1}", tempVID.Name, CurSlotNoRSVcnt);
+                            // This is the same formula as above, but it is parsed as int before the
+                            // cast to uint. A negative sum would wrap around to a large VID.
+                            VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_LPCar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_CarrierLoc_Interval, 0)) + Idx);
+                            Idx++;
+                            VIDData InsertedSV = new VIDData();
 
-                        InsertedSV.KeyIndex = 0;
-                        InsertedSV.ModuleInfo = "E87";
-                        InsertedSV.VID = VarVID;
-                        InsertedSV.Name = VarName;
-                        InsertedSV.ValueFormat = tempVID.ValueFormat;
-                        InsertedSV.ValueSize = tempVID.ValueSize;
-                        InsertedSV.DataType = tempVID.DataType;
-                        InsertedSV.Classification = tempVID.Classification;
-                        InsertedSV.Unit = tempVID.Unit;
-                        InsertedSV.MinValue = tempVID.MinValue;
-                        InsertedSV.MaxValue = tempVID.MaxValue;
-                        InsertedSV.DefaultValue = tempVID.DefaultValue;
-                        InsertedSV.Value = tempVID.Value;
-                        InsertedSV.Desc = tempVID.Desc;
-                        InsertedSV.Used = tempVID.Used;
-                        InsertedSV.CreateMode = tempVID.CreateMode;
-                        InsertedSV.UseFile = tempVID.UseFile;
+                            InsertedSV.KeyIndex = 0;
+                            InsertedSV.ModuleInfo = "E87";
+                            InsertedSV.VID = VarVID;
+                            InsertedSV.Name = VarName;
+                            InsertedSV.ValueFormat = tempVID.ValueFormat;
+                            InsertedSV.ValueSize = tempVID.ValueSize;
+                            InsertedSV.DataType = tempVID.DataType;
+                            InsertedSV.Classification = tempVID.Classification;
+                            InsertedSV.Unit = tempVID.Unit;
+                            InsertedSV.MinValue = tempVID.MinValue;
+                            InsertedSV.MaxValue = tempVID.MaxValue;
+                            InsertedSV.DefaultValue = tempVID.DefaultValue;
+                            InsertedSV.Value = tempVID.Value;
+                            InsertedSV.Desc = tempVID.Desc;
+                            InsertedSV.Used = tempVID.Used;
+                            InsertedSV.CreateMode = tempVID.CreateMode;
+                            InsertedSV.UseFile = tempVID.UseFile;
 
-                        InsertedSV.CarrierType = tempVID.CarrierType;
-                        InsertedSV.EqModeling = true;
-                        InsertedSV.Link = tempVID.ModuleInfo;
+                            InsertedSV.CarrierType = tempVID.CarrierType;
+                            InsertedSV.EqModeling = true;
+                            InsertedSV.Link = tempVID.ModuleInfo;
 
-                        _dataManager.GEM300_LinkCarList.Add(InsertedSV);
+                            _dataManager.GEM300_LinkCarList.Add(InsertedSV);
+                        }
                     }
 
                     bUpdated = true;
