@@ -34,16 +34,16 @@ namespace IxveTro.UIModules
             // its module. Each module is numbered on its own.
             uint nMaxVID = 0;
 
-            // The base is the VID of the last applied item in list order, not the largest VID. An
-            // applied item further down the list with a smaller VID sets a lower base. Unapplied
-            // items that sit before that last applied item are also numbered after it.
+            // The base is the largest VID among the applied items, whatever their order in the
+            // list. Unapplied items that sit before an applied item are also numbered after the
+            // base.
             foreach (var item in _e40_SvDvval)
             {
-                if (item.GemApply)
+                if (item.GemApply && item.VID > nMaxVID)
                     nMaxVID = item.VID;
             }
 
-            // The base is 0 when no item is applied, when the list is empty, or when the last
+            // The base is 0 when no item is applied, when the list is empty, or when every
             // applied item has VID 0. In all three cases numbering falls back to the module's
             // initial VID setting instead.
             if (nMaxVID > 0)
@@ -53,7 +53,7 @@ namespace IxveTro.UIModules
                     if (item.GemApply == false)
                     {
                         // The counter is incremented before it is assigned, so numbering starts
-                        // one above the base. If the last applied VID is 5012, the unapplied items
+                        // one above the base. If the largest applied VID is 5012, the unapplied items
                         // get 5013, 5014 and so on, in list order.
                         nMaxVID++;
                         item.VID = nMaxVID;
@@ -83,7 +83,7 @@ namespace IxveTro.UIModules
 
             foreach (var item in _e87_SvDvval)
             {
-                if (item.GemApply)
+                if (item.GemApply && item.VID > nMaxVID)
                     nMaxVID = item.VID;
             }
 
@@ -115,7 +115,7 @@ namespace IxveTro.UIModules
 
             foreach (var item in _e90_SvDvval)
             {
-                if (item.GemApply)
+                if (item.GemApply && item.VID > nMaxVID)
                     nMaxVID = item.VID;
             }
 
@@ -147,7 +147,7 @@ namespace IxveTro.UIModules
 
             foreach (var item in _e94_SvDvval)
             {
-                if (item.GemApply)
+                if (item.GemApply && item.VID > nMaxVID)
                     nMaxVID = item.VID;
             }
 

@@ -537,15 +537,14 @@ namespace IxveTro.UIModules
             uint _ceidValue = 0;
             foreach (CEIDData d in _e40_Ceid)
             {
-                if (d.GemApply == true)
+                if (d.GemApply == true && d.CEID > _ceidValue)
                 {
-                    // Overwritten on every applied entry, so only the last one in list order
-                    // counts. Example: applied 100 and 101 followed by two unapplied entries gives
-                    // 102 and 103.
+                    // The largest applied CEID, whatever its place in the list. Example: applied
+                    // 101 and 100 followed by two unapplied entries gives 102 and 103.
                     _ceidValue = d.CEID;
                 }
             }
-            // Zero means no applied entry was found, or the last applied one has CEID 0. Either
+            // Zero means no applied entry was found, or every applied one has CEID 0. Either
             // way numbering restarts from the configured initial value.
             if (_ceidValue > 0)
             {
@@ -579,7 +578,7 @@ namespace IxveTro.UIModules
             _ceidValue = 0;
             foreach (CEIDData d in _e87_Ceid)
             {
-                if (d.GemApply == true)
+                if (d.GemApply == true && d.CEID > _ceidValue)
                 {
                     _ceidValue = d.CEID;
                 }
@@ -611,7 +610,7 @@ namespace IxveTro.UIModules
             _ceidValue = 0;
             foreach (CEIDData d in _e90_Ceid)
             {
-                if (d.GemApply == true)
+                if (d.GemApply == true && d.CEID > _ceidValue)
                 {
                     _ceidValue = d.CEID;
                 }
@@ -643,7 +642,7 @@ namespace IxveTro.UIModules
             _ceidValue = 0;
             foreach (CEIDData d in _e94_Ceid)
             {
-                if (d.GemApply == true)
+                if (d.GemApply == true && d.CEID > _ceidValue)
                 {
 
                     _ceidValue = d.CEID;
