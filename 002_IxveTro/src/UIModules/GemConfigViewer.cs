@@ -64,8 +64,8 @@ namespace IxveTro.UIModules
 
             category.Properties.Caption = resourceGem.GetString("category", System.Threading.Thread.CurrentThread.CurrentUICulture);
             rowLogDir.Properties.Caption = resourceGem.GetString("rowLogDir", System.Threading.Thread.CurrentThread.CurrentUICulture);
-            rowLogEnable.Properties.Caption = resourceGem.GetString("rowLogDir", System.Threading.Thread.CurrentThread.CurrentUICulture);
-            rowLogKeepPeriod.Properties.Caption = resourceGem.GetString("rowLogDir", System.Threading.Thread.CurrentThread.CurrentUICulture);
+            rowLogEnable.Properties.Caption = resourceGem.GetString("rowLogEnable", System.Threading.Thread.CurrentThread.CurrentUICulture);
+            rowLogKeepPeriod.Properties.Caption = resourceGem.GetString("rowLogKeepPeriod", System.Threading.Thread.CurrentThread.CurrentUICulture);
 
             category1.Properties.Caption = resourceGem.GetString("category1", System.Threading.Thread.CurrentThread.CurrentUICulture);
             rowLoggingInterval.Properties.Caption = resourceGem.GetString("rowLoggingInterval", System.Threading.Thread.CurrentThread.CurrentUICulture);
