@@ -572,8 +572,10 @@ namespace IxveTro.UIModules
                     Project_Save();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                result = false;
+                _dataManager.SetLog(string.Format("[Exception] XGEM_ModelingViewModel LoadingData_CreateView : {0}", ex.Message));
             }
 
             return result;
