@@ -229,6 +229,23 @@ namespace IxveTro.Tests
         }
 
         [Fact]
+        public void Modeling_LoadingDropsEveryLocationThatFailedValidation()
+        {
+            string prj;
+            using (MainForm form = NewGem300Project(out prj))
+            {
+                var viewer = form.ModelingViewer;
+                DM.CarrierLocList.Clear();
+                DM.CarrierLocList.Add(new CarrierLocData { CarrierLocID = "X1", ValidateCheck = false });
+                DM.CarrierLocList.Add(new CarrierLocData { CarrierLocID = "X2", ValidateCheck = true });
+                DM.CarrierLocList.Add(new CarrierLocData { CarrierLocID = "X3", ValidateCheck = false });
+                using (AnswerDialogs(null, "No"))
+                    viewer.GetType().GetMethod("LoadingData", Any).Invoke(viewer, null);
+                Assert.Equal(new[] { "X2" }, DM.CarrierLocList.Select(c => c.CarrierLocID).ToArray());
+            }
+        }
+
+        [Fact]
         public void EptPage_ConvertsTheProject_AndTheModelIsSaved()
         {
             string prj;

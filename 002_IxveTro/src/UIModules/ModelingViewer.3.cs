@@ -22,7 +22,7 @@ namespace IxveTro.UIModules
             int index = 0;
 
             // BatchLocData
-            foreach (BatchLocData _data in _dataManager.BatchLocList)
+            foreach (BatchLocData _data in new System.Collections.Generic.List<BatchLocData>(_dataManager.BatchLocList))
             {
                 // Entries that fail validation are taken out of the list and get no change
                 // handler. Valid ones follow the equipment type's E90 flag.
@@ -33,7 +33,7 @@ namespace IxveTro.UIModules
                 }
                 else
                 {
-                    _dataManager.BatchLocList.RemoveAt(index);
+                    _dataManager.BatchLocList.RemoveAt(index--);
                 }
                 index++;
             }
@@ -42,7 +42,7 @@ namespace IxveTro.UIModules
             index = 0;
             // Carrier locations, load ports and partitions follow the E87 flag, while batch and
             // substrate locations follow E90.
-            foreach (CarrierLocData _data in _dataManager.CarrierLocList)
+            foreach (CarrierLocData _data in new System.Collections.Generic.List<CarrierLocData>(_dataManager.CarrierLocList))
             {
                 if (_data.ValidateCheck)
                 {
@@ -51,14 +51,14 @@ namespace IxveTro.UIModules
                 }
                 else
                 {
-                    _dataManager.CarrierLocList.RemoveAt(index);
+                    _dataManager.CarrierLocList.RemoveAt(index--);
                 }
                 index++;
             }
 
             // LoadPortData
             index = 0;
-            foreach (LoadPortData _data in _dataManager.LoadPortList)
+            foreach (LoadPortData _data in new System.Collections.Generic.List<LoadPortData>(_dataManager.LoadPortList))
             {
                 if (_data.ValidateCheck)
                 {
@@ -67,14 +67,14 @@ namespace IxveTro.UIModules
                 }
                 else
                 {
-                    _dataManager.LoadPortList.RemoveAt(index);
+                    _dataManager.LoadPortList.RemoveAt(index--);
                 }
                 index++;
             }
 
             // PartitionData
             index = 0;
-            foreach (PartitionData _data in _dataManager.PartitionList)
+            foreach (PartitionData _data in new System.Collections.Generic.List<PartitionData>(_dataManager.PartitionList))
             {
                 if (_data.ValidateCheck)
                 {
@@ -83,14 +83,14 @@ namespace IxveTro.UIModules
                 }
                 else
                 {
-                    _dataManager.PartitionList.RemoveAt(index);
+                    _dataManager.PartitionList.RemoveAt(index--);
                 }
                 index++;
             }
 
             // SubstrateLocData
             index = 0;
-            foreach (SubstrateLocData _data in _dataManager.SubstrateLocList)
+            foreach (SubstrateLocData _data in new System.Collections.Generic.List<SubstrateLocData>(_dataManager.SubstrateLocList))
             {
                 if (_data.ValidateCheck)
                 {
@@ -99,7 +99,7 @@ namespace IxveTro.UIModules
                 }
                 else
                 {
-                    _dataManager.SubstrateLocList.RemoveAt(index);
+                    _dataManager.SubstrateLocList.RemoveAt(index--);
                 }
                 index++;
             }
@@ -518,9 +518,9 @@ namespace IxveTro.UIModules
             int _count = 0;
 
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo _hitInfo = gridView_Modeling.CalcHitInfo(this.gridControl_Modeling.PointToClient(new System.Drawing.Point(e.X, e.Y)));
-            // A drop outside any column, or one carrying something other than a
+            // A drop outside any column or row, or one carrying something other than a
             // ModelingDragObject, is ignored.
-            if (_hitInfo.Column == null)
+            if (_hitInfo.Column == null || _hitInfo.RowHandle < 0)
                 return;
 
             ModelingDragObject _tempobject = GetDragObject(e.Data);
