@@ -28,7 +28,7 @@ namespace IxveTro.UIModules
             _viewHitInfo = gridView_Modeling.CalcHitInfo(new Point(e.X, e.Y));
             // A negative handle means the point is not on a data row. Clearing _viewHitInfo also
             // stops GiveFeedback from showing the drag cursor.
-            if (_viewHitInfo.RowHandle < 0)
+            if (_viewHitInfo.RowHandle < 0 || _viewHitInfo.Column == null)
             {
                 _viewHitInfo = null;
                 return;
@@ -248,7 +248,7 @@ namespace IxveTro.UIModules
         private void gridControl_Modeling_MouseUp(object sender, MouseEventArgs e)
         {
             _viewHitInfo = gridView_Modeling.CalcHitInfo(new Point(e.X, e.Y));
-            if (_viewHitInfo.RowHandle < 0)
+            if (_viewHitInfo.RowHandle < 0 || _viewHitInfo.Column == null)
             {
                 _viewHitInfo = null;
                 return;
