@@ -150,6 +150,7 @@ namespace IxveTro.UIModules
                         Message = $"[Modeling] A {dragObject.DisplayName} Load port is added."
                     });
                     Add_Variable("LoadPort", update);
+                    result = true;
                     // Carrier variable names are numbered after the load port count, so they have
                     // to be renamed whenever a load port is added or removed.
                     Rename_CarrierVariable();
@@ -182,6 +183,7 @@ namespace IxveTro.UIModules
                             $"[Modeling] A {dragObject.DisplayName} Internal buffer is added."
                     });
                     Add_Variable("Carrier", update);
+                    result = true;
                     xtraTabControl1.SelectedTabPage = xtraTabPage2;
                 }
                 else if (dragObject.Name == ModelingObjectName.ExternalBuffer)
@@ -209,6 +211,7 @@ namespace IxveTro.UIModules
                             $"[Modeling] A {dragObject.DisplayName} External buffer is added."
                     });
                     Add_Variable("Carrier", update);
+                    result = true;
                     xtraTabControl1.SelectedTabPage = xtraTabPage2;
                 }                
                 else if (dragObject.Name == ModelingObjectName.FimsPort)
@@ -236,6 +239,7 @@ namespace IxveTro.UIModules
                             $"[Modeling] A {dragObject.DisplayName} FIMS is added."
                     });
                     Add_Variable("Carrier", update);
+                    result = true;
                     xtraTabControl1.SelectedTabPage = xtraTabPage2;
                 }
                 else if (dragObject.Name == ModelingObjectName.Transfer)
@@ -263,6 +267,7 @@ namespace IxveTro.UIModules
                             $"[Modeling] A {dragObject.DisplayName} Transfer is added."
                     });
                     Add_Variable("Carrier", update);
+                    result = true;
                     xtraTabControl1.SelectedTabPage = xtraTabPage2;
                 }
                 // This is a separate if rather than part of the else-if chain. Only one branch can
