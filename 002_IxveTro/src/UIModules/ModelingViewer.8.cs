@@ -385,20 +385,13 @@ namespace IxveTro.UIModules
                 {
                     if (newCarrierLocData.CarrierLocType == "Internal" || newCarrierLocData.CarrierLocType == "External")
                     {
-                        bool findPartition = false;
                         foreach (var newPartitionData in _dataManager.PartitionList)
                         {
                             if (newCarrierLocData.PartID == newPartitionData.PartID)
                             {
                                 newCarrierLocData.PartOrder_Index = newPartitionData.Order_Index;
-                                findPartition = true;
                                 break;
                             }
-                        }
-
-                        if (findPartition)
-                        {
-                            break;
                         }
                     }
                 }
