@@ -333,6 +333,8 @@ namespace IxveTro.UIModules
             foreach (var handle in gridView.GetSelectedRows())
             {
                 var alarm = gridView.GetRow(handle) as AlarmData;
+                if (alarm == null)
+                    continue;
                 _copyData.Add(alarm.GetClone());
                 resluts.Add(new OutputData()
                 {

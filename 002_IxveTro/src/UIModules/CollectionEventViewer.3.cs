@@ -316,10 +316,8 @@ namespace IxveTro.UIModules
                 data.SubRPTIDs2.Remove(rptidData.RPTID);
                 data.SubRPTIDs2.Insert(0, rptidData.RPTID);
 
-                // Each item is at row 0 right after its own insert, so this list records handle 0
-                // N times. The later reselect therefore relies on the selection still standing
-                // after EndDataUpdate.
-                rowHandleList.Add(this.gridView_LinkedRPTID.GetRowHandle(0));
+                // After all N inserts the moved items fill rows 0 to N-1, which are reselected.
+                rowHandleList.Add(this.gridView_LinkedRPTID.GetRowHandle(rowHandleList.Count));
             }
 
             // End Update Grid
@@ -553,7 +551,7 @@ namespace IxveTro.UIModules
                 data.SubRPTIDs2.Remove(rptidData.RPTID);
                 data.SubRPTIDs2.Add(rptidData.RPTID);
 
-                rowHandleList.Add(this.gridView_LinkedRPTID.GetRowHandle(data.SubRPTIDs2.Count-1));
+                rowHandleList.Add(this.gridView_LinkedRPTID.GetRowHandle(data.SubRPTIDs2.Count - 1 - rowHandleList.Count));
             }
 
             // End Update Grid
@@ -660,6 +658,8 @@ namespace IxveTro.UIModules
             foreach (int rowHandle in this.gridView_CEID.GetSelectedRows())
             {
                 CEIDData data = this.gridView_CEID.GetRow(rowHandle) as CEIDData;
+                if (data == null)
+                    continue;
                 CEIDData copiedData = data.GetClone();
                 // Copies are marked as not CreateMode so that pasted events can be deleted.
                 copiedData.CreateMode = false;

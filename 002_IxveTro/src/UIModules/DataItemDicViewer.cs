@@ -895,6 +895,8 @@ namespace IxveTro.UIModules
             foreach (int i in gridView.GetSelectedRows())
             {
                 DataItemDicData data = this.gridView.GetRow(i) as DataItemDicData;
+                if (data == null)
+                    continue;
                 // The GetClone result is stored with CreateMode cleared, so the pasted item counts
                 // as user-defined even when copied from a pre-defined one. Each copy replaces the
                 // previous clipboard.

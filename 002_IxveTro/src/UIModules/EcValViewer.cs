@@ -391,6 +391,8 @@ namespace IxveTro.UIModules
             foreach (var rowIndex in gridView.GetSelectedRows())
             {
                 VIDData pData = gridView.GetRow(rowIndex) as VIDData;
+                if (pData == null)
+                    continue;
                 VIDData copiedData = pData.GetClone() as VIDData;
                 // Copies are stored as user rows, so pasted entries can be renamed and deleted
                 // even when the source row was pre-defined.

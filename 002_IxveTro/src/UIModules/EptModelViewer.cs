@@ -2445,6 +2445,8 @@ namespace IxveTro.UIModules
             foreach (int rowHandle in gridView_TASK.GetSelectedRows())
             {
                 EPT_TASK_INFO data = (EPT_TASK_INFO)gridView_TASK.GetRow(rowHandle);
+                if (data == null)
+                    continue;
 
                 _lstTaskCopyData.Add(data);
             }

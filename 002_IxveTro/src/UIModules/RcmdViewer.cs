@@ -339,6 +339,8 @@ namespace IxveTro.UIModules
             foreach (var item in gridView_RCMD.GetSelectedRows())
             {
                 var data = gridView_RCMD.GetRow(item) as RCMDData;
+                if (data == null)
+                    continue;
                 _copyData.Add(data.GetClone());
 
                 outputs.Add(new OutputData() { Type = eOutputType.Information, Message = string.Format("[RCMD] RCMD='{0}' copied.", data.RCommandID) });
@@ -443,7 +445,7 @@ namespace IxveTro.UIModules
                 data.RCMDCPData.Remove(cpData);
                 data.RCMDCPData.Insert(0, cpData);
 
-                newList.Add(gridView_CP.GetRowHandle(0));
+                newList.Add(gridView_CP.GetRowHandle(newList.Count));
             }
             gridView_CP.EndDataUpdate();
 
@@ -608,7 +610,7 @@ namespace IxveTro.UIModules
                 data.RCMDCPData.Remove(item);
                 data.RCMDCPData.Add(item);
 
-                newList.Add(gridView_CP.GetRowHandle(data.RCMDCPData.Count - 1));
+                newList.Add(gridView_CP.GetRowHandle(data.RCMDCPData.Count - 1 - newList.Count));
             }
 
             gridView_CP.EndDataUpdate();

@@ -646,7 +646,7 @@ namespace IxveTro.UIModules
             {
                 row.SubVIDs2.Remove(data.VID);
                 row.SubVIDs2.Insert(0, data.VID);
-                handles.Add(gridView_LinkedVID.GetRowHandle(0));
+                handles.Add(gridView_LinkedVID.GetRowHandle(handles.Count));
             }
             gridView_LinkedVID.EndDataUpdate();
             ReBindingLinkedVID(row);
@@ -828,7 +828,7 @@ namespace IxveTro.UIModules
             {
                 row.SubVIDs2.Remove(data.VID);
                 row.SubVIDs2.Add(data.VID);
-                handles.Add(gridView_LinkedVID.GetRowHandle((row.SubVIDs2.Count - 1)));
+                handles.Add(gridView_LinkedVID.GetRowHandle((row.SubVIDs2.Count - 1 - handles.Count)));
             }
             gridView_LinkedVID.EndDataUpdate();
             ReBindingLinkedVID(row);
@@ -921,6 +921,10 @@ namespace IxveTro.UIModules
             foreach (var id in gridView_RPTID.GetSelectedRows())
             {
                 var data = gridView_RPTID.GetRow(id) as RPTIDData;
+                if (data == null)
+                {
+                    continue;
+                }
                 _copyData.Add(data.GetClone());
                 outputList.Add(new OutputData
                 {

@@ -555,6 +555,8 @@ namespace IxveTro.UIModules
             foreach (int handle in selectedRows)
             {
                 var item = gridView.GetRow(handle) as SpoolData;
+                if (item == null)
+                    continue;
 
                 // Clears and refills the buffer, so each Copy replaces what an earlier Copy left.
                 this._copyData.Add(item.GetClone());
