@@ -1,7 +1,7 @@
 // Stand-in for WPF's elements (PresentationFramework, PresentationCore, WindowsBase), which Mono
 // lacks: the types and members that UserCtl/BackgroundCtl and UserCtl/ProcessingWndEx (with their
 // *.g.cs) use. Elements keep their values and draw nothing. A Window's Show and Close set its state,
-// Close through OnClosing. ActualWidth is an element's Width or, when it stretches, its parent's
+// Close through OnClosing, then Closed. ActualWidth is an element's Width or, when it stretches, its parent's
 // less its margins, as WPF lays it out.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -99,8 +99,12 @@ namespace System.Windows
         {
             CancelEventArgs e = new CancelEventArgs();
             OnClosing(e);
-            if (!e.Cancel) Visibility = Visibility.Collapsed;
+            if (e.Cancel) return;
+            Visibility = Visibility.Collapsed;
+            if (Closed != null) Closed(this, EventArgs.Empty);
         }
+
+        public event EventHandler Closed;
 
         protected virtual void OnClosing(CancelEventArgs e) { }
     }

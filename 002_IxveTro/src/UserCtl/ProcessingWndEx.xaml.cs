@@ -162,6 +162,7 @@ namespace IxveTro.UserCtl
         private static void ShowForm()
         {
             ms_frmProcessing = new IxveTro.UserCtl.ProcessingWndEx(ms_sTitle, ms_bCancelEnabled);
+            ms_frmProcessing.Closed += (s, e) => ((Window)s).Dispatcher.BeginInvokeShutdown(DispatcherPriority.Background);
             ms_frmProcessing.Show();
             // Without this message loop, the window on this thread would receive no input or
             // render messages.
@@ -258,7 +259,7 @@ namespace IxveTro.UserCtl
             // below the current value, the loop never runs and the bar stays where it is.
             while (this.targetPecentage > this.nowPercentage && ms_frmProcessing != null)
             {
-                double dMaxWidth = rect_Empty.ActualWidth;
+                double dMaxWidth = (double)this.Dispatcher.Invoke(new Func<double>(() => rect_Empty.ActualWidth));
                 // A newer SetMgState call has bumped step, so this worker jumps straight to its
                 // own target and exits, leaving the newer worker to animate from there.
                 if (args.BeginStep != this.step)
