@@ -180,8 +180,8 @@ namespace IxveTro.UIModules
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu_Apply)).BeginInit();
             this.SuspendLayout();
-            // The grids' popups use the "_1" handlers (EquipmentViewer.5/.6: Apply/RollBack of the selected rows);
-            // the older set without "_1" (EquipmentViewer.2/.3: the Save menu) stays wired to the module and applied grids only.
+            // The grids' popups use the "_1" handlers (EquipmentViewer.ApplySelected/.ApplyPopupAndDraw: Apply/RollBack of the selected rows);
+            // the older set without "_1" (EquipmentViewer.ConfigEvents/.ApplyModule: the Save menu) stays wired to the module and applied grids only.
             // 
             // splitContainerControl1
             // 

@@ -2,7 +2,7 @@ namespace IxveTro.UIModules
 {
     partial class ModelingViewer
     {
-        // The controls are declared in ModelingViewer.cs and Dispose is in ModelingViewer.cs.cs.
+        // The controls are declared in ModelingViewer.cs and Dispose is in ModelingViewer.LocVidDraw.cs.
 
         #region Component Designer generated code
 

@@ -1,57 +1,103 @@
+using System;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Skins;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Paint;
+using DevExpress.Utils.Win;
+using DevExpress.Data;
+using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
+
 namespace IxveTro.UserCtl
 {
-    using System.Windows.Forms;
-    using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.Registrator;
-    using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraEditors.ViewInfo;
-    using DevExpress.Utils.Drawing;
-
     /// <summary>
-    /// Makes the message-tree editor available to DevExpress as an in-place editor type.
+    /// Editor wrapping a message edit control. Edits are written back into the linked message data.
     /// </summary>
-    [UserRepositoryItem("Register")]
-    internal class CustomRepositoryItemMsgEdit : RepositoryItem
+    internal class CustomControlMsgEdit : BaseEdit
     {
-        internal const string EditorName = "Repository Msg Edit";
-        UserControl _editorControl;
-
         /// <summary>
-        /// The static constructor registers the editor once, before the first instance is used.
+        /// The repository item must be registered before any instance is created.
         /// </summary>
-        static CustomRepositoryItemMsgEdit() { Register(); }
-        public CustomRepositoryItemMsgEdit()
+        static CustomControlMsgEdit()
         {
-            // Each repository item owns its own MsgTreeNode control, which fills the editor area.
-            _editorControl = new MsgTreeNode();
-            _editorControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            CustomRepositoryItemMsgEdit.Register();
         }
 
-        internal UserControl EditorControl
+        public CustomControlMsgEdit()
+            : base()
         {
-            get { return _editorControl; }
+            UpdateControls();
         }
 
-        public static void Register()
+        void UpdateControls()
         {
-            // EditorName must match EditorTypeName, or the registered editor cannot be found.
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(
-                EditorName, typeof(CustomControlMsgEdit), typeof(CustomRepositoryItemMsgEdit),
-                typeof(CustomControlViewInfo), new CustomControlPainter(), true, null));
+            // The control is rebuilt with the repository's editor as its only child, and its
+            // events are hooked.
+            Controls.Clear();
+            Controls.Add((Control)Properties.EditorControl);
+            (Properties.EditorControl as IEditValue).EditValueChanged += new EventHandler(editor_EditValueChanged);
+            (Properties.EditorControl as IEditValue).KeyInputOccured += new KeyEventHandler(CustomControl_KeyInputOccured);
         }
 
-        public override string EditorTypeName { get { return EditorName; } }
-    }
-
-    internal class CustomControlViewInfo : BaseEditViewInfo, IHeightAdaptable
-    {
-        public CustomControlViewInfo(RepositoryItem Item) : base(Item) { }
-
-        int IHeightAdaptable.CalcHeight(GraphicsCache cache, int width)
+        void CustomControl_KeyInputOccured(object sender, KeyEventArgs e)
         {
-            // The row height is fixed at 20 pixels, whatever the width.
-            return 20;
+            // These keys mark the value modified even if the text did not change. Every key is
+            // still passed on.
+            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.F2 || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+            {
+                this.IsModified = true;
+            }
+            SendKey(e);
         }
+
+        void editor_EditValueChanged(object sender, EventArgs e)
+        {
+            // The sender must be an XComSecsMsg with a LinkToData, or this throws. Stream and
+            // function are narrowed to short.
+            XComSecsMsg msg = sender as XComSecsMsg;
+            msg.LinkToData.nStr = (short)msg.Stream;
+            msg.LinkToData.nFunc = (short)msg.Function;
+            msg.LinkToData.sName = msg.MessageName;
+            switch (msg.MessageType)
+            {
+                case "P":
+                    msg.LinkToData.eMsgType = eMsgType.Primary;
+                    break;
+                case "S":
+                    msg.LinkToData.eMsgType = eMsgType.Secondary;
+                    break;
+                case "N":
+                    msg.LinkToData.eMsgType = eMsgType.NoReply;
+                    break;
+                // An unknown type code leaves the previous message type in place.
+                default:
+                    break;
+            }
+            this.IsModified = true;
+        }
+
+        public override string EditorTypeName { get { return "Repository Msg Edit"; } }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new CustomRepositoryItemMsgEdit Properties { get { return base.Properties as CustomRepositoryItemMsgEdit; } }
+
+        public override object EditValue
+        {
+            get
+            {
+                return (Properties.EditorControl as IEditValue).EditValue;
+            }
+            set
+            {
+                (Properties.EditorControl as IEditValue).EditValue = value;
+            }
+        }
+
     }
 }

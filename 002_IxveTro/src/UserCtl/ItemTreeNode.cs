@@ -1,204 +1,152 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Controls;
+
+using IxveTro.DataClasses;
+using IxveTro.DataClasses.GemData;
 
 namespace IxveTro.UserCtl
 {
-    using DataClasses;
-    using DataClasses.GemData;
-
     /// <summary>
-    /// Tree cell editor that hosts the item node control and passes its value and keys through.
+    /// Inline editor for one item of a user-defined message: the name box offers the data item
+    /// dictionary's names; the item's type, size and description follow the chosen name
+    /// (CustomControlItemEdit refills them).
     /// </summary>
-    class CustomControlItemEdit : BaseEdit
+    public class ItemTreeNode : XtraUserControl, IEditValue
     {
-        #region [ Construction ]
+        #region Designer
+        private IContainer components = null;
+        private ComboBoxEdit cmbItemName;
 
-        static CustomControlItemEdit()
+        protected override void Dispose(bool disposing)
         {
-            // Registering in the static constructor makes sure the editor is known before the
-            // first instance is built.
-            CustomRepositoryItemItemEdit.Register();
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
-        public CustomControlItemEdit()
+        private void InitializeComponent()
         {
-            UpdateControls();
+            this.cmbItemName = new ComboBoxEdit();
+            ((ISupportInitialize)(this.cmbItemName.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // cmbItemName
+            // 
+            this.cmbItemName.Dock = DockStyle.Fill;
+            this.cmbItemName.Location = new Point(0, 0);
+            this.cmbItemName.Name = "cmbItemName";
+            this.cmbItemName.Properties.AutoHeight = false;
+            this.cmbItemName.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+            this.cmbItemName.Properties.Mask.EditMask = "([^<>{}\"' ]*)";
+            this.cmbItemName.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.cmbItemName.Size = new Size(560, 20);
+            this.cmbItemName.TabIndex = 0;
+            this.cmbItemName.EditValueChanged += new EventHandler(this.editor_EditValueChanged);
+            this.cmbItemName.KeyDown += new KeyEventHandler(this.editor_KeyDown);
+            // 
+            // ItemTreeNode
+            // 
+            this.Appearance.BackColor = Color.White;
+            this.Appearance.Options.UseBackColor = true;
+            this.AutoScaleDimensions = new SizeF(7F, 14F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.cmbItemName);
+            this.Name = "ItemTreeNode";
+            this.Size = new Size(560, 20);
+            ((ISupportInitialize)(this.cmbItemName.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+        #endregion Designer
+
+        private XComSecsItem _editValue = null;
+        private bool _isValueUpdated = false;
+
+        public event EventHandler EditValueChanged;
+        public event KeyEventHandler KeyInputOccured;
+
+        public ItemTreeNode()
+        {
+            InitializeComponent();
+            this.cmbItemName.GotFocus += new EventHandler(textEdit_GotFocus);
         }
 
-        #endregion
-
-        #region [ Editor Override ]
-
-        public override string EditorTypeName
+        void textEdit_GotFocus(object sender, EventArgs e)
         {
-            get { return "Repository Item Edit"; }
-        }
-
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public new CustomRepositoryItemItemEdit Properties
-        {
-            get { return base.Properties as CustomRepositoryItemItemEdit; }
+            (sender as TextEdit).SelectAll();
         }
 
         /// <summary>
-        /// The value lives in the hosted control; this editor holds no copy of its own.
+        /// Reading writes the name box back into the item and raises EditValueChanged once per
+        /// round of edits; setting refills the name list from the dictionary.
         /// </summary>
-        public override object EditValue
+        public object EditValue
         {
             get
             {
-                return (Properties.EditorControl as IEditValue).EditValue;
+                if (_editValue == null) return null;
+
+                _editValue.Name = this.cmbItemName.Text.Trim();
+
+                if (_isValueUpdated == true)
+                {
+                    if (EditValueChanged != null)
+                        EditValueChanged(_editValue, null);
+
+                    _isValueUpdated = false;
+                }
+
+                return _editValue;
             }
             set
             {
-                (Properties.EditorControl as IEditValue).EditValue = value;
+                XComSecsItem editValue = value as XComSecsItem;
+                if (editValue == null) return;
+
+                this.cmbItemName.Properties.Items.Clear();
+                foreach (DataItemDicData dicData in DataManager.GetInstance().DataItemDicList)
+                {
+                    this.cmbItemName.Properties.Items.Add(dicData.ItemName);
+                }
+                this.cmbItemName.Text = editValue.Name;
+                // Loading is not an edit.
+                _isValueUpdated = false;
+
+                _editValue = editValue;
             }
         }
 
-        #endregion
-
-        #region [ Editor Related ]
-
-        private void UpdateControls()
+        private void editor_EditValueChanged(object sender, EventArgs e)
         {
-            // The hosted control comes from the repository item, so each editor shows the control
-            // of its own Properties.
-            base.Controls.Clear();
-            base.Controls.Add(Properties.EditorControl);
-
-            (Properties.EditorControl as IEditValue).EditValueChanged += new EventHandler(editor_EditValueChanged);
-            (Properties.EditorControl as IEditValue).KeyInputOccured += new KeyEventHandler(CustomControl_KeyInputOccured);
-        }
-
-        private void CustomControl_KeyInputOccured(object sender, KeyEventArgs e)
-        {
-            // These keys end or move the edit, so the cell is marked modified so the tree reads
-            // the value back.
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.F2 || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
-            {
-                IsModified = true;
-            }
-
-            SendKey(e);
+            _isValueUpdated = true;
         }
 
         /// <summary>
-        /// The sender is the edited item; its description, type and size are refilled from the
-        /// first dictionary entry with the same name, and left as they are if none matches.
+        /// Esc restores the name; F2 is passed on as Enter; Enter, Up and Down go to the tree unless
+        /// the name list is open.
         /// </summary>
-        private void editor_EditValueChanged(object sender, EventArgs e)
+        private void editor_KeyDown(object sender, KeyEventArgs e)
         {
-            XComSecsItem treeItem = sender as XComSecsItem;
-
-            foreach (DataItemDicData dicData in DataManager.GetInstance().DataItemDicList)
+            if (e.KeyCode == Keys.Escape)
             {
-                if (dicData.ItemName == treeItem.Name)
-                {
-                    treeItem.Description = dicData.Desc;
-                    treeItem.DataType = dicData.DataTypeString;
-                    treeItem.DataSize = dicData.DataSize;
-
-                    break;
-                }
+                if (_editValue != null) this.cmbItemName.Text = _editValue.Name;
+                _isValueUpdated = false;
+                if (KeyInputOccured != null) KeyInputOccured(this, e);
             }
-
-            // The link name always follows the item name, whether or not a dictionary entry was
-            // found.
-            treeItem.LinkToData.sLinkName = treeItem.Name;
-
-            IsModified = true;
-        }
-
-        #endregion
-    }
-
-    [UserRepositoryItem("Register")]
-    class CustomRepositoryItemItemEdit : RepositoryItem
-    {
-        #region [ Internal Variables ]
-
-        internal const string EditorName = "Repository Item Edit";
-
-        private UserControl _editorControl;
-
-        #endregion
-
-        #region [ Construction ]
-
-        static CustomRepositoryItemItemEdit()
-        {
-            Register();
-        }
-
-        public CustomRepositoryItemItemEdit()
-        {
-            // Each repository item owns one hosted control, filling the whole cell.
-            _editorControl = new ItemTreeNode();
-            _editorControl.Dock = DockStyle.Fill;
-        }
-
-        #endregion
-
-        #region [ UserControl ]
-
-        internal UserControl EditorControl
-        {
-            get { return _editorControl; }
-        }
-
-        public static void Register()
-        {
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(
-                EditorName, typeof(CustomControlItemEdit),
-                typeof(CustomRepositoryItemItemEdit), typeof(CustomControlViewInfo),
-                new CustomControlPainter(), true, null));
-        }
-
-        #endregion
-
-        #region [ Editor Override ]
-
-        public override string EditorTypeName
-        {
-            get { return EditorName; }
-        }
-
-        #endregion
-    }
-
-    /// <summary>
-    /// Cells not being edited are drawn by rendering one shared label into a bitmap at the cell's
-    /// bounds.
-    /// </summary>
-    class CustomControlPainter : BaseEditPainter
-    {
-        private LabelControl label = new LabelControl();
-
-        public CustomControlPainter()
-        {
-            label.MinimumSize = new Size(0, 20);
-        }
-
-        public override void Draw(ControlGraphicsInfoArgs info)
-        {
-            CustomControlViewInfo vi = info.ViewInfo as CustomControlViewInfo;
-            label.Text = vi.DisplayText;
-            label.Appearance.Assign(vi.PaintAppearance);
-
-            Bitmap bitmap;
-            Rectangle rect = info.Bounds;
-            bitmap = new Bitmap(rect.Width, info.Bounds.Height);
-
-            label.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
-            info.Graphics.DrawImage(bitmap, info.Bounds.Location);
+            else if (e.KeyCode == Keys.F2)
+            {
+                if (KeyInputOccured != null) KeyInputOccured(this, new KeyEventArgs(Keys.Enter));
+            }
+            else if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+            {
+                if (this.cmbItemName.IsPopupOpen) return;
+                if (KeyInputOccured != null) KeyInputOccured(this, e);
+            }
         }
     }
 }
