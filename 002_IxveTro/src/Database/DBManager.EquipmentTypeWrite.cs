@@ -545,7 +545,7 @@ namespace IxveTro.Database
                     // This is the same code as the exception path below, so a failed delete and a
                     // thrown error cannot be told apart by the return value. Only the log line
                     // separates them.
-                    RetValue = -10003;
+                    RetValue = (int)eXADO_ERROR.eERR_EXCEPTION;
                     _dataManager.SetLog(String.Format("[XGemDB] Delete EquipmentType Fail. Return Value : {0}", RetValue));
                 }
                 #endregion
@@ -554,7 +554,7 @@ namespace IxveTro.Database
             {
                 // Any throw, whether from BeginTransaction, the delete or an insert, becomes
                 // -10003. Only e.Message is logged; the exception itself is not kept or rethrown.
-                RetValue = -10003;
+                RetValue = (int)eXADO_ERROR.eERR_EXCEPTION;
                 _dataManager.SetLog(String.Format("[XGemDB] Write EquipmentType Error. Error Message {0}", e.Message));
             }
             finally

@@ -65,12 +65,12 @@ namespace IxveTro.Database
                 }
                 else
                 {
-                    RetVal = -10003;
+                    RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
                 }
             }
             catch (Exception ex)
             {
-                RetVal = -10003;
+                RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
                 _dataManager.SetLog(string.Format("[XGemDB_Exception] Write {0} Error. Error Message : {1}", table, ex.Message));
             }
             finally
@@ -119,7 +119,7 @@ namespace IxveTro.Database
             }
             catch (Exception ex)
             {
-                RetVal = -10003;
+                RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
                 _dataManager.SetLog(string.Format("[XGemDB_Exception] Read {0} Error. Error Message : {1}", table, ex.Message));
             }
             finally

@@ -68,7 +68,7 @@ namespace IxveTro.Database
 			}
 			catch (Exception ex)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				_dataManager.SetLog(string.Format("[XGemDB_Exception] Read Unit Error. Error Message : {0}", ex.Message));
 			}
 			finally
@@ -160,12 +160,12 @@ namespace IxveTro.Database
 				}
 				else
 				{
-					RetVal = -10003;
+					RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				}
 			}
 			catch (Exception ex)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				_dataManager.SetLog(string.Format("[XGemDB_Exception] Write Unit Error. Error Message : {0}", ex.Message));
 			}
 			finally 
@@ -431,7 +431,7 @@ namespace IxveTro.Database
 			}
 			catch(Exception)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 			}
 			finally
 			{
@@ -627,12 +627,12 @@ namespace IxveTro.Database
 				}
 				else
 				{
-					RetVal = -10003;
+					RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				}
 			}
 			catch(Exception)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 			}
 			finally 
 			{
@@ -867,12 +867,12 @@ namespace IxveTro.Database
 				}
 				else
 				{
-					RetVal = -10003;
+					RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				}
 			}
 			catch(Exception)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 			}
 			finally 
 			{
@@ -940,7 +940,7 @@ namespace IxveTro.Database
 			}
 			catch (Exception Ex)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				_dataManager.SetLog(string.Format("[XGemDB_Exception] Read Alarm Error. Error Message : {0}", Ex.Message));
 			}
 			finally
@@ -1030,12 +1030,12 @@ namespace IxveTro.Database
 				}
 				else
 				{
-					RetVal = -10003;
+					RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				}
 			}
 			catch (Exception)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 			}
 			finally
 			{
@@ -1135,7 +1135,7 @@ namespace IxveTro.Database
 			}
 			catch (Exception Ex)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				_dataManager.SetLog(string.Format("[XGemDB_Exception] Read RPTID Error. Error Message : {0}", Ex.Message));
 			}
 			finally
@@ -1232,12 +1232,12 @@ namespace IxveTro.Database
 				}
 				else
 				{
-					RetVal = -10003;
+					RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				}
 			}
 			catch (Exception)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 			}
 			finally
 			{
@@ -1412,7 +1412,7 @@ namespace IxveTro.Database
 			}
 			catch(Exception Ex)
 			{
-				RetVal = -10003;
+				RetVal = (int)eXADO_ERROR.eERR_EXCEPTION;
 				_dataManager.SetLog(string.Format("[XGemDB_Exception] Read CEID Error. Error Message : {0}", Ex.Message));
 			}
 			finally

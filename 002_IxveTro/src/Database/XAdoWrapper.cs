@@ -483,7 +483,7 @@ namespace IxveTro.Database
                 string strLog = "GetColumnCount() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nColumnCount    = -10003;
+                nColumnCount    = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg   = sysExp.Message;
 
@@ -806,7 +806,7 @@ namespace IxveTro.Database
                               + ", CommandText=" + strSQLString;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -878,7 +878,7 @@ namespace IxveTro.Database
                               + ", CommandText=" + strSQLString;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -988,7 +988,7 @@ namespace IxveTro.Database
                 string strLog = "InitSP() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1034,7 +1034,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamInput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1072,7 +1072,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamInput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1111,7 +1111,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamInput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1149,7 +1149,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamInput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1191,7 +1191,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamOutput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1229,7 +1229,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamOutput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1268,7 +1268,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamOutput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1306,7 +1306,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamOutput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1348,7 +1348,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPReturnValue(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1386,7 +1386,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPReturnValue() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1425,7 +1425,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPReturnValue(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1463,7 +1463,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPReturnValue() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1527,7 +1527,7 @@ namespace IxveTro.Database
                 string strLog = "GetSPParamOutput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1589,7 +1589,7 @@ namespace IxveTro.Database
                 string strLog = "GetSPReturnValue() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1657,7 +1657,7 @@ namespace IxveTro.Database
 
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1729,7 +1729,7 @@ namespace IxveTro.Database
 
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1788,7 +1788,7 @@ namespace IxveTro.Database
                 string strLog = "InitCmd() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1828,7 +1828,7 @@ namespace IxveTro.Database
                 string strLog = "SetParamInput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1866,7 +1866,7 @@ namespace IxveTro.Database
                 string strLog = "SetParamInput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1905,7 +1905,7 @@ namespace IxveTro.Database
                 string strLog = "SetParamInput(size) Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
@@ -1947,7 +1947,7 @@ namespace IxveTro.Database
                 string strLog = "SetSPParamInput() Source=" + sysExp.Source + ", Message=" + sysExp.Message;
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
             }
@@ -2072,7 +2072,7 @@ namespace IxveTro.Database
 
                 SetXLog(strLog);
 
-                nResult = -10003;
+                nResult = (int)eXADO_ERROR.eERR_EXCEPTION;
 
                 m_sLastErrMsg = sysExp.Message;
 
