@@ -16,12 +16,12 @@ namespace XGEM300PRO.Library
 			// adds and removes therefore cannot lose each other's read-modify-write of the field.
 			// Any other code that locks this same instance waits on the same monitor.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atq = (OnCMSReqCancelCarrierAtPort)Delegate.Combine(atq, value); }
+			add { m_evCMSReqCancelCarrierAtPort = (OnCMSReqCancelCarrierAtPort)Delegate.Combine(m_evCMSReqCancelCarrierAtPort, value); }
 			// Delegate.Remove takes out only the last matching occurrence, so a handler added
 			// twice stays subscribed once. Removing a handler that was never added leaves the list
 			// unchanged, and removing the only one sets the field back to null.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atq = (OnCMSReqCancelCarrierAtPort)Delegate.Remove(atq, value); }
+			remove { m_evCMSReqCancelCarrierAtPort = (OnCMSReqCancelCarrierAtPort)Delegate.Remove(m_evCMSReqCancelCarrierAtPort, value); }
 		}
 		/// <summary>
 		/// With no subscribers this does nothing. Raising does not take the add/remove monitor, so
@@ -33,7 +33,7 @@ namespace XGEM300PRO.Library
 			// null check and the call cannot leave a null to invoke. The local holds the list as
 			// it was at this moment, so a handler added or removed while handlers run does not
 			// change who is called this time.
-			OnCMSReqCancelCarrierAtPort h = atq;
+			OnCMSReqCancelCarrierAtPort h = m_evCMSReqCancelCarrierAtPort;
 			if (h != null) {
 				// If a handler throws, the handlers after it are skipped and the exception
 				// propagates out of this method to its caller.
@@ -45,13 +45,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCancelCarrierOut OnCMSReqCancelCarrierOut
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atr = (OnCMSReqCancelCarrierOut)Delegate.Combine(atr, value); }
+			add { m_evCMSReqCancelCarrierOut = (OnCMSReqCancelCarrierOut)Delegate.Combine(m_evCMSReqCancelCarrierOut, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atr = (OnCMSReqCancelCarrierOut)Delegate.Remove(atr, value); }
+			remove { m_evCMSReqCancelCarrierOut = (OnCMSReqCancelCarrierOut)Delegate.Remove(m_evCMSReqCancelCarrierOut, value); }
 		}
 		protected void raise_OnCMSReqCancelCarrierOut(long value0, string value1)
 		{
-			OnCMSReqCancelCarrierOut h = atr;
+			OnCMSReqCancelCarrierOut h = m_evCMSReqCancelCarrierOut;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -61,13 +61,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCarrierIn OnCMSReqCarrierIn
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ats = (OnCMSReqCarrierIn)Delegate.Combine(ats, value); }
+			add { m_evCMSReqCarrierIn = (OnCMSReqCarrierIn)Delegate.Combine(m_evCMSReqCarrierIn, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ats = (OnCMSReqCarrierIn)Delegate.Remove(ats, value); }
+			remove { m_evCMSReqCarrierIn = (OnCMSReqCarrierIn)Delegate.Remove(m_evCMSReqCarrierIn, value); }
 		}
 		protected void raise_OnCMSReqCarrierIn(long value0, string value1, string value2)
 		{
-			OnCMSReqCarrierIn h = ats;
+			OnCMSReqCarrierIn h = m_evCMSReqCarrierIn;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -77,13 +77,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCarrierOut OnCMSReqCarrierOut
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { att = (OnCMSReqCarrierOut)Delegate.Combine(att, value); }
+			add { m_evCMSReqCarrierOut = (OnCMSReqCarrierOut)Delegate.Combine(m_evCMSReqCarrierOut, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { att = (OnCMSReqCarrierOut)Delegate.Remove(att, value); }
+			remove { m_evCMSReqCarrierOut = (OnCMSReqCarrierOut)Delegate.Remove(m_evCMSReqCarrierOut, value); }
 		}
 		protected void raise_OnCMSReqCarrierOut(long value0, string value1, string value2)
 		{
-			OnCMSReqCarrierOut h = att;
+			OnCMSReqCarrierOut h = m_evCMSReqCarrierOut;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -93,13 +93,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCarrierRelease OnCMSReqCarrierRelease
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atu = (OnCMSReqCarrierRelease)Delegate.Combine(atu, value); }
+			add { m_evCMSReqCarrierRelease = (OnCMSReqCarrierRelease)Delegate.Combine(m_evCMSReqCarrierRelease, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atu = (OnCMSReqCarrierRelease)Delegate.Remove(atu, value); }
+			remove { m_evCMSReqCarrierRelease = (OnCMSReqCarrierRelease)Delegate.Remove(m_evCMSReqCarrierRelease, value); }
 		}
 		protected void raise_OnCMSReqCarrierRelease(long value0, string value1, string value2)
 		{
-			OnCMSReqCarrierRelease h = atu;
+			OnCMSReqCarrierRelease h = m_evCMSReqCarrierRelease;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -109,9 +109,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCarrierTagReadData OnCMSReqCarrierTagReadData
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atv = (OnCMSReqCarrierTagReadData)Delegate.Combine(atv, value); }
+			add { m_evCMSReqCarrierTagReadData = (OnCMSReqCarrierTagReadData)Delegate.Combine(m_evCMSReqCarrierTagReadData, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atv = (OnCMSReqCarrierTagReadData)Delegate.Remove(atv, value); }
+			remove { m_evCMSReqCarrierTagReadData = (OnCMSReqCarrierTagReadData)Delegate.Remove(m_evCMSReqCarrierTagReadData, value); }
 		}
 		protected void raise_OnCMSReqCarrierTagReadData(
 			long value0,
@@ -120,7 +120,7 @@ namespace XGEM300PRO.Library
 			string value3,
 			long value4)
 		{
-			OnCMSReqCarrierTagReadData h = atv;
+			OnCMSReqCarrierTagReadData h = m_evCMSReqCarrierTagReadData;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4);
 			}
@@ -130,9 +130,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqCarrierTagWriteData OnCMSReqCarrierTagWriteData
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atw = (OnCMSReqCarrierTagWriteData)Delegate.Combine(atw, value); }
+			add { m_evCMSReqCarrierTagWriteData = (OnCMSReqCarrierTagWriteData)Delegate.Combine(m_evCMSReqCarrierTagWriteData, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atw = (OnCMSReqCarrierTagWriteData)Delegate.Remove(atw, value); }
+			remove { m_evCMSReqCarrierTagWriteData = (OnCMSReqCarrierTagWriteData)Delegate.Remove(m_evCMSReqCarrierTagWriteData, value); }
 		}
 		protected void raise_OnCMSReqCarrierTagWriteData(
 			long value0,
@@ -142,7 +142,7 @@ namespace XGEM300PRO.Library
 			long value4,
 			string value5)
 		{
-			OnCMSReqCarrierTagWriteData h = atw;
+			OnCMSReqCarrierTagWriteData h = m_evCMSReqCarrierTagWriteData;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5);
 			}
@@ -152,9 +152,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqChangeAccess OnCMSReqChangeAccess
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atx = (OnCMSReqChangeAccess)Delegate.Combine(atx, value); }
+			add { m_evCMSReqChangeAccess = (OnCMSReqChangeAccess)Delegate.Combine(m_evCMSReqChangeAccess, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atx = (OnCMSReqChangeAccess)Delegate.Remove(atx, value); }
+			remove { m_evCMSReqChangeAccess = (OnCMSReqChangeAccess)Delegate.Remove(m_evCMSReqChangeAccess, value); }
 		}
 		/// <summary>
 		/// The same array instance is passed to every handler. A change one handler makes to its
@@ -162,7 +162,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		protected void raise_OnCMSReqChangeAccess(long value0, long value1, long value2, string[] value3)
 		{
-			OnCMSReqChangeAccess h = atx;
+			OnCMSReqChangeAccess h = m_evCMSReqChangeAccess;
 			if (h != null) {
 				h(value0, value1, value2, value3);
 			}
@@ -172,13 +172,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReqChangeServiceStatus OnCMSReqChangeServiceStatus
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aty = (OnCMSReqChangeServiceStatus)Delegate.Combine(aty, value); }
+			add { m_evCMSReqChangeServiceStatus = (OnCMSReqChangeServiceStatus)Delegate.Combine(m_evCMSReqChangeServiceStatus, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aty = (OnCMSReqChangeServiceStatus)Delegate.Remove(aty, value); }
+			remove { m_evCMSReqChangeServiceStatus = (OnCMSReqChangeServiceStatus)Delegate.Remove(m_evCMSReqChangeServiceStatus, value); }
 		}
 		protected void raise_OnCMSReqChangeServiceStatus(long value0, string value1, long value2)
 		{
-			OnCMSReqChangeServiceStatus h = aty;
+			OnCMSReqChangeServiceStatus h = m_evCMSReqChangeServiceStatus;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -188,13 +188,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSReservationStateChanged OnCMSReservationStateChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { atz = (OnCMSReservationStateChanged)Delegate.Combine(atz, value); }
+			add { m_evCMSReservationStateChanged = (OnCMSReservationStateChanged)Delegate.Combine(m_evCMSReservationStateChanged, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { atz = (OnCMSReservationStateChanged)Delegate.Remove(atz, value); }
+			remove { m_evCMSReservationStateChanged = (OnCMSReservationStateChanged)Delegate.Remove(m_evCMSReservationStateChanged, value); }
 		}
 		protected void raise_OnCMSReservationStateChanged(string value0, long value1)
 		{
-			OnCMSReservationStateChanged h = atz;
+			OnCMSReservationStateChanged h = m_evCMSReservationStateChanged;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -204,13 +204,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspBind OnCMSRspBind
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aua = (OnCMSRspBind)Delegate.Combine(aua, value); }
+			add { m_evCMSRspBind = (OnCMSRspBind)Delegate.Combine(m_evCMSRspBind, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aua = (OnCMSRspBind)Delegate.Remove(aua, value); }
+			remove { m_evCMSRspBind = (OnCMSRspBind)Delegate.Remove(m_evCMSRspBind, value); }
 		}
 		protected void raise_OnCMSRspBind(string value0, string value1, long value2)
 		{
-			OnCMSRspBind h = aua;
+			OnCMSRspBind h = m_evCMSRspBind;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -220,13 +220,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspCancelBind OnCMSRspCancelBind
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aub = (OnCMSRspCancelBind)Delegate.Combine(aub, value); }
+			add { m_evCMSRspCancelBind = (OnCMSRspCancelBind)Delegate.Combine(m_evCMSRspCancelBind, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aub = (OnCMSRspCancelBind)Delegate.Remove(aub, value); }
+			remove { m_evCMSRspCancelBind = (OnCMSRspCancelBind)Delegate.Remove(m_evCMSRspCancelBind, value); }
 		}
 		protected void raise_OnCMSRspCancelBind(string value0, string value1, long value2)
 		{
-			OnCMSRspCancelBind h = aub;
+			OnCMSRspCancelBind h = m_evCMSRspCancelBind;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -236,13 +236,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspCancelCarrier OnCMSRspCancelCarrier
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auc = (OnCMSRspCancelCarrier)Delegate.Combine(auc, value); }
+			add { m_evCMSRspCancelCarrier = (OnCMSRspCancelCarrier)Delegate.Combine(m_evCMSRspCancelCarrier, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auc = (OnCMSRspCancelCarrier)Delegate.Remove(auc, value); }
+			remove { m_evCMSRspCancelCarrier = (OnCMSRspCancelCarrier)Delegate.Remove(m_evCMSRspCancelCarrier, value); }
 		}
 		protected void raise_OnCMSRspCancelCarrier(string value0, string value1, long value2)
 		{
-			OnCMSRspCancelCarrier h = auc;
+			OnCMSRspCancelCarrier h = m_evCMSRspCancelCarrier;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -252,13 +252,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspCarrierIn OnCMSRspCarrierIn
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aud = (OnCMSRspCarrierIn)Delegate.Combine(aud, value); }
+			add { m_evCMSRspCarrierIn = (OnCMSRspCarrierIn)Delegate.Combine(m_evCMSRspCarrierIn, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aud = (OnCMSRspCarrierIn)Delegate.Remove(aud, value); }
+			remove { m_evCMSRspCarrierIn = (OnCMSRspCarrierIn)Delegate.Remove(m_evCMSRspCarrierIn, value); }
 		}
 		protected void raise_OnCMSRspCarrierIn(string value0, string value1, long value2)
 		{
-			OnCMSRspCarrierIn h = aud;
+			OnCMSRspCarrierIn h = m_evCMSRspCarrierIn;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -268,13 +268,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspCarrierOut OnCMSRspCarrierOut
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aue = (OnCMSRspCarrierOut)Delegate.Combine(aue, value); }
+			add { m_evCMSRspCarrierOut = (OnCMSRspCarrierOut)Delegate.Combine(m_evCMSRspCarrierOut, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aue = (OnCMSRspCarrierOut)Delegate.Remove(aue, value); }
+			remove { m_evCMSRspCarrierOut = (OnCMSRspCarrierOut)Delegate.Remove(m_evCMSRspCarrierOut, value); }
 		}
 		protected void raise_OnCMSRspCarrierOut(string value0, string value1, long value2)
 		{
-			OnCMSRspCarrierOut h = aue;
+			OnCMSRspCarrierOut h = m_evCMSRspCarrierOut;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -284,13 +284,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspCarrierReCreate OnCMSRspCarrierReCreate
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auf = (OnCMSRspCarrierReCreate)Delegate.Combine(auf, value); }
+			add { m_evCMSRspCarrierReCreate = (OnCMSRspCarrierReCreate)Delegate.Combine(m_evCMSRspCarrierReCreate, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auf = (OnCMSRspCarrierReCreate)Delegate.Remove(auf, value); }
+			remove { m_evCMSRspCarrierReCreate = (OnCMSRspCarrierReCreate)Delegate.Remove(m_evCMSRspCarrierReCreate, value); }
 		}
 		protected void raise_OnCMSRspCarrierReCreate(string value0, string value1, long value2)
 		{
-			OnCMSRspCarrierReCreate h = auf;
+			OnCMSRspCarrierReCreate h = m_evCMSRspCarrierReCreate;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -300,13 +300,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspChangeAccess OnCMSRspChangeAccess
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aug = (OnCMSRspChangeAccess)Delegate.Combine(aug, value); }
+			add { m_evCMSRspChangeAccess = (OnCMSRspChangeAccess)Delegate.Combine(m_evCMSRspChangeAccess, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aug = (OnCMSRspChangeAccess)Delegate.Remove(aug, value); }
+			remove { m_evCMSRspChangeAccess = (OnCMSRspChangeAccess)Delegate.Remove(m_evCMSRspChangeAccess, value); }
 		}
 		protected void raise_OnCMSRspChangeAccess(long value0, string value1, long value2)
 		{
-			OnCMSRspChangeAccess h = aug;
+			OnCMSRspChangeAccess h = m_evCMSRspChangeAccess;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -316,13 +316,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspChangeServiceStatus OnCMSRspChangeServiceStatus
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auh = (OnCMSRspChangeServiceStatus)Delegate.Combine(auh, value); }
+			add { m_evCMSRspChangeServiceStatus = (OnCMSRspChangeServiceStatus)Delegate.Combine(m_evCMSRspChangeServiceStatus, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auh = (OnCMSRspChangeServiceStatus)Delegate.Remove(auh, value); }
+			remove { m_evCMSRspChangeServiceStatus = (OnCMSRspChangeServiceStatus)Delegate.Remove(m_evCMSRspChangeServiceStatus, value); }
 		}
 		protected void raise_OnCMSRspChangeServiceStatus(string value0, long value1, long value2)
 		{
-			OnCMSRspChangeServiceStatus h = auh;
+			OnCMSRspChangeServiceStatus h = m_evCMSRspChangeServiceStatus;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -332,9 +332,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSRspProceedCarrier OnCMSRspProceedCarrier
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aui = (OnCMSRspProceedCarrier)Delegate.Combine(aui, value); }
+			add { m_evCMSRspProceedCarrier = (OnCMSRspProceedCarrier)Delegate.Combine(m_evCMSRspProceedCarrier, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aui = (OnCMSRspProceedCarrier)Delegate.Remove(aui, value); }
+			remove { m_evCMSRspProceedCarrier = (OnCMSRspProceedCarrier)Delegate.Remove(m_evCMSRspProceedCarrier, value); }
 		}
 		/// <summary>
 		/// Both arrays are handed on as they are to each handler. Nothing here checks them for null
@@ -349,7 +349,7 @@ namespace XGEM300PRO.Library
 			string value5,
 			long value6)
 		{
-			OnCMSRspProceedCarrier h = aui;
+			OnCMSRspProceedCarrier h = m_evCMSRspProceedCarrier;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5, value6);
 			}
@@ -359,9 +359,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSServiceReceived OnCMSServiceReceived
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auj = (OnCMSServiceReceived)Delegate.Combine(auj, value); }
+			add { m_evCMSServiceReceived = (OnCMSServiceReceived)Delegate.Combine(m_evCMSServiceReceived, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auj = (OnCMSServiceReceived)Delegate.Remove(auj, value); }
+			remove { m_evCMSServiceReceived = (OnCMSServiceReceived)Delegate.Remove(m_evCMSServiceReceived, value); }
 		}
 		/// <summary>
 		/// Null strings and null arrays are forwarded unchanged. Each handler has to cope with them
@@ -377,7 +377,7 @@ namespace XGEM300PRO.Library
 			string[] value6,
 			string value7)
 		{
-			OnCMSServiceReceived h = auj;
+			OnCMSServiceReceived h = m_evCMSServiceReceived;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5, value6, value7);
 			}
@@ -387,13 +387,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSSlotMapStatusChanged OnCMSSlotMapStatusChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auk = (OnCMSSlotMapStatusChanged)Delegate.Combine(auk, value); }
+			add { m_evCMSSlotMapStatusChanged = (OnCMSSlotMapStatusChanged)Delegate.Combine(m_evCMSSlotMapStatusChanged, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auk = (OnCMSSlotMapStatusChanged)Delegate.Remove(auk, value); }
+			remove { m_evCMSSlotMapStatusChanged = (OnCMSSlotMapStatusChanged)Delegate.Remove(m_evCMSSlotMapStatusChanged, value); }
 		}
 		protected void raise_OnCMSSlotMapStatusChanged(string value0, long value1, string value2)
 		{
-			OnCMSSlotMapStatusChanged h = auk;
+			OnCMSSlotMapStatusChanged h = m_evCMSSlotMapStatusChanged;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -403,9 +403,9 @@ namespace XGEM300PRO.Library
 		public event OnCMSSlotMapVerifyDisplay OnCMSSlotMapVerifyDisplay
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aul = (OnCMSSlotMapVerifyDisplay)Delegate.Combine(aul, value); }
+			add { m_evCMSSlotMapVerifyDisplay = (OnCMSSlotMapVerifyDisplay)Delegate.Combine(m_evCMSSlotMapVerifyDisplay, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aul = (OnCMSSlotMapVerifyDisplay)Delegate.Remove(aul, value); }
+			remove { m_evCMSSlotMapVerifyDisplay = (OnCMSSlotMapVerifyDisplay)Delegate.Remove(m_evCMSSlotMapVerifyDisplay, value); }
 		}
 		protected void raise_OnCMSSlotMapVerifyDisplay(
 			string value0,
@@ -415,7 +415,7 @@ namespace XGEM300PRO.Library
 			string value4,
 			long value5)
 		{
-			OnCMSSlotMapVerifyDisplay h = aul;
+			OnCMSSlotMapVerifyDisplay h = m_evCMSSlotMapVerifyDisplay;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5);
 			}
@@ -425,13 +425,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSSubstrateCountChanged OnCMSSubstrateCountChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aum = (OnCMSSubstrateCountChanged)Delegate.Combine(aum, value); }
+			add { m_evCMSSubstrateCountChanged = (OnCMSSubstrateCountChanged)Delegate.Combine(m_evCMSSubstrateCountChanged, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aum = (OnCMSSubstrateCountChanged)Delegate.Remove(aum, value); }
+			remove { m_evCMSSubstrateCountChanged = (OnCMSSubstrateCountChanged)Delegate.Remove(m_evCMSSubstrateCountChanged, value); }
 		}
 		protected void raise_OnCMSSubstrateCountChanged(string value0, long value1)
 		{
-			OnCMSSubstrateCountChanged h = aum;
+			OnCMSSubstrateCountChanged h = m_evCMSSubstrateCountChanged;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -441,13 +441,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSTransferStateChanged OnCMSTransferStateChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aun = (OnCMSTransferStateChanged)Delegate.Combine(aun, value); }
+			add { m_evCMSTransferStateChanged = (OnCMSTransferStateChanged)Delegate.Combine(m_evCMSTransferStateChanged, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aun = (OnCMSTransferStateChanged)Delegate.Remove(aun, value); }
+			remove { m_evCMSTransferStateChanged = (OnCMSTransferStateChanged)Delegate.Remove(m_evCMSTransferStateChanged, value); }
 		}
 		protected void raise_OnCMSTransferStateChanged(string value0, long value1)
 		{
-			OnCMSTransferStateChanged h = aun;
+			OnCMSTransferStateChanged h = m_evCMSTransferStateChanged;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -457,13 +457,13 @@ namespace XGEM300PRO.Library
 		public event OnCMSUsageChanged OnCMSUsageChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auo = (OnCMSUsageChanged)Delegate.Combine(auo, value); }
+			add { m_evCMSUsageChanged = (OnCMSUsageChanged)Delegate.Combine(m_evCMSUsageChanged, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auo = (OnCMSUsageChanged)Delegate.Remove(auo, value); }
+			remove { m_evCMSUsageChanged = (OnCMSUsageChanged)Delegate.Remove(m_evCMSUsageChanged, value); }
 		}
 		protected void raise_OnCMSUsageChanged(string value0, string value1)
 		{
-			OnCMSUsageChanged h = auo;
+			OnCMSUsageChanged h = m_evCMSUsageChanged;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -477,9 +477,9 @@ namespace XGEM300PRO.Library
 		public event OnPJCreated OnPJCreated
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aup = (OnPJCreated)Delegate.Combine(aup, value); }
+			add { m_evPJCreated = (OnPJCreated)Delegate.Combine(m_evPJCreated, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aup = (OnPJCreated)Delegate.Remove(aup, value); }
+			remove { m_evPJCreated = (OnPJCreated)Delegate.Remove(m_evPJCreated, value); }
 		}
 		protected void raise_OnPJCreated(
 			string value0,
@@ -497,7 +497,7 @@ namespace XGEM300PRO.Library
 		{
 			// With twelve positional arguments, a swap between two long or two string[] parameters
 			// still compiles. Keep the order in step with the OnPJCreated delegate.
-			OnPJCreated h = aup;
+			OnPJCreated h = m_evPJCreated;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5, value6, value7, value8, value9, value10, value11);
 			}
@@ -507,9 +507,9 @@ namespace XGEM300PRO.Library
 		public event OnPJCreatedEx OnPJCreatedEx
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auq = (OnPJCreatedEx)Delegate.Combine(auq, value); }
+			add { m_evPJCreatedEx = (OnPJCreatedEx)Delegate.Combine(m_evPJCreatedEx, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auq = (OnPJCreatedEx)Delegate.Remove(auq, value); }
+			remove { m_evPJCreatedEx = (OnPJCreatedEx)Delegate.Remove(m_evPJCreatedEx, value); }
 		}
 		/// <summary>
 		/// The parameter list matches raise_OnPJCreated except the last one, which is long[] here
@@ -529,7 +529,7 @@ namespace XGEM300PRO.Library
 			string[] value10,
 			long[] value11)
 		{
-			OnPJCreatedEx h = auq;
+			OnPJCreatedEx h = m_evPJCreatedEx;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4, value5, value6, value7, value8, value9, value10, value11);
 			}
@@ -539,16 +539,16 @@ namespace XGEM300PRO.Library
 		public event OnPJDeleted OnPJDeleted
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aur = (OnPJDeleted)Delegate.Combine(aur, value); }
+			add { m_evPJDeleted = (OnPJDeleted)Delegate.Combine(m_evPJDeleted, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aur = (OnPJDeleted)Delegate.Remove(aur, value); }
+			remove { m_evPJDeleted = (OnPJDeleted)Delegate.Remove(m_evPJDeleted, value); }
 		}
 		/// <summary>
 		/// Only the single string goes to the handlers, and null is passed through unchanged.
 		/// </summary>
 		protected void raise_OnPJDeleted(string value0)
 		{
-			OnPJDeleted h = aur;
+			OnPJDeleted h = m_evPJDeleted;
 			if (h != null) {
 				h(value0);
 			}
@@ -558,13 +558,13 @@ namespace XGEM300PRO.Library
 		public event OnPJManualStartDisplay OnPJManualStartDisplay
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aus = (OnPJManualStartDisplay)Delegate.Combine(aus, value); }
+			add { m_evPJManualStartDisplay = (OnPJManualStartDisplay)Delegate.Combine(m_evPJManualStartDisplay, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aus = (OnPJManualStartDisplay)Delegate.Remove(aus, value); }
+			remove { m_evPJManualStartDisplay = (OnPJManualStartDisplay)Delegate.Remove(m_evPJManualStartDisplay, value); }
 		}
 		protected void raise_OnPJManualStartDisplay(string value0)
 		{
-			OnPJManualStartDisplay h = aus;
+			OnPJManualStartDisplay h = m_evPJManualStartDisplay;
 			if (h != null) {
 				h(value0);
 			}
@@ -574,13 +574,13 @@ namespace XGEM300PRO.Library
 		public event OnPJReqCommand OnPJReqCommand
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aut = (OnPJReqCommand)Delegate.Combine(aut, value); }
+			add { m_evPJReqCommand = (OnPJReqCommand)Delegate.Combine(m_evPJReqCommand, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aut = (OnPJReqCommand)Delegate.Remove(aut, value); }
+			remove { m_evPJReqCommand = (OnPJReqCommand)Delegate.Remove(m_evPJReqCommand, value); }
 		}
 		protected void raise_OnPJReqCommand(long value0, string value1, long value2)
 		{
-			OnPJReqCommand h = aut;
+			OnPJReqCommand h = m_evPJReqCommand;
 			if (h != null) {
 				h(value0, value1, value2);
 			}
@@ -590,13 +590,13 @@ namespace XGEM300PRO.Library
 		public event OnPJReqSetMtrlOrder OnPJReqSetMtrlOrder
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auu = (OnPJReqSetMtrlOrder)Delegate.Combine(auu, value); }
+			add { m_evPJReqSetMtrlOrder = (OnPJReqSetMtrlOrder)Delegate.Combine(m_evPJReqSetMtrlOrder, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auu = (OnPJReqSetMtrlOrder)Delegate.Remove(auu, value); }
+			remove { m_evPJReqSetMtrlOrder = (OnPJReqSetMtrlOrder)Delegate.Remove(m_evPJReqSetMtrlOrder, value); }
 		}
 		protected void raise_OnPJReqSetMtrlOrder(long value0, long value1)
 		{
-			OnPJReqSetMtrlOrder h = auu;
+			OnPJReqSetMtrlOrder h = m_evPJReqSetMtrlOrder;
 			if (h != null) {
 				h(value0, value1);
 			}
@@ -606,13 +606,13 @@ namespace XGEM300PRO.Library
 		public event OnPJReqSetRecipeVariable OnPJReqSetRecipeVariable
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auv = (OnPJReqSetRecipeVariable)Delegate.Combine(auv, value); }
+			add { m_evPJReqSetRecipeVariable = (OnPJReqSetRecipeVariable)Delegate.Combine(m_evPJReqSetRecipeVariable, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auv = (OnPJReqSetRecipeVariable)Delegate.Remove(auv, value); }
+			remove { m_evPJReqSetRecipeVariable = (OnPJReqSetRecipeVariable)Delegate.Remove(m_evPJReqSetRecipeVariable, value); }
 		}
 		protected void raise_OnPJReqSetRecipeVariable(long value0, string value1, long value2, string[] value3, string[] value4)
 		{
-			OnPJReqSetRecipeVariable h = auv;
+			OnPJReqSetRecipeVariable h = m_evPJReqSetRecipeVariable;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4);
 			}
@@ -626,9 +626,9 @@ namespace XGEM300PRO.Library
 		public event OnPJReqSetRecipeVariableEx OnPJReqSetRecipeVariableEx
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { auw = (OnPJReqSetRecipeVariableEx)Delegate.Combine(auw, value); }
+			add { m_evPJReqSetRecipeVariableEx = (OnPJReqSetRecipeVariableEx)Delegate.Combine(m_evPJReqSetRecipeVariableEx, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { auw = (OnPJReqSetRecipeVariableEx)Delegate.Remove(auw, value); }
+			remove { m_evPJReqSetRecipeVariableEx = (OnPJReqSetRecipeVariableEx)Delegate.Remove(m_evPJReqSetRecipeVariableEx, value); }
 		}
 		/// <summary>
 		/// This differs from raise_OnPJReqSetRecipeVariable only in the last argument, which is
@@ -636,7 +636,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		protected void raise_OnPJReqSetRecipeVariableEx(long value0, string value1, long value2, string[] value3, long[] value4)
 		{
-			OnPJReqSetRecipeVariableEx h = auw;
+			OnPJReqSetRecipeVariableEx h = m_evPJReqSetRecipeVariableEx;
 			if (h != null) {
 				h(value0, value1, value2, value3, value4);
 			}
@@ -646,9 +646,9 @@ namespace XGEM300PRO.Library
 		public event OnPJReqSetStartMethod OnPJReqSetStartMethod
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { aux = (OnPJReqSetStartMethod)Delegate.Combine(aux, value); }
+			add { m_evPJReqSetStartMethod = (OnPJReqSetStartMethod)Delegate.Combine(m_evPJReqSetStartMethod, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { aux = (OnPJReqSetStartMethod)Delegate.Remove(aux, value); }
+			remove { m_evPJReqSetStartMethod = (OnPJReqSetStartMethod)Delegate.Remove(m_evPJReqSetStartMethod, value); }
 		}
 		/// <summary>
 		/// The array sits between two long arguments. Handlers receive it exactly as given,
@@ -656,7 +656,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		protected void raise_OnPJReqSetStartMethod(long value0, long value1, string[] value2, long value3)
 		{
-			OnPJReqSetStartMethod h = aux;
+			OnPJReqSetStartMethod h = m_evPJReqSetStartMethod;
 			if (h != null) {
 				h(value0, value1, value2, value3);
 			}

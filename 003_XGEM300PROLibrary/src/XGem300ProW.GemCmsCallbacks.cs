@@ -449,7 +449,7 @@ namespace XGEM300PRO.Library {
         }
 
         private void Fire_GEMRspPPEx(string sPpid, string sRecipePath) {
-            OnGEMRspPPEx onGEMRspPPEx = this.asi;
+            OnGEMRspPPEx onGEMRspPPEx = this.m_evGEMRspPPEx;
             if (onGEMRspPPEx != null) {
                 onGEMRspPPEx(sPpid, sRecipePath);
             }
@@ -492,7 +492,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num5 < num4);
             }
-            OnGEMRspPPFmt onGEMRspPPFmt = this.asj;
+            OnGEMRspPPFmt onGEMRspPPFmt = this.m_evGEMRspPPFmt;
             if (onGEMRspPPFmt != null) {
                 onGEMRspPPFmt(sPpid, sMdln, sSoftRev, num2, strArray, numArray, strArray2);
             }
@@ -537,7 +537,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (num2 < num4);
             }
-            OnGEMRspPPFmt2 onGEMRspPPFmt = this.ask;
+            OnGEMRspPPFmt2 onGEMRspPPFmt = this.m_evGEMRspPPFmt2;
             if (onGEMRspPPFmt != null) {
                 // nCount, not num2, carries the command-code count here, because num2 was reused
                 // as a loop index above.
@@ -546,56 +546,56 @@ namespace XGEM300PRO.Library {
         }
 
         private void Fire_GEMRspPPFmtSend(string sPpid, int nResult) {
-            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.asl;
+            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.m_evGEMRspPPFmtSend;
             if (onGEMRspPPFmtSend != null) {
                 onGEMRspPPFmtSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPFmtVerification(string sPpid, int nResult) {
-            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.asm;
+            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.m_evGEMRspPPFmtVerification;
             if (onGEMRspPPFmtVerification != null) {
                 onGEMRspPPFmtVerification(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPLoadInquire(string sPpid, int nResult) {
-            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.asn;
+            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.m_evGEMRspPPLoadInquire;
             if (onGEMRspPPLoadInquire != null) {
                 onGEMRspPPLoadInquire(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPSend(string sPpid, int nResult) {
-            OnGEMRspPPSend onGEMRspPPSend = this.aso;
+            OnGEMRspPPSend onGEMRspPPSend = this.m_evGEMRspPPSend;
             if (onGEMRspPPSend != null) {
                 onGEMRspPPSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMRspPPSendEx(string sPpid, string sRecipePath, int nResult) {
-            OnGEMRspPPSendEx onGEMRspPPSendEx = this.asp;
+            OnGEMRspPPSendEx onGEMRspPPSendEx = this.m_evGEMRspPPSendEx;
             if (onGEMRspPPSendEx != null) {
                 onGEMRspPPSendEx(sPpid, sRecipePath, nResult);
             }
         }
 
         private void Fire_GEMSecondaryMsgReceived(int nS, int nF, int nSysbyte, string sParam1, string sParam2, string sParam3) {
-            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.asq;
+            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.m_evGEMSecondaryMsgReceived;
             if (onGEMSecondaryMsgReceived != null) {
                 onGEMSecondaryMsgReceived(nS, nF, nSysbyte, sParam1, sParam2, sParam3);
             }
         }
 
         private void Fire_GEMSpoolStateChanged(int nState, int nLoadState, int nUnloadState, string sFullTime, int nMaxTransmit, int nMsgNum, int nTotalNum, int nTransmitFail) {
-            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.asr;
+            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.m_evGEMSpoolStateChanged;
             if (onGEMSpoolStateChanged != null) {
                 onGEMSpoolStateChanged(nState, nLoadState, nUnloadState, sFullTime, nMaxTransmit, nMsgNum, nTotalNum, nTransmitFail);
             }
         }
 
         private void Fire_GEMTerminalMessage(int nTid, string sMsg) {
-            OnGEMTerminalMessage onGEMTerminalMessage = this.ass;
+            OnGEMTerminalMessage onGEMTerminalMessage = this.m_evGEMTerminalMessage;
             if (onGEMTerminalMessage != null) {
                 onGEMTerminalMessage(nTid, sMsg);
             }
@@ -614,70 +614,70 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.ast;
+            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.m_evGEMTerminalMultiMessage;
             if (onGEMTerminalMultiMessage != null) {
                 onGEMTerminalMultiMessage(nTid, num2, strArray);
             }
         }
 
         private void Fire_SECSMessageReceived(int nObjectID, int nStream, int nFunction, int nSysbyte) {
-            OnSECSMessageReceived onSECSMessageReceived = this.asu;
+            OnSECSMessageReceived onSECSMessageReceived = this.m_evSECSMessageReceived;
             if (onSECSMessageReceived != null) {
                 onSECSMessageReceived(nObjectID, nStream, nFunction, nSysbyte);
             }
         }
 
         private void Fire_XGEMStateEvent(int nState) {
-            OnXGEMStateEvent onXGEMStateEvent = this.asv;
+            OnXGEMStateEvent onXGEMStateEvent = this.m_evXGEMStateEvent;
             if (onXGEMStateEvent != null) {
                 onXGEMStateEvent(nState);
             }
         }
 
         private void Fire_GEMReportedEvent2(int nEventID, int nSysbyte) {
-            OnGEMReportedEvent2 onGEMReportedEvent = this.asw;
+            OnGEMReportedEvent2 onGEMReportedEvent = this.m_evGEMReportedEvent2;
             if (onGEMReportedEvent != null) {
                 onGEMReportedEvent(nEventID, nSysbyte);
             }
         }
 
         private void Fire_RecvSignal(string sFrom, string sSignal, int nObjectID) {
-            OnRecvSignal onRecvSignal = this.asx;
+            OnRecvSignal onRecvSignal = this.m_evRecvSignal;
             if (onRecvSignal != null) {
                 onRecvSignal(sFrom, sSignal, nObjectID);
             }
         }
 
         private void Fire_GEMReqEnhancedPPSend(int nMsgId, string sPpPath, string sPpid, int nLength, string sVersion) {
-            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.asy;
+            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.m_evGEMReqEnhancedPPSend;
             if (onGEMReqEnhancedPPSend != null) {
                 onGEMReqEnhancedPPSend(nMsgId, sPpPath, sPpid, nLength, sVersion);
             }
         }
 
         private void Fire_GEMRspEnhancedPPSend(string sPpid, int nResult) {
-            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.asz;
+            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.m_evGEMRspEnhancedPPSend;
             if (onGEMRspEnhancedPPSend != null) {
                 onGEMRspEnhancedPPSend(sPpid, nResult);
             }
         }
 
         private void Fire_GEMReqEnhancedPP(int nMsgId, string sPpid) {
-            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.ata;
+            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.m_evGEMReqEnhancedPP;
             if (onGEMReqEnhancedPP != null) {
                 onGEMReqEnhancedPP(nMsgId, sPpid);
             }
         }
 
         private void Fire_GEMRspEnhancedPP(int nResult, string sPpPath, string sPpid, int nLength, string sVersion) {
-            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.atb;
+            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.m_evGEMRspEnhancedPP;
             if (onGEMRspEnhancedPP != null) {
                 onGEMRspEnhancedPP(nResult, sPpPath, sPpid, nLength, sVersion);
             }
         }
 
         private void Fire_GEMReqEnhancedPPList(int nMsgId) {
-            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.atc;
+            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.m_evGEMReqEnhancedPPList;
             if (onGEMReqEnhancedPPList != null) {
                 onGEMReqEnhancedPPList(nMsgId);
             }
@@ -696,21 +696,21 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.atd;
+            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.m_evGEMReqEnhancedPPDelete;
             if (onGEMReqEnhancedPPDelete != null) {
                 onGEMReqEnhancedPPDelete(nMsgId, num2, strArray);
             }
         }
 
         private void Fire_CMSAccessModeStateChanged(string sLocID, int nState) {
-            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.ate;
+            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.m_evCMSAccessModeStateChanged;
             if (onCMSAccessModeStateChanged != null) {
                 onCMSAccessModeStateChanged(sLocID, nState);
             }
         }
 
         private void Fire_CMSAssociationStateChanged(string sLocID, int nState) {
-            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.atf;
+            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.m_evCMSAssociationStateChanged;
             if (onCMSAssociationStateChanged != null) {
                 onCMSAssociationStateChanged(sLocID, nState);
             }
@@ -721,56 +721,56 @@ namespace XGEM300PRO.Library {
         /// it fired.
         /// </summary>
         private void Fire_CMSCancelAllCarrierOut() {
-            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.atg;
+            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.m_evCMSCancelAllCarrierOut;
             if (onCMSCancelAllCarrierOut != null) {
                 onCMSCancelAllCarrierOut();
             }
         }
 
         private void Fire_CMSCarrierAccessStatusChanged(string sLocID, int nState, string sCarrierID) {
-            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.ath;
+            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.m_evCMSCarrierAccessStatusChanged;
             if (onCMSCarrierAccessStatusChanged != null) {
                 onCMSCarrierAccessStatusChanged(sLocID, nState, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierDeleted(string sCarrierID) {
-            OnCMSCarrierDeleted onCMSCarrierDeleted = this.ati;
+            OnCMSCarrierDeleted onCMSCarrierDeleted = this.m_evCMSCarrierDeleted;
             if (onCMSCarrierDeleted != null) {
                 onCMSCarrierDeleted(sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierIDStatusChanged(string sLocID, int nState, string sCarrierID) {
-            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.atj;
+            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.m_evCMSCarrierIDStatusChanged;
             if (onCMSCarrierIDStatusChanged != null) {
                 onCMSCarrierIDStatusChanged(sLocID, nState, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierIDVerifyDisplay(string sLocID, string sCarrierID, int nType, int nResult) {
-            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.atk;
+            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.m_evCMSCarrierIDVerifyDisplay;
             if (onCMSCarrierIDVerifyDisplay != null) {
                 onCMSCarrierIDVerifyDisplay(sLocID, sCarrierID, nType, nResult);
             }
         }
 
         private void Fire_CMSCarrierInStart(string sLocID, string sCarrierID) {
-            OnCMSCarrierInStart onCMSCarrierInStart = this.atl;
+            OnCMSCarrierInStart onCMSCarrierInStart = this.m_evCMSCarrierInStart;
             if (onCMSCarrierInStart != null) {
                 onCMSCarrierInStart(sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierReCreated(string sLocID, string sCarrierID) {
-            OnCMSCarrierReCreated onCMSCarrierReCreated = this.atm;
+            OnCMSCarrierReCreated onCMSCarrierReCreated = this.m_evCMSCarrierReCreated;
             if (onCMSCarrierReCreated != null) {
                 onCMSCarrierReCreated(sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSCarrierVerifyFailed(int nVerifyType, string sLocID, string sCarrierID, int nFailReason) {
-            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.atn;
+            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.m_evCMSCarrierVerifyFailed;
             if (onCMSCarrierVerifyFailed != null) {
                 onCMSCarrierVerifyFailed(nVerifyType, sLocID, sCarrierID, nFailReason);
             }
@@ -797,63 +797,63 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.ato;
+            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.m_evCMSCarrierVerifySucceeded;
             if (onCMSCarrierVerifySucceeded != null) {
                 onCMSCarrierVerifySucceeded(nVerifyType, sLocID, sCarrierID, sSlotMap, num2, strArray, strArray2, sUsage);
             }
         }
 
         private void Fire_CMSReqCancelCarrier(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.atp;
+            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.m_evCMSReqCancelCarrier;
             if (onCMSReqCancelCarrier != null) {
                 onCMSReqCancelCarrier(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCancelCarrierAtPort(int nMsgId, string sLocID) {
-            OnCMSReqCancelCarrierAtPort onCMSReqCancelCarrierAtPort = this.atq;
+            OnCMSReqCancelCarrierAtPort onCMSReqCancelCarrierAtPort = this.m_evCMSReqCancelCarrierAtPort;
             if (onCMSReqCancelCarrierAtPort != null) {
                 onCMSReqCancelCarrierAtPort(nMsgId, sLocID);
             }
         }
 
         private void Fire_CMSReqCancelCarrierOut(int nMsgId, string sCarrierID) {
-            OnCMSReqCancelCarrierOut onCMSReqCancelCarrierOut = this.atr;
+            OnCMSReqCancelCarrierOut onCMSReqCancelCarrierOut = this.m_evCMSReqCancelCarrierOut;
             if (onCMSReqCancelCarrierOut != null) {
                 onCMSReqCancelCarrierOut(nMsgId, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierIn(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierIn onCMSReqCarrierIn = this.ats;
+            OnCMSReqCarrierIn onCMSReqCarrierIn = this.m_evCMSReqCarrierIn;
             if (onCMSReqCarrierIn != null) {
                 onCMSReqCarrierIn(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierOut(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierOut onCMSReqCarrierOut = this.att;
+            OnCMSReqCarrierOut onCMSReqCarrierOut = this.m_evCMSReqCarrierOut;
             if (onCMSReqCarrierOut != null) {
                 onCMSReqCarrierOut(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierRelease(int nMsgId, string sLocID, string sCarrierID) {
-            OnCMSReqCarrierRelease onCMSReqCarrierRelease = this.atu;
+            OnCMSReqCarrierRelease onCMSReqCarrierRelease = this.m_evCMSReqCarrierRelease;
             if (onCMSReqCarrierRelease != null) {
                 onCMSReqCarrierRelease(nMsgId, sLocID, sCarrierID);
             }
         }
 
         private void Fire_CMSReqCarrierTagReadData(int nMsgId, string sLocID, string sCarrierID, string sDataSeg, int nLength) {
-            OnCMSReqCarrierTagReadData onCMSReqCarrierTagReadData = this.atv;
+            OnCMSReqCarrierTagReadData onCMSReqCarrierTagReadData = this.m_evCMSReqCarrierTagReadData;
             if (onCMSReqCarrierTagReadData != null) {
                 onCMSReqCarrierTagReadData(nMsgId, sLocID, sCarrierID, sDataSeg, nLength);
             }
         }
 
         private void Fire_CMSReqCarrierTagWriteData(int nMsgId, string sLocID, string sCarrierID, string sDataSeg, int nLength, string sData) {
-            OnCMSReqCarrierTagWriteData onCMSReqCarrierTagWriteData = this.atw;
+            OnCMSReqCarrierTagWriteData onCMSReqCarrierTagWriteData = this.m_evCMSReqCarrierTagWriteData;
             if (onCMSReqCarrierTagWriteData != null) {
                 onCMSReqCarrierTagWriteData(nMsgId, sLocID, sCarrierID, sDataSeg, nLength, sData);
             }
@@ -871,77 +871,77 @@ namespace XGEM300PRO.Library {
             for (i = 0; i < num2; i++) {
                 strArray[i] = new string(chPtr[i]);
             }
-            OnCMSReqChangeAccess onCMSReqChangeAccess = this.atx;
+            OnCMSReqChangeAccess onCMSReqChangeAccess = this.m_evCMSReqChangeAccess;
             if (onCMSReqChangeAccess != null) {
                 onCMSReqChangeAccess(nMsgId, nMode, num2, strArray);
             }
         }
 
         private void Fire_CMSReqChangeServiceStatus(int nMsgId, string sLocID, int nState) {
-            OnCMSReqChangeServiceStatus onCMSReqChangeServiceStatus = this.aty;
+            OnCMSReqChangeServiceStatus onCMSReqChangeServiceStatus = this.m_evCMSReqChangeServiceStatus;
             if (onCMSReqChangeServiceStatus != null) {
                 onCMSReqChangeServiceStatus(nMsgId, sLocID, nState);
             }
         }
 
         private void Fire_CMSReservationStateChanged(string sLocID, int nState) {
-            OnCMSReservationStateChanged onCMSReservationStateChanged = this.atz;
+            OnCMSReservationStateChanged onCMSReservationStateChanged = this.m_evCMSReservationStateChanged;
             if (onCMSReservationStateChanged != null) {
                 onCMSReservationStateChanged(sLocID, nState);
             }
         }
 
         private void Fire_CMSRspBind(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspBind onCMSRspBind = this.aua;
+            OnCMSRspBind onCMSRspBind = this.m_evCMSRspBind;
             if (onCMSRspBind != null) {
                 onCMSRspBind(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCancelBind(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCancelBind onCMSRspCancelBind = this.aub;
+            OnCMSRspCancelBind onCMSRspCancelBind = this.m_evCMSRspCancelBind;
             if (onCMSRspCancelBind != null) {
                 onCMSRspCancelBind(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCancelCarrier(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCancelCarrier onCMSRspCancelCarrier = this.auc;
+            OnCMSRspCancelCarrier onCMSRspCancelCarrier = this.m_evCMSRspCancelCarrier;
             if (onCMSRspCancelCarrier != null) {
                 onCMSRspCancelCarrier(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierIn(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierIn onCMSRspCarrierIn = this.aud;
+            OnCMSRspCarrierIn onCMSRspCarrierIn = this.m_evCMSRspCarrierIn;
             if (onCMSRspCarrierIn != null) {
                 onCMSRspCarrierIn(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierOut(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierOut onCMSRspCarrierOut = this.aue;
+            OnCMSRspCarrierOut onCMSRspCarrierOut = this.m_evCMSRspCarrierOut;
             if (onCMSRspCarrierOut != null) {
                 onCMSRspCarrierOut(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspCarrierReCreate(string sLocID, string sCarrierID, int nResult) {
-            OnCMSRspCarrierReCreate onCMSRspCarrierReCreate = this.auf;
+            OnCMSRspCarrierReCreate onCMSRspCarrierReCreate = this.m_evCMSRspCarrierReCreate;
             if (onCMSRspCarrierReCreate != null) {
                 onCMSRspCarrierReCreate(sLocID, sCarrierID, nResult);
             }
         }
 
         private void Fire_CMSRspChangeAccess(int nMode, string sLocID, int nResult) {
-            OnCMSRspChangeAccess onCMSRspChangeAccess = this.aug;
+            OnCMSRspChangeAccess onCMSRspChangeAccess = this.m_evCMSRspChangeAccess;
             if (onCMSRspChangeAccess != null) {
                 onCMSRspChangeAccess(nMode, sLocID, nResult);
             }
         }
 
         private void Fire_CMSRspChangeServiceStatus(string sLocID, int nState, int nResult) {
-            OnCMSRspChangeServiceStatus onCMSRspChangeServiceStatus = this.auh;
+            OnCMSRspChangeServiceStatus onCMSRspChangeServiceStatus = this.m_evCMSRspChangeServiceStatus;
             if (onCMSRspChangeServiceStatus != null) {
                 onCMSRspChangeServiceStatus(sLocID, nState, nResult);
             }
@@ -968,7 +968,7 @@ namespace XGEM300PRO.Library {
                 }
                 while (i < num2);
             }
-            OnCMSRspProceedCarrier onCMSRspProceedCarrier = this.aui;
+            OnCMSRspProceedCarrier onCMSRspProceedCarrier = this.m_evCMSRspProceedCarrier;
             if (onCMSRspProceedCarrier != null) {
                 // num2 still equals nCount here, because this method never reuses it as an index.
                 onCMSRspProceedCarrier(sLocID, sCarrierID, num2, strArray, strArray2, sUsage, nResult);

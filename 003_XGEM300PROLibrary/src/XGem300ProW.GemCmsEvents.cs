@@ -17,9 +17,9 @@ namespace XGEM300PRO.Library
             // lose one of the additions. Any other code that locks on this instance will contend
             // with every add and remove in this class.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asi = (OnGEMRspPPEx)Delegate.Combine(this.asi, value); }
+            add { this.m_evGEMRspPPEx = (OnGEMRspPPEx)Delegate.Combine(this.m_evGEMRspPPEx, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asi = (OnGEMRspPPEx)Delegate.Remove(this.asi, value); }
+            remove { this.m_evGEMRspPPEx = (OnGEMRspPPEx)Delegate.Remove(this.m_evGEMRspPPEx, value); }
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace XGEM300PRO.Library
             // between the null check and the call, the field can go null, but the local cannot.
             // The trade-off is that a handler removed just after this read still gets this one
             // call.
-            OnGEMRspPPEx onGEMRspPPEx = this.asi;
+            OnGEMRspPPEx onGEMRspPPEx = this.m_evGEMRspPPEx;
             // With no subscribers the call is dropped without error, and the arguments are
             // discarded.
             if (onGEMRspPPEx != null)
@@ -49,14 +49,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPFmt OnGEMRspPPFmt
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asj = (OnGEMRspPPFmt)Delegate.Combine(this.asj, value); }
+            add { this.m_evGEMRspPPFmt = (OnGEMRspPPFmt)Delegate.Combine(this.m_evGEMRspPPFmt, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asj = (OnGEMRspPPFmt)Delegate.Remove(this.asj, value); }
+            remove { this.m_evGEMRspPPFmt = (OnGEMRspPPFmt)Delegate.Remove(this.m_evGEMRspPPFmt, value); }
         }
 
         protected void raise_OnGEMRspPPFmt(string value0, string value1, string value2, long value3, string[] value4, long[] value5, string[] value6)
         {
-            OnGEMRspPPFmt onGEMRspPPFmt = this.asj;
+            OnGEMRspPPFmt onGEMRspPPFmt = this.m_evGEMRspPPFmt;
             if (onGEMRspPPFmt != null)
             {
                 // The three arrays are passed to every handler as the same instances, not as
@@ -74,14 +74,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPFmt2 OnGEMRspPPFmt2
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ask = (OnGEMRspPPFmt2)Delegate.Combine(this.ask, value); }
+            add { this.m_evGEMRspPPFmt2 = (OnGEMRspPPFmt2)Delegate.Combine(this.m_evGEMRspPPFmt2, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ask = (OnGEMRspPPFmt2)Delegate.Remove(this.ask, value); }
+            remove { this.m_evGEMRspPPFmt2 = (OnGEMRspPPFmt2)Delegate.Remove(this.m_evGEMRspPPFmt2, value); }
         }
 
         protected void raise_OnGEMRspPPFmt2(string value0, string value1, string value2, long value3, string[] value4, long[] value5, string[] value6, string[] value7)
         {
-            OnGEMRspPPFmt2 onGEMRspPPFmt = this.ask;
+            OnGEMRspPPFmt2 onGEMRspPPFmt = this.m_evGEMRspPPFmt2;
             if (onGEMRspPPFmt != null)
             {
                 // As with the previous event, all four arrays are shared by reference across the
@@ -93,14 +93,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPFmtSend OnGEMRspPPFmtSend
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asl = (OnGEMRspPPFmtSend)Delegate.Combine(this.asl, value); }
+            add { this.m_evGEMRspPPFmtSend = (OnGEMRspPPFmtSend)Delegate.Combine(this.m_evGEMRspPPFmtSend, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asl = (OnGEMRspPPFmtSend)Delegate.Remove(this.asl, value); }
+            remove { this.m_evGEMRspPPFmtSend = (OnGEMRspPPFmtSend)Delegate.Remove(this.m_evGEMRspPPFmtSend, value); }
         }
 
         protected void raise_OnGEMRspPPFmtSend(string value0, long value1)
         {
-            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.asl;
+            OnGEMRspPPFmtSend onGEMRspPPFmtSend = this.m_evGEMRspPPFmtSend;
             if (onGEMRspPPFmtSend != null)
             {
                 onGEMRspPPFmtSend(value0, value1);
@@ -110,14 +110,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPFmtVerification OnGEMRspPPFmtVerification
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asm = (OnGEMRspPPFmtVerification)Delegate.Combine(this.asm, value); }
+            add { this.m_evGEMRspPPFmtVerification = (OnGEMRspPPFmtVerification)Delegate.Combine(this.m_evGEMRspPPFmtVerification, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asm = (OnGEMRspPPFmtVerification)Delegate.Remove(this.asm, value); }
+            remove { this.m_evGEMRspPPFmtVerification = (OnGEMRspPPFmtVerification)Delegate.Remove(this.m_evGEMRspPPFmtVerification, value); }
         }
 
         protected void raise_OnGEMRspPPFmtVerification(string value0, long value1)
         {
-            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.asm;
+            OnGEMRspPPFmtVerification onGEMRspPPFmtVerification = this.m_evGEMRspPPFmtVerification;
             if (onGEMRspPPFmtVerification != null)
             {
                 onGEMRspPPFmtVerification(value0, value1);
@@ -127,14 +127,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPLoadInquire OnGEMRspPPLoadInquire
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asn = (OnGEMRspPPLoadInquire)Delegate.Combine(this.asn, value); }
+            add { this.m_evGEMRspPPLoadInquire = (OnGEMRspPPLoadInquire)Delegate.Combine(this.m_evGEMRspPPLoadInquire, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asn = (OnGEMRspPPLoadInquire)Delegate.Remove(this.asn, value); }
+            remove { this.m_evGEMRspPPLoadInquire = (OnGEMRspPPLoadInquire)Delegate.Remove(this.m_evGEMRspPPLoadInquire, value); }
         }
 
         protected void raise_OnGEMRspPPLoadInquire(string value0, long value1)
         {
-            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.asn;
+            OnGEMRspPPLoadInquire onGEMRspPPLoadInquire = this.m_evGEMRspPPLoadInquire;
             if (onGEMRspPPLoadInquire != null)
             {
                 onGEMRspPPLoadInquire(value0, value1);
@@ -144,14 +144,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPSend OnGEMRspPPSend
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.aso = (OnGEMRspPPSend)Delegate.Combine(this.aso, value); }
+            add { this.m_evGEMRspPPSend = (OnGEMRspPPSend)Delegate.Combine(this.m_evGEMRspPPSend, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.aso = (OnGEMRspPPSend)Delegate.Remove(this.aso, value); }
+            remove { this.m_evGEMRspPPSend = (OnGEMRspPPSend)Delegate.Remove(this.m_evGEMRspPPSend, value); }
         }
 
         protected void raise_OnGEMRspPPSend(string value0, long value1)
         {
-            OnGEMRspPPSend onGEMRspPPSend = this.aso;
+            OnGEMRspPPSend onGEMRspPPSend = this.m_evGEMRspPPSend;
             if (onGEMRspPPSend != null)
             {
                 onGEMRspPPSend(value0, value1);
@@ -161,14 +161,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspPPSendEx OnGEMRspPPSendEx
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asp = (OnGEMRspPPSendEx)Delegate.Combine(this.asp, value); }
+            add { this.m_evGEMRspPPSendEx = (OnGEMRspPPSendEx)Delegate.Combine(this.m_evGEMRspPPSendEx, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asp = (OnGEMRspPPSendEx)Delegate.Remove(this.asp, value); }
+            remove { this.m_evGEMRspPPSendEx = (OnGEMRspPPSendEx)Delegate.Remove(this.m_evGEMRspPPSendEx, value); }
         }
 
         protected void raise_OnGEMRspPPSendEx(string value0, string value1, long value2)
         {
-            OnGEMRspPPSendEx onGEMRspPPSendEx = this.asp;
+            OnGEMRspPPSendEx onGEMRspPPSendEx = this.m_evGEMRspPPSendEx;
             if (onGEMRspPPSendEx != null)
             {
                 onGEMRspPPSendEx(value0, value1, value2);
@@ -178,9 +178,9 @@ namespace XGEM300PRO.Library
         public event OnGEMSecondaryMsgReceived OnGEMSecondaryMsgReceived
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asq = (OnGEMSecondaryMsgReceived)Delegate.Combine(this.asq, value); }
+            add { this.m_evGEMSecondaryMsgReceived = (OnGEMSecondaryMsgReceived)Delegate.Combine(this.m_evGEMSecondaryMsgReceived, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asq = (OnGEMSecondaryMsgReceived)Delegate.Remove(this.asq, value); }
+            remove { this.m_evGEMSecondaryMsgReceived = (OnGEMSecondaryMsgReceived)Delegate.Remove(this.m_evGEMSecondaryMsgReceived, value); }
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace XGEM300PRO.Library
         /// </summary>
         protected void raise_OnGEMSecondaryMsgReceived(long value0, long value1, long value2, string value3, string value4, string value5)
         {
-            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.asq;
+            OnGEMSecondaryMsgReceived onGEMSecondaryMsgReceived = this.m_evGEMSecondaryMsgReceived;
             if (onGEMSecondaryMsgReceived != null)
             {
                 onGEMSecondaryMsgReceived(value0, value1, value2, value3, value4, value5);
@@ -199,9 +199,9 @@ namespace XGEM300PRO.Library
         public event OnGEMSpoolStateChanged OnGEMSpoolStateChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asr = (OnGEMSpoolStateChanged)Delegate.Combine(this.asr, value); }
+            add { this.m_evGEMSpoolStateChanged = (OnGEMSpoolStateChanged)Delegate.Combine(this.m_evGEMSpoolStateChanged, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asr = (OnGEMSpoolStateChanged)Delegate.Remove(this.asr, value); }
+            remove { this.m_evGEMSpoolStateChanged = (OnGEMSpoolStateChanged)Delegate.Remove(this.m_evGEMSpoolStateChanged, value); }
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace XGEM300PRO.Library
         /// </summary>
         protected void raise_OnGEMSpoolStateChanged(long value0, long value1, long value2, string value3, long value4, long value5, long value6, long value7)
         {
-            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.asr;
+            OnGEMSpoolStateChanged onGEMSpoolStateChanged = this.m_evGEMSpoolStateChanged;
             if (onGEMSpoolStateChanged != null)
             {
                 onGEMSpoolStateChanged(value0, value1, value2, value3, value4, value5, value6, value7);
@@ -220,14 +220,14 @@ namespace XGEM300PRO.Library
         public event OnGEMTerminalMessage OnGEMTerminalMessage
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ass = (OnGEMTerminalMessage)Delegate.Combine(this.ass, value); }
+            add { this.m_evGEMTerminalMessage = (OnGEMTerminalMessage)Delegate.Combine(this.m_evGEMTerminalMessage, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ass = (OnGEMTerminalMessage)Delegate.Remove(this.ass, value); }
+            remove { this.m_evGEMTerminalMessage = (OnGEMTerminalMessage)Delegate.Remove(this.m_evGEMTerminalMessage, value); }
         }
 
         protected void raise_OnGEMTerminalMessage(long value0, string value1)
         {
-            OnGEMTerminalMessage onGEMTerminalMessage = this.ass;
+            OnGEMTerminalMessage onGEMTerminalMessage = this.m_evGEMTerminalMessage;
             if (onGEMTerminalMessage != null)
             {
                 onGEMTerminalMessage(value0, value1);
@@ -237,14 +237,14 @@ namespace XGEM300PRO.Library
         public event OnGEMTerminalMultiMessage OnGEMTerminalMultiMessage
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ast = (OnGEMTerminalMultiMessage)Delegate.Combine(this.ast, value); }
+            add { this.m_evGEMTerminalMultiMessage = (OnGEMTerminalMultiMessage)Delegate.Combine(this.m_evGEMTerminalMultiMessage, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ast = (OnGEMTerminalMultiMessage)Delegate.Remove(this.ast, value); }
+            remove { this.m_evGEMTerminalMultiMessage = (OnGEMTerminalMultiMessage)Delegate.Remove(this.m_evGEMTerminalMultiMessage, value); }
         }
 
         protected void raise_OnGEMTerminalMultiMessage(long value0, long value1, string[] value2)
         {
-            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.ast;
+            OnGEMTerminalMultiMessage onGEMTerminalMultiMessage = this.m_evGEMTerminalMultiMessage;
             if (onGEMTerminalMultiMessage != null)
             {
                 // The array argument is shared by every handler in the list, so changing its
@@ -256,14 +256,14 @@ namespace XGEM300PRO.Library
         public event OnSECSMessageReceived OnSECSMessageReceived
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asu = (OnSECSMessageReceived)Delegate.Combine(this.asu, value); }
+            add { this.m_evSECSMessageReceived = (OnSECSMessageReceived)Delegate.Combine(this.m_evSECSMessageReceived, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asu = (OnSECSMessageReceived)Delegate.Remove(this.asu, value); }
+            remove { this.m_evSECSMessageReceived = (OnSECSMessageReceived)Delegate.Remove(this.m_evSECSMessageReceived, value); }
         }
 
         protected void raise_OnSECSMessageReceived(long value0, long value1, long value2, long value3)
         {
-            OnSECSMessageReceived onSECSMessageReceived = this.asu;
+            OnSECSMessageReceived onSECSMessageReceived = this.m_evSECSMessageReceived;
             if (onSECSMessageReceived != null)
             {
                 onSECSMessageReceived(value0, value1, value2, value3);
@@ -273,14 +273,14 @@ namespace XGEM300PRO.Library
         public event OnXGEMStateEvent OnXGEMStateEvent
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asv = (OnXGEMStateEvent)Delegate.Combine(this.asv, value); }
+            add { this.m_evXGEMStateEvent = (OnXGEMStateEvent)Delegate.Combine(this.m_evXGEMStateEvent, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asv = (OnXGEMStateEvent)Delegate.Remove(this.asv, value); }
+            remove { this.m_evXGEMStateEvent = (OnXGEMStateEvent)Delegate.Remove(this.m_evXGEMStateEvent, value); }
         }
 
         protected void raise_OnXGEMStateEvent(long value0)
         {
-            OnXGEMStateEvent onXGEMStateEvent = this.asv;
+            OnXGEMStateEvent onXGEMStateEvent = this.m_evXGEMStateEvent;
             if (onXGEMStateEvent != null)
             {
                 onXGEMStateEvent(value0);
@@ -290,14 +290,14 @@ namespace XGEM300PRO.Library
         public event OnGEMReportedEvent2 OnGEMReportedEvent2
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asw = (OnGEMReportedEvent2)Delegate.Combine(this.asw, value); }
+            add { this.m_evGEMReportedEvent2 = (OnGEMReportedEvent2)Delegate.Combine(this.m_evGEMReportedEvent2, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asw = (OnGEMReportedEvent2)Delegate.Remove(this.asw, value); }
+            remove { this.m_evGEMReportedEvent2 = (OnGEMReportedEvent2)Delegate.Remove(this.m_evGEMReportedEvent2, value); }
         }
 
         protected void raise_OnGEMReportedEvent2(long value0, long value1)
         {
-            OnGEMReportedEvent2 onGEMReportedEvent = this.asw;
+            OnGEMReportedEvent2 onGEMReportedEvent = this.m_evGEMReportedEvent2;
             if (onGEMReportedEvent != null)
             {
                 onGEMReportedEvent(value0, value1);
@@ -307,14 +307,14 @@ namespace XGEM300PRO.Library
         public event OnRecvSignal OnRecvSignal
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asx = (OnRecvSignal)Delegate.Combine(this.asx, value); }
+            add { this.m_evRecvSignal = (OnRecvSignal)Delegate.Combine(this.m_evRecvSignal, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asx = (OnRecvSignal)Delegate.Remove(this.asx, value); }
+            remove { this.m_evRecvSignal = (OnRecvSignal)Delegate.Remove(this.m_evRecvSignal, value); }
         }
 
         protected void raise_OnRecvSignal(string value0, string value1, long value2)
         {
-            OnRecvSignal onRecvSignal = this.asx;
+            OnRecvSignal onRecvSignal = this.m_evRecvSignal;
             if (onRecvSignal != null)
             {
                 onRecvSignal(value0, value1, value2);
@@ -324,14 +324,14 @@ namespace XGEM300PRO.Library
         public event OnGEMReqEnhancedPPSend OnGEMReqEnhancedPPSend
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asy = (OnGEMReqEnhancedPPSend)Delegate.Combine(this.asy, value); }
+            add { this.m_evGEMReqEnhancedPPSend = (OnGEMReqEnhancedPPSend)Delegate.Combine(this.m_evGEMReqEnhancedPPSend, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asy = (OnGEMReqEnhancedPPSend)Delegate.Remove(this.asy, value); }
+            remove { this.m_evGEMReqEnhancedPPSend = (OnGEMReqEnhancedPPSend)Delegate.Remove(this.m_evGEMReqEnhancedPPSend, value); }
         }
 
         protected void raise_OnGEMReqEnhancedPPSend(long value0, string value1, string value2, long value3, string value4)
         {
-            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.asy;
+            OnGEMReqEnhancedPPSend onGEMReqEnhancedPPSend = this.m_evGEMReqEnhancedPPSend;
             if (onGEMReqEnhancedPPSend != null)
             {
                 // Strings are passed as given. A null string reaches the handlers as null, and
@@ -347,14 +347,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspEnhancedPPSend OnGEMRspEnhancedPPSend
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.asz = (OnGEMRspEnhancedPPSend)Delegate.Combine(this.asz, value); }
+            add { this.m_evGEMRspEnhancedPPSend = (OnGEMRspEnhancedPPSend)Delegate.Combine(this.m_evGEMRspEnhancedPPSend, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.asz = (OnGEMRspEnhancedPPSend)Delegate.Remove(this.asz, value); }
+            remove { this.m_evGEMRspEnhancedPPSend = (OnGEMRspEnhancedPPSend)Delegate.Remove(this.m_evGEMRspEnhancedPPSend, value); }
         }
 
         protected void raise_OnGEMRspEnhancedPPSend(string value0, long value1)
         {
-            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.asz;
+            OnGEMRspEnhancedPPSend onGEMRspEnhancedPPSend = this.m_evGEMRspEnhancedPPSend;
             if (onGEMRspEnhancedPPSend != null)
             {
                 onGEMRspEnhancedPPSend(value0, value1);
@@ -364,14 +364,14 @@ namespace XGEM300PRO.Library
         public event OnGEMReqEnhancedPP OnGEMReqEnhancedPP
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ata = (OnGEMReqEnhancedPP)Delegate.Combine(this.ata, value); }
+            add { this.m_evGEMReqEnhancedPP = (OnGEMReqEnhancedPP)Delegate.Combine(this.m_evGEMReqEnhancedPP, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ata = (OnGEMReqEnhancedPP)Delegate.Remove(this.ata, value); }
+            remove { this.m_evGEMReqEnhancedPP = (OnGEMReqEnhancedPP)Delegate.Remove(this.m_evGEMReqEnhancedPP, value); }
         }
 
         protected void raise_OnGEMReqEnhancedPP(long value0, string value1)
         {
-            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.ata;
+            OnGEMReqEnhancedPP onGEMReqEnhancedPP = this.m_evGEMReqEnhancedPP;
             if (onGEMReqEnhancedPP != null)
             {
                 onGEMReqEnhancedPP(value0, value1);
@@ -385,14 +385,14 @@ namespace XGEM300PRO.Library
         public event OnGEMRspEnhancedPP OnGEMRspEnhancedPP
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atb = (OnGEMRspEnhancedPP)Delegate.Combine(this.atb, value); }
+            add { this.m_evGEMRspEnhancedPP = (OnGEMRspEnhancedPP)Delegate.Combine(this.m_evGEMRspEnhancedPP, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atb = (OnGEMRspEnhancedPP)Delegate.Remove(this.atb, value); }
+            remove { this.m_evGEMRspEnhancedPP = (OnGEMRspEnhancedPP)Delegate.Remove(this.m_evGEMRspEnhancedPP, value); }
         }
 
         protected void raise_OnGEMRspEnhancedPP(long value0, string value1, string value2, long value3, string value4)
         {
-            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.atb;
+            OnGEMRspEnhancedPP onGEMRspEnhancedPP = this.m_evGEMRspEnhancedPP;
             if (onGEMRspEnhancedPP != null)
             {
                 onGEMRspEnhancedPP(value0, value1, value2, value3, value4);
@@ -402,14 +402,14 @@ namespace XGEM300PRO.Library
         public event OnGEMReqEnhancedPPList OnGEMReqEnhancedPPList
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atc = (OnGEMReqEnhancedPPList)Delegate.Combine(this.atc, value); }
+            add { this.m_evGEMReqEnhancedPPList = (OnGEMReqEnhancedPPList)Delegate.Combine(this.m_evGEMReqEnhancedPPList, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atc = (OnGEMReqEnhancedPPList)Delegate.Remove(this.atc, value); }
+            remove { this.m_evGEMReqEnhancedPPList = (OnGEMReqEnhancedPPList)Delegate.Remove(this.m_evGEMReqEnhancedPPList, value); }
         }
 
         protected void raise_OnGEMReqEnhancedPPList(long value0)
         {
-            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.atc;
+            OnGEMReqEnhancedPPList onGEMReqEnhancedPPList = this.m_evGEMReqEnhancedPPList;
             if (onGEMReqEnhancedPPList != null)
             {
                 onGEMReqEnhancedPPList(value0);
@@ -419,14 +419,14 @@ namespace XGEM300PRO.Library
         public event OnGEMReqEnhancedPPDelete OnGEMReqEnhancedPPDelete
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atd = (OnGEMReqEnhancedPPDelete)Delegate.Combine(this.atd, value); }
+            add { this.m_evGEMReqEnhancedPPDelete = (OnGEMReqEnhancedPPDelete)Delegate.Combine(this.m_evGEMReqEnhancedPPDelete, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atd = (OnGEMReqEnhancedPPDelete)Delegate.Remove(this.atd, value); }
+            remove { this.m_evGEMReqEnhancedPPDelete = (OnGEMReqEnhancedPPDelete)Delegate.Remove(this.m_evGEMReqEnhancedPPDelete, value); }
         }
 
         protected void raise_OnGEMReqEnhancedPPDelete(long value0, long value1, string[] value2)
         {
-            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.atd;
+            OnGEMReqEnhancedPPDelete onGEMReqEnhancedPPDelete = this.m_evGEMReqEnhancedPPDelete;
             if (onGEMReqEnhancedPPDelete != null)
             {
                 // The array is passed by reference to each handler in turn, so handlers should not
@@ -438,14 +438,14 @@ namespace XGEM300PRO.Library
         public event OnCMSAccessModeStateChanged OnCMSAccessModeStateChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ate = (OnCMSAccessModeStateChanged)Delegate.Combine(this.ate, value); }
+            add { this.m_evCMSAccessModeStateChanged = (OnCMSAccessModeStateChanged)Delegate.Combine(this.m_evCMSAccessModeStateChanged, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ate = (OnCMSAccessModeStateChanged)Delegate.Remove(this.ate, value); }
+            remove { this.m_evCMSAccessModeStateChanged = (OnCMSAccessModeStateChanged)Delegate.Remove(this.m_evCMSAccessModeStateChanged, value); }
         }
 
         protected void raise_OnCMSAccessModeStateChanged(string value0, long value1)
         {
-            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.ate;
+            OnCMSAccessModeStateChanged onCMSAccessModeStateChanged = this.m_evCMSAccessModeStateChanged;
             if (onCMSAccessModeStateChanged != null)
             {
                 onCMSAccessModeStateChanged(value0, value1);
@@ -455,14 +455,14 @@ namespace XGEM300PRO.Library
         public event OnCMSAssociationStateChanged OnCMSAssociationStateChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atf = (OnCMSAssociationStateChanged)Delegate.Combine(this.atf, value); }
+            add { this.m_evCMSAssociationStateChanged = (OnCMSAssociationStateChanged)Delegate.Combine(this.m_evCMSAssociationStateChanged, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atf = (OnCMSAssociationStateChanged)Delegate.Remove(this.atf, value); }
+            remove { this.m_evCMSAssociationStateChanged = (OnCMSAssociationStateChanged)Delegate.Remove(this.m_evCMSAssociationStateChanged, value); }
         }
 
         protected void raise_OnCMSAssociationStateChanged(string value0, long value1)
         {
-            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.atf;
+            OnCMSAssociationStateChanged onCMSAssociationStateChanged = this.m_evCMSAssociationStateChanged;
             if (onCMSAssociationStateChanged != null)
             {
                 onCMSAssociationStateChanged(value0, value1);
@@ -472,9 +472,9 @@ namespace XGEM300PRO.Library
         public event OnCMSCancelAllCarrierOut OnCMSCancelAllCarrierOut
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atg = (OnCMSCancelAllCarrierOut)Delegate.Combine(this.atg, value); }
+            add { this.m_evCMSCancelAllCarrierOut = (OnCMSCancelAllCarrierOut)Delegate.Combine(this.m_evCMSCancelAllCarrierOut, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atg = (OnCMSCancelAllCarrierOut)Delegate.Remove(this.atg, value); }
+            remove { this.m_evCMSCancelAllCarrierOut = (OnCMSCancelAllCarrierOut)Delegate.Remove(this.m_evCMSCancelAllCarrierOut, value); }
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace XGEM300PRO.Library
         /// </summary>
         protected void raise_OnCMSCancelAllCarrierOut()
         {
-            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.atg;
+            OnCMSCancelAllCarrierOut onCMSCancelAllCarrierOut = this.m_evCMSCancelAllCarrierOut;
             if (onCMSCancelAllCarrierOut != null)
             {
                 // This event carries no arguments, so a handler learns only that it was raised.
@@ -494,14 +494,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierAccessStatusChanged OnCMSCarrierAccessStatusChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ath = (OnCMSCarrierAccessStatusChanged)Delegate.Combine(this.ath, value); }
+            add { this.m_evCMSCarrierAccessStatusChanged = (OnCMSCarrierAccessStatusChanged)Delegate.Combine(this.m_evCMSCarrierAccessStatusChanged, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ath = (OnCMSCarrierAccessStatusChanged)Delegate.Remove(this.ath, value); }
+            remove { this.m_evCMSCarrierAccessStatusChanged = (OnCMSCarrierAccessStatusChanged)Delegate.Remove(this.m_evCMSCarrierAccessStatusChanged, value); }
         }
 
         protected void raise_OnCMSCarrierAccessStatusChanged(string value0, long value1, string value2)
         {
-            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.ath;
+            OnCMSCarrierAccessStatusChanged onCMSCarrierAccessStatusChanged = this.m_evCMSCarrierAccessStatusChanged;
             if (onCMSCarrierAccessStatusChanged != null)
             {
                 onCMSCarrierAccessStatusChanged(value0, value1, value2);
@@ -511,14 +511,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierDeleted OnCMSCarrierDeleted
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ati = (OnCMSCarrierDeleted)Delegate.Combine(this.ati, value); }
+            add { this.m_evCMSCarrierDeleted = (OnCMSCarrierDeleted)Delegate.Combine(this.m_evCMSCarrierDeleted, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ati = (OnCMSCarrierDeleted)Delegate.Remove(this.ati, value); }
+            remove { this.m_evCMSCarrierDeleted = (OnCMSCarrierDeleted)Delegate.Remove(this.m_evCMSCarrierDeleted, value); }
         }
 
         protected void raise_OnCMSCarrierDeleted(string value0)
         {
-            OnCMSCarrierDeleted onCMSCarrierDeleted = this.ati;
+            OnCMSCarrierDeleted onCMSCarrierDeleted = this.m_evCMSCarrierDeleted;
             if (onCMSCarrierDeleted != null)
             {
                 onCMSCarrierDeleted(value0);
@@ -528,14 +528,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierIDStatusChanged OnCMSCarrierIDStatusChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atj = (OnCMSCarrierIDStatusChanged)Delegate.Combine(this.atj, value); }
+            add { this.m_evCMSCarrierIDStatusChanged = (OnCMSCarrierIDStatusChanged)Delegate.Combine(this.m_evCMSCarrierIDStatusChanged, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atj = (OnCMSCarrierIDStatusChanged)Delegate.Remove(this.atj, value); }
+            remove { this.m_evCMSCarrierIDStatusChanged = (OnCMSCarrierIDStatusChanged)Delegate.Remove(this.m_evCMSCarrierIDStatusChanged, value); }
         }
 
         protected void raise_OnCMSCarrierIDStatusChanged(string value0, long value1, string value2)
         {
-            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.atj;
+            OnCMSCarrierIDStatusChanged onCMSCarrierIDStatusChanged = this.m_evCMSCarrierIDStatusChanged;
             if (onCMSCarrierIDStatusChanged != null)
             {
                 onCMSCarrierIDStatusChanged(value0, value1, value2);
@@ -545,14 +545,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierIDVerifyDisplay OnCMSCarrierIDVerifyDisplay
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atk = (OnCMSCarrierIDVerifyDisplay)Delegate.Combine(this.atk, value); }
+            add { this.m_evCMSCarrierIDVerifyDisplay = (OnCMSCarrierIDVerifyDisplay)Delegate.Combine(this.m_evCMSCarrierIDVerifyDisplay, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atk = (OnCMSCarrierIDVerifyDisplay)Delegate.Remove(this.atk, value); }
+            remove { this.m_evCMSCarrierIDVerifyDisplay = (OnCMSCarrierIDVerifyDisplay)Delegate.Remove(this.m_evCMSCarrierIDVerifyDisplay, value); }
         }
 
         protected void raise_OnCMSCarrierIDVerifyDisplay(string value0, string value1, long value2, long value3)
         {
-            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.atk;
+            OnCMSCarrierIDVerifyDisplay onCMSCarrierIDVerifyDisplay = this.m_evCMSCarrierIDVerifyDisplay;
             if (onCMSCarrierIDVerifyDisplay != null)
             {
                 onCMSCarrierIDVerifyDisplay(value0, value1, value2, value3);
@@ -562,14 +562,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierInStart OnCMSCarrierInStart
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atl = (OnCMSCarrierInStart)Delegate.Combine(this.atl, value); }
+            add { this.m_evCMSCarrierInStart = (OnCMSCarrierInStart)Delegate.Combine(this.m_evCMSCarrierInStart, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atl = (OnCMSCarrierInStart)Delegate.Remove(this.atl, value); }
+            remove { this.m_evCMSCarrierInStart = (OnCMSCarrierInStart)Delegate.Remove(this.m_evCMSCarrierInStart, value); }
         }
 
         protected void raise_OnCMSCarrierInStart(string value0, string value1)
         {
-            OnCMSCarrierInStart onCMSCarrierInStart = this.atl;
+            OnCMSCarrierInStart onCMSCarrierInStart = this.m_evCMSCarrierInStart;
             if (onCMSCarrierInStart != null)
             {
                 onCMSCarrierInStart(value0, value1);
@@ -579,14 +579,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierReCreated OnCMSCarrierReCreated
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atm = (OnCMSCarrierReCreated)Delegate.Combine(this.atm, value); }
+            add { this.m_evCMSCarrierReCreated = (OnCMSCarrierReCreated)Delegate.Combine(this.m_evCMSCarrierReCreated, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atm = (OnCMSCarrierReCreated)Delegate.Remove(this.atm, value); }
+            remove { this.m_evCMSCarrierReCreated = (OnCMSCarrierReCreated)Delegate.Remove(this.m_evCMSCarrierReCreated, value); }
         }
 
         protected void raise_OnCMSCarrierReCreated(string value0, string value1)
         {
-            OnCMSCarrierReCreated onCMSCarrierReCreated = this.atm;
+            OnCMSCarrierReCreated onCMSCarrierReCreated = this.m_evCMSCarrierReCreated;
             if (onCMSCarrierReCreated != null)
             {
                 onCMSCarrierReCreated(value0, value1);
@@ -596,14 +596,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierVerifyFailed OnCMSCarrierVerifyFailed
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atn = (OnCMSCarrierVerifyFailed)Delegate.Combine(this.atn, value); }
+            add { this.m_evCMSCarrierVerifyFailed = (OnCMSCarrierVerifyFailed)Delegate.Combine(this.m_evCMSCarrierVerifyFailed, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atn = (OnCMSCarrierVerifyFailed)Delegate.Remove(this.atn, value); }
+            remove { this.m_evCMSCarrierVerifyFailed = (OnCMSCarrierVerifyFailed)Delegate.Remove(this.m_evCMSCarrierVerifyFailed, value); }
         }
 
         protected void raise_OnCMSCarrierVerifyFailed(long value0, string value1, string value2, long value3)
         {
-            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.atn;
+            OnCMSCarrierVerifyFailed onCMSCarrierVerifyFailed = this.m_evCMSCarrierVerifyFailed;
             if (onCMSCarrierVerifyFailed != null)
             {
                 onCMSCarrierVerifyFailed(value0, value1, value2, value3);
@@ -613,14 +613,14 @@ namespace XGEM300PRO.Library
         public event OnCMSCarrierVerifySucceeded OnCMSCarrierVerifySucceeded
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.ato = (OnCMSCarrierVerifySucceeded)Delegate.Combine(this.ato, value); }
+            add { this.m_evCMSCarrierVerifySucceeded = (OnCMSCarrierVerifySucceeded)Delegate.Combine(this.m_evCMSCarrierVerifySucceeded, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.ato = (OnCMSCarrierVerifySucceeded)Delegate.Remove(this.ato, value); }
+            remove { this.m_evCMSCarrierVerifySucceeded = (OnCMSCarrierVerifySucceeded)Delegate.Remove(this.m_evCMSCarrierVerifySucceeded, value); }
         }
 
         protected void raise_OnCMSCarrierVerifySucceeded(long value0, string value1, string value2, string value3, long value4, string[] value5, string[] value6, string value7)
         {
-            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.ato;
+            OnCMSCarrierVerifySucceeded onCMSCarrierVerifySucceeded = this.m_evCMSCarrierVerifySucceeded;
             if (onCMSCarrierVerifySucceeded != null)
             {
                 // Both arrays reach each handler as the same instances. Element changes made by an
@@ -632,14 +632,14 @@ namespace XGEM300PRO.Library
         public event OnCMSReqCancelCarrier OnCMSReqCancelCarrier
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.atp = (OnCMSReqCancelCarrier)Delegate.Combine(this.atp, value); }
+            add { this.m_evCMSReqCancelCarrier = (OnCMSReqCancelCarrier)Delegate.Combine(this.m_evCMSReqCancelCarrier, value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { this.atp = (OnCMSReqCancelCarrier)Delegate.Remove(this.atp, value); }
+            remove { this.m_evCMSReqCancelCarrier = (OnCMSReqCancelCarrier)Delegate.Remove(this.m_evCMSReqCancelCarrier, value); }
         }
 
         protected void raise_OnCMSReqCancelCarrier(long value0, string value1, string value2)
         {
-            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.atp;
+            OnCMSReqCancelCarrier onCMSReqCancelCarrier = this.m_evCMSReqCancelCarrier;
             if (onCMSReqCancelCarrier != null)
             {
                 onCMSReqCancelCarrier(value0, value1, value2);

@@ -30,7 +30,7 @@ namespace XGEM300PRO.Library
 
 			// The delegate is copied to a local first, so a handler removed on another thread
 			// between the null check and the call cannot cause a NullReferenceException.
-			OnCMSServiceReceived onCMSServiceReceived = this.auj;
+			OnCMSServiceReceived onCMSServiceReceived = this.m_evCMSServiceReceived;
 			// The arrays are built even when nobody is subscribed, so the native data is always
 			// read.
 			if (onCMSServiceReceived != null)
@@ -47,7 +47,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_CMSSlotMapStatusChanged(string sLocID, int nState, string sCarrierID)
 		{
-			OnCMSSlotMapStatusChanged onCMSSlotMapStatusChanged = this.auk;
+			OnCMSSlotMapStatusChanged onCMSSlotMapStatusChanged = this.m_evCMSSlotMapStatusChanged;
 			if (onCMSSlotMapStatusChanged != null)
 			{
 				onCMSSlotMapStatusChanged(sLocID, nState, sCarrierID);
@@ -56,7 +56,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSSlotMapVerifyDisplay(string sLocID, string sCarrierID, int nType, string sSlotMap, string sRealMap, int nResult)
 		{
-			OnCMSSlotMapVerifyDisplay onCMSSlotMapVerifyDisplay = this.aul;
+			OnCMSSlotMapVerifyDisplay onCMSSlotMapVerifyDisplay = this.m_evCMSSlotMapVerifyDisplay;
 			if (onCMSSlotMapVerifyDisplay != null)
 			{
 				onCMSSlotMapVerifyDisplay(sLocID, sCarrierID, nType, sSlotMap, sRealMap, nResult);
@@ -65,7 +65,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSSuIntPtrateCountChanged(string sCarrierID, int nSubstCount)
 		{
-			OnCMSSubstrateCountChanged onCMSSubstrateCountChanged = this.aum;
+			OnCMSSubstrateCountChanged onCMSSubstrateCountChanged = this.m_evCMSSubstrateCountChanged;
 			if (onCMSSubstrateCountChanged != null)
 			{
 				onCMSSubstrateCountChanged(sCarrierID, nSubstCount);
@@ -74,7 +74,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSTransferStateChanged(string sLocID, int nState)
 		{
-			OnCMSTransferStateChanged onCMSTransferStateChanged = this.aun;
+			OnCMSTransferStateChanged onCMSTransferStateChanged = this.m_evCMSTransferStateChanged;
 			if (onCMSTransferStateChanged != null)
 			{
 				onCMSTransferStateChanged(sLocID, nState);
@@ -83,7 +83,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CMSUsageChanged(string sCarrierID, string sUsage)
 		{
-			OnCMSUsageChanged onCMSUsageChanged = this.auo;
+			OnCMSUsageChanged onCMSUsageChanged = this.m_evCMSUsageChanged;
 			if (onCMSUsageChanged != null)
 			{
 				onCMSUsageChanged(sCarrierID, sUsage);
@@ -116,7 +116,7 @@ namespace XGEM300PRO.Library
 				array3[j] = new string(ptr3[j]);
 				array4[j] = new string(ptr4[j]);
 			}
-			OnPJCreated onPJCreated = this.aup;
+			OnPJCreated onPJCreated = this.m_evPJCreated;
 			if (onPJCreated != null)
 			{
 				onPJCreated(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -148,7 +148,7 @@ namespace XGEM300PRO.Library
 				array3[j] = new string(ptr3[j]);
 				array4[j] = ptr4[j];
 			}
-			OnPJCreatedEx onPJCreatedEx = this.auq;
+			OnPJCreatedEx onPJCreatedEx = this.m_evPJCreatedEx;
 			if (onPJCreatedEx != null)
 			{
 				onPJCreatedEx(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -157,7 +157,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJDeleted(string sPJobID)
 		{
-			OnPJDeleted onPJDeleted = this.aur;
+			OnPJDeleted onPJDeleted = this.m_evPJDeleted;
 			if (onPJDeleted != null)
 			{
 				onPJDeleted(sPJobID);
@@ -166,7 +166,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJManualStartDisplay(string sPJobID)
 		{
-			OnPJManualStartDisplay onPJManualStartDisplay = this.aus;
+			OnPJManualStartDisplay onPJManualStartDisplay = this.m_evPJManualStartDisplay;
 			if (onPJManualStartDisplay != null)
 			{
 				onPJManualStartDisplay(sPJobID);
@@ -175,7 +175,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJReqCommand(int nMsgId, string sPJobID, int nCommand)
 		{
-			OnPJReqCommand onPJReqCommand = this.aut;
+			OnPJReqCommand onPJReqCommand = this.m_evPJReqCommand;
 			if (onPJReqCommand != null)
 			{
 				onPJReqCommand(nMsgId, sPJobID, nCommand);
@@ -184,7 +184,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJReqSetMtrlOrder(int nMsgId, int nMtrlOrder)
 		{
-			OnPJReqSetMtrlOrder onPJReqSetMtrlOrder = this.auu;
+			OnPJReqSetMtrlOrder onPJReqSetMtrlOrder = this.m_evPJReqSetMtrlOrder;
 			if (onPJReqSetMtrlOrder != null)
 			{
 				onPJReqSetMtrlOrder(nMsgId, nMtrlOrder);
@@ -207,7 +207,7 @@ namespace XGEM300PRO.Library
 				array2[i] = new string(ptr2[i]);
 			}
 
-			OnPJReqSetRecipeVariable onPJReqSetRecipeVariable = this.auv;
+			OnPJReqSetRecipeVariable onPJReqSetRecipeVariable = this.m_evPJReqSetRecipeVariable;
 			if (onPJReqSetRecipeVariable != null)
 			{
 				onPJReqSetRecipeVariable(nMsgId, sPJobID, nRcpCount, array, array2);
@@ -229,7 +229,7 @@ namespace XGEM300PRO.Library
 				array2[i] = ptr2[i];
 			}
 
-			OnPJReqSetRecipeVariableEx onPJReqSetRecipeVariableEx = this.auw;
+			OnPJReqSetRecipeVariableEx onPJReqSetRecipeVariableEx = this.m_evPJReqSetRecipeVariableEx;
 			if (onPJReqSetRecipeVariableEx != null)
 			{
 				onPJReqSetRecipeVariableEx(nMsgId, sPJobID, nRcpCount, array, array2);
@@ -249,7 +249,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnPJReqSetStartMethod onPJReqSetStartMethod = this.aux;
+			OnPJReqSetStartMethod onPJReqSetStartMethod = this.m_evPJReqSetStartMethod;
 			if (onPJReqSetStartMethod != null)
 			{
 				onPJReqSetStartMethod(nMsgId, nPJobCount, array, nProcessStart);
@@ -320,7 +320,7 @@ namespace XGEM300PRO.Library
 				array11[k] = new string(ptr5[k]);
 				array12[k] = new string(ptr6[k]);
 			}
-			OnPJReqVerify onPJReqVerify = this.auy;
+			OnPJReqVerify onPJReqVerify = this.m_evPJReqVerify;
 			if (onPJReqVerify != null)
 			{
 				// Handlers get the flat material and parameter arrays without per-job offsets.
@@ -389,7 +389,7 @@ namespace XGEM300PRO.Library
 				array12[k] = ptr6[k];
 			}
 
-			OnPJReqVerifyEx onPJReqVerifyEx = this.auz;
+			OnPJReqVerifyEx onPJReqVerifyEx = this.m_evPJReqVerifyEx;
 			if (onPJReqVerifyEx != null)
 			{
 				onPJReqVerifyEx(nMsgId, nPJobCount, array, array2, array3, array4, array5, array9, array10, array6, array7, array8, array11, array12);
@@ -398,7 +398,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJRspCommand(string sPRJobID, int nCommand, int nResult)
 		{
-			OnPJRspCommand onPJRspCommand = this.ava;
+			OnPJRspCommand onPJRspCommand = this.m_evPJRspCommand;
 			if (onPJRspCommand != null)
 			{
 				onPJRspCommand(sPRJobID, nCommand, nResult);
@@ -407,7 +407,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJRspCreate(string sPJobID, int nResult)
 		{
-			OnPJRspCreate onPJRspCreate = this.avb;
+			OnPJRspCreate onPJRspCreate = this.m_evPJRspCreate;
 			if (onPJRspCreate != null)
 			{
 				onPJRspCreate(sPJobID, nResult);
@@ -426,7 +426,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnPJRspGetAllJobID onPJRspGetAllJobID = this.avc;
+			OnPJRspGetAllJobID onPJRspGetAllJobID = this.m_evPJRspGetAllJobID;
 			if (onPJRspGetAllJobID != null)
 			{
 				onPJRspGetAllJobID(nPJobCount, array);
@@ -457,7 +457,7 @@ namespace XGEM300PRO.Library
 				array4[j] = new string(ptr4[j]);
 			}
 
-			OnPJRspGetJob onPJRspGetJob = this.avd;
+			OnPJRspGetJob onPJRspGetJob = this.m_evPJRspGetJob;
 			if (onPJRspGetJob != null)
 			{
 				onPJRspGetJob(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -488,7 +488,7 @@ namespace XGEM300PRO.Library
 				array4[j] = ptr4[j];
 			}
 
-			OnPJRspGetJobEx onPJRspGetJobEx = this.ave;
+			OnPJRspGetJobEx onPJRspGetJobEx = this.m_evPJRspGetJobEx;
 			if (onPJRspGetJobEx != null)
 			{
 				onPJRspGetJobEx(sPJobID, nMtrlFormat, nAutoStart, nMtrlOrder, nMtrlCount, array, array2, nRcpMethod, sRcpID, nRcpParCount, array3, array4);
@@ -497,7 +497,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJSettingUpStart(string sPJobID)
 		{
-			OnPJSettingUpStart onPJSettingUpStart = this.avf;
+			OnPJSettingUpStart onPJSettingUpStart = this.m_evPJSettingUpStart;
 			if (onPJSettingUpStart != null)
 			{
 				onPJSettingUpStart(sPJobID);
@@ -506,7 +506,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_PJStateChanged(string sPJobID, int nState)
 		{
-			OnPJStateChanged onPJStateChanged = this.avg;
+			OnPJStateChanged onPJStateChanged = this.m_evPJStateChanged;
 			if (onPJStateChanged != null)
 			{
 				onPJStateChanged(sPJobID, nState);
@@ -525,7 +525,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJCreated onCJCreated = this.avh;
+			OnCJCreated onCJCreated = this.m_evCJCreated;
 			if (onCJCreated != null)
 			{
 				onCJCreated(sCJobID, nStartMethod, nCountPRJob, array);
@@ -534,7 +534,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJDeleted(string sCJobID)
 		{
-			OnCJDeleted onCJDeleted = this.avi;
+			OnCJDeleted onCJDeleted = this.m_evCJDeleted;
 			if (onCJDeleted != null)
 			{
 				onCJDeleted(sCJobID);
@@ -543,7 +543,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJGetHOQJob(string sCJobID)
 		{
-			OnCJGetHOQJob onCJGetHOQJob = this.avj;
+			OnCJGetHOQJob onCJGetHOQJob = this.m_evCJGetHOQJob;
 			if (onCJGetHOQJob != null)
 			{
 				onCJGetHOQJob(sCJobID);
@@ -552,7 +552,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJHOQJobChanged(string sCJobID)
 		{
-			OnCJHOQJobChanged onCJHOQJobChanged = this.avk;
+			OnCJHOQJobChanged onCJHOQJobChanged = this.m_evCJHOQJobChanged;
 			if (onCJHOQJobChanged != null)
 			{
 				onCJHOQJobChanged(sCJobID);
@@ -561,7 +561,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJManualStartDisplay(string sCJobID)
 		{
-			OnCJManualStartDisplay onCJManualStartDisplay = this.avl;
+			OnCJManualStartDisplay onCJManualStartDisplay = this.m_evCJManualStartDisplay;
 			if (onCJManualStartDisplay != null)
 			{
 				onCJManualStartDisplay(sCJobID);
@@ -570,7 +570,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJReqCommand(int nMsgId, string sCJobID, int nCommand, string sCPName, string sCPVal)
 		{
-			OnCJReqCommand onCJReqCommand = this.avm;
+			OnCJReqCommand onCJReqCommand = this.m_evCJReqCommand;
 			if (onCJReqCommand != null)
 			{
 				onCJReqCommand(nMsgId, sCJobID, nCommand, sCPName, sCPVal);
@@ -596,7 +596,7 @@ namespace XGEM300PRO.Library
 				array2[j] = new string(ptr2[j]);
 			}
 
-			OnCJReqVerify onCJReqVerify = this.avn;
+			OnCJReqVerify onCJReqVerify = this.m_evCJReqVerify;
 			if (onCJReqVerify != null)
 			{
 				onCJReqVerify(nMsgId, sCJobID, nCarrierCount, array, nPJobCount, array2, nProcessOrderMgmt, nStartMethod);
@@ -605,7 +605,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspCommand(string sCJobID, int nCommand, int nResult)
 		{
-			OnCJRspCommand onCJRspCommand = this.avo;
+			OnCJRspCommand onCJRspCommand = this.m_evCJRspCommand;
 			if (onCJRspCommand != null)
 			{
 				onCJRspCommand(sCJobID, nCommand, nResult);
@@ -614,7 +614,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspCreate(string sCJobID, int nResult)
 		{
-			OnCJRspCreate onCJRspCreate = this.avp;
+			OnCJRspCreate onCJRspCreate = this.m_evCJRspCreate;
 			if (onCJRspCreate != null)
 			{
 				onCJRspCreate(sCJobID, nResult);
@@ -633,7 +633,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJRspGetAllJobID onCJRspGetAllJobID = this.avq;
+			OnCJRspGetAllJobID onCJRspGetAllJobID = this.m_evCJRspGetAllJobID;
 			if (onCJRspGetAllJobID != null)
 			{
 				onCJRspGetAllJobID(nCountCJob, array);
@@ -652,7 +652,7 @@ namespace XGEM300PRO.Library
 				array[i] = new string(ptr[i]);
 			}
 
-			OnCJRspGetJob onCJRspGetJob = this.avr;
+			OnCJRspGetJob onCJRspGetJob = this.m_evCJRspGetJob;
 			if (onCJRspGetJob != null)
 			{
 				onCJRspGetJob(sCJobID, nStartMethod, nCountPRJob, array, nResult);
@@ -661,7 +661,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspHOQJob(string sCJobID, int nResult)
 		{
-			OnCJRspHOQJob onCJRspHOQJob = this.avs;
+			OnCJRspHOQJob onCJRspHOQJob = this.m_evCJRspHOQJob;
 			if (onCJRspHOQJob != null)
 			{
 				onCJRspHOQJob(sCJobID, nResult);
@@ -670,7 +670,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJRspSelect(string sCJobID, int nResult)
 		{
-			OnCJRspSelect onCJRspSelect = this.avt;
+			OnCJRspSelect onCJRspSelect = this.m_evCJRspSelect;
 			if (onCJRspSelect != null)
 			{
 				onCJRspSelect(sCJobID, nResult);
@@ -679,7 +679,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_CJStateChanged(string sCJobID, int nState)
 		{
-			OnCJStateChanged onCJStateChanged = this.avu;
+			OnCJStateChanged onCJStateChanged = this.m_evCJStateChanged;
 			if (onCJStateChanged != null)
 			{
 				onCJStateChanged(sCJobID, nState);
@@ -688,7 +688,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSBatchLocStateChanged(string sBatchLocID, int nState)
 		{
-			OnSTSBatchLocStateChanged onSTSBatchLocStateChanged = this.avv;
+			OnSTSBatchLocStateChanged onSTSBatchLocStateChanged = this.m_evSTSBatchLocStateChanged;
 			if (onSTSBatchLocStateChanged != null)
 			{
 				onSTSBatchLocStateChanged(sBatchLocID, nState);
@@ -701,7 +701,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSConfirmDisplay(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
 		{
-			OnSTSConfirmDisplay onSTSConfirmDisplay = this.avw;
+			OnSTSConfirmDisplay onSTSConfirmDisplay = this.m_evSTSConfirmDisplay;
 			if (onSTSConfirmDisplay != null)
 			{
 				onSTSConfirmDisplay(sSubstLocID, sSuIntPtrateID, sReadSubstID);
@@ -710,7 +710,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSConfirmFailed(string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSConfirmFailed onSTSConfirmFailed = this.avx;
+			OnSTSConfirmFailed onSTSConfirmFailed = this.m_evSTSConfirmFailed;
 			if (onSTSConfirmFailed != null)
 			{
 				onSTSConfirmFailed(sSubstLocID, sSuIntPtrateID);
@@ -719,7 +719,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSConfirmSucceeded(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
 		{
-			OnSTSConfirmSucceeded onSTSConfirmSucceeded = this.avy;
+			OnSTSConfirmSucceeded onSTSConfirmSucceeded = this.m_evSTSConfirmSucceeded;
 			if (onSTSConfirmSucceeded != null)
 			{
 				onSTSConfirmSucceeded(sSubstLocID, sSuIntPtrateID, sReadSubstID);
@@ -728,7 +728,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSProcessingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
 		{
-			OnSTSProcessingChanged onSTSProcessingChanged = this.avz;
+			OnSTSProcessingChanged onSTSProcessingChanged = this.m_evSTSProcessingChanged;
 			if (onSTSProcessingChanged != null)
 			{
 				onSTSProcessingChanged(sSubstLocID, sSuIntPtrateID, nState);
@@ -737,7 +737,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReadingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
 		{
-			OnSTSReadingChanged onSTSReadingChanged = this.awa;
+			OnSTSReadingChanged onSTSReadingChanged = this.m_evSTSReadingChanged;
 			if (onSTSReadingChanged != null)
 			{
 				onSTSReadingChanged(sSubstLocID, sSuIntPtrateID, nState);
@@ -750,7 +750,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSReqCancelSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqCancelSubstrate onSTSReqCancelSubstrate = this.awb;
+			OnSTSReqCancelSubstrate onSTSReqCancelSubstrate = this.m_evSTSReqCancelSubstrate;
 			if (onSTSReqCancelSubstrate != null)
 			{
 				onSTSReqCancelSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -759,7 +759,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReqCreateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqCreateSubstrate onSTSReqCreateSubstrate = this.awc;
+			OnSTSReqCreateSubstrate onSTSReqCreateSubstrate = this.m_evSTSReqCreateSubstrate;
 			if (onSTSReqCreateSubstrate != null)
 			{
 				onSTSReqCreateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -768,7 +768,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSReqDeleteSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
 		{
-			OnSTSReqDeleteSubstrate onSTSReqDeleteSubstrate = this.awd;
+			OnSTSReqDeleteSubstrate onSTSReqDeleteSubstrate = this.m_evSTSReqDeleteSubstrate;
 			if (onSTSReqDeleteSubstrate != null)
 			{
 				onSTSReqDeleteSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
@@ -780,7 +780,7 @@ namespace XGEM300PRO.Library
 		/// </summary>
 		private void Fire_STSReqUpdateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID, int nSubstType, int nTransportState, int nProcessingState)
 		{
-			OnSTSReqUpdateSubstrate onSTSReqUpdateSubstrate = this.awe;
+			OnSTSReqUpdateSubstrate onSTSReqUpdateSubstrate = this.m_evSTSReqUpdateSubstrate;
 			if (onSTSReqUpdateSubstrate != null)
 			{
 				onSTSReqUpdateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID, nSubstType, nTransportState, nProcessingState);
@@ -789,7 +789,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSRspCancelSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
 		{
-			OnSTSRspCancelSubstrate onSTSRspCancelSubstrate = this.awf;
+			OnSTSRspCancelSubstrate onSTSRspCancelSubstrate = this.m_evSTSRspCancelSubstrate;
 			if (onSTSRspCancelSubstrate != null)
 			{
 				onSTSRspCancelSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
@@ -798,7 +798,7 @@ namespace XGEM300PRO.Library
 
 		private void Fire_STSRspCreateSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
 		{
-			OnSTSRspCreateSubstrate onSTSRspCreateSubstrate = this.awg;
+			OnSTSRspCreateSubstrate onSTSRspCreateSubstrate = this.m_evSTSRspCreateSubstrate;
 			if (onSTSRspCreateSubstrate != null)
 			{
 				onSTSRspCreateSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
