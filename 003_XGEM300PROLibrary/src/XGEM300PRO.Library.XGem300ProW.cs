@@ -10,27 +10,27 @@ namespace XGEM300PRO.Library
         /// Raises OnSTSSubstrateDeleted with the given substrate ID. Nothing happens when no
         /// handler is attached.
         /// </summary>
-        private void Fire_STSSuIntPtrateDeleted(string sSuIntPtrateID) //SubstrateID
+        private void Fire_STSSubstrateDeleted(string sSubstrateID) //SubstrateID
         {
             // The delegate is copied to a local first. If the last handler unsubscribes between
             // the null check and the call, the call still goes through the copy and cannot throw
             // NullReferenceException.
             OnSTSSubstrateDeleted h = OnSTSSubstrateDeleted;
             if (h != null)
-                h(sSuIntPtrateID);	
+                h(sSubstrateID);	
         }
 
         /// <summary>
         /// Raises OnSTSTransportChanged with the location ID, substrate ID and transport state, in
         /// that order.
         /// </summary>
-        private void Fire_STSTransportChanged(string sSubstLocID, string sSuIntPtrateID, int nState) //SubstrateLocationID, SubstrateID, TransportState
+        private void Fire_STSTransportChanged(string sSubstLocID, string sSubstrateID, int nState) //SubstrateLocationID, SubstrateID, TransportState
         {
             // The local copy guards against an unsubscribe racing with the call, as in the methods
             // above.
             OnSTSTransportChanged h = OnSTSTransportChanged;
             if (h != null)
-                h(sSubstLocID, sSuIntPtrateID, nState);	
+                h(sSubstLocID, sSubstrateID, nState);	
         }
 
         /// <summary>

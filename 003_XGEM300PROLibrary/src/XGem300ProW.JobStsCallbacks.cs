@@ -10,12 +10,12 @@ namespace XGEM300PRO.Library
 		/// Builds managed copies of two parallel native string arrays, lot IDs and substrate IDs,
 		/// both of length nCount, before raising the event.
 		/// </summary>
-		private unsafe void Fire_CMSServiceReceived(int nService, string sLocID, string sCarrierID, string sSlotMap, int nCount, IntPtr psLotID, IntPtr psSuIntPtrateID, string sUsage)
+		private unsafe void Fire_CMSServiceReceived(int nService, string sLocID, string sCarrierID, string sSlotMap, int nCount, IntPtr psLotID, IntPtr psSubstrateID, string sUsage)
 		{
 			// Each pointer is taken as an array of pointers to null-terminated UTF-16 strings, one
 			// per entry.
 			char** ptr = (char**)((void*)psLotID);
-			char** ptr2 = (char**)((void*)psSuIntPtrateID);
+			char** ptr2 = (char**)((void*)psSubstrateID);
 			// A negative nCount makes the array allocation throw OverflowException. With a count
 			// of zero both arrays are empty and no native memory is read.
 			string[] array = new string[nCount];
@@ -63,7 +63,7 @@ namespace XGEM300PRO.Library
 			}
 		}
 
-		private void Fire_CMSSuIntPtrateCountChanged(string sCarrierID, int nSubstCount)
+		private void Fire_CMSSubstrateCountChanged(string sCarrierID, int nSubstCount)
 		{
 			OnCMSSubstrateCountChanged onCMSSubstrateCountChanged = this.m_evCMSSubstrateCountChanged;
 			if (onCMSSubstrateCountChanged != null)
@@ -699,48 +699,48 @@ namespace XGEM300PRO.Library
 		/// The expected substrate ID and the ID actually read are passed to the handler side by
 		/// side for comparison.
 		/// </summary>
-		private void Fire_STSConfirmDisplay(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
+		private void Fire_STSConfirmDisplay(string sSubstLocID, string sSubstrateID, string sReadSubstID)
 		{
 			OnSTSConfirmDisplay onSTSConfirmDisplay = this.m_evSTSConfirmDisplay;
 			if (onSTSConfirmDisplay != null)
 			{
-				onSTSConfirmDisplay(sSubstLocID, sSuIntPtrateID, sReadSubstID);
+				onSTSConfirmDisplay(sSubstLocID, sSubstrateID, sReadSubstID);
 			}
 		}
 
-		private void Fire_STSConfirmFailed(string sSubstLocID, string sSuIntPtrateID)
+		private void Fire_STSConfirmFailed(string sSubstLocID, string sSubstrateID)
 		{
 			OnSTSConfirmFailed onSTSConfirmFailed = this.m_evSTSConfirmFailed;
 			if (onSTSConfirmFailed != null)
 			{
-				onSTSConfirmFailed(sSubstLocID, sSuIntPtrateID);
+				onSTSConfirmFailed(sSubstLocID, sSubstrateID);
 			}
 		}
 
-		private void Fire_STSConfirmSucceeded(string sSubstLocID, string sSuIntPtrateID, string sReadSubstID)
+		private void Fire_STSConfirmSucceeded(string sSubstLocID, string sSubstrateID, string sReadSubstID)
 		{
 			OnSTSConfirmSucceeded onSTSConfirmSucceeded = this.m_evSTSConfirmSucceeded;
 			if (onSTSConfirmSucceeded != null)
 			{
-				onSTSConfirmSucceeded(sSubstLocID, sSuIntPtrateID, sReadSubstID);
+				onSTSConfirmSucceeded(sSubstLocID, sSubstrateID, sReadSubstID);
 			}
 		}
 
-		private void Fire_STSProcessingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
+		private void Fire_STSProcessingChanged(string sSubstLocID, string sSubstrateID, int nState)
 		{
 			OnSTSProcessingChanged onSTSProcessingChanged = this.m_evSTSProcessingChanged;
 			if (onSTSProcessingChanged != null)
 			{
-				onSTSProcessingChanged(sSubstLocID, sSuIntPtrateID, nState);
+				onSTSProcessingChanged(sSubstLocID, sSubstrateID, nState);
 			}
 		}
 
-		private void Fire_STSReadingChanged(string sSubstLocID, string sSuIntPtrateID, int nState)
+		private void Fire_STSReadingChanged(string sSubstLocID, string sSubstrateID, int nState)
 		{
 			OnSTSReadingChanged onSTSReadingChanged = this.m_evSTSReadingChanged;
 			if (onSTSReadingChanged != null)
 			{
-				onSTSReadingChanged(sSubstLocID, sSuIntPtrateID, nState);
+				onSTSReadingChanged(sSubstLocID, sSubstrateID, nState);
 			}
 		}
 
@@ -748,69 +748,69 @@ namespace XGEM300PRO.Library
 		/// nMsgId identifies the host request. It is passed through unchanged so the handler can
 		/// tie its answer to this request.
 		/// </summary>
-		private void Fire_STSReqCancelSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
+		private void Fire_STSReqCancelSubstrate(int nMsgId, string sSubstLocID, string sSubstrateID)
 		{
 			OnSTSReqCancelSubstrate onSTSReqCancelSubstrate = this.m_evSTSReqCancelSubstrate;
 			if (onSTSReqCancelSubstrate != null)
 			{
-				onSTSReqCancelSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
+				onSTSReqCancelSubstrate(nMsgId, sSubstLocID, sSubstrateID);
 			}
 		}
 
-		private void Fire_STSReqCreateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
+		private void Fire_STSReqCreateSubstrate(int nMsgId, string sSubstLocID, string sSubstrateID)
 		{
 			OnSTSReqCreateSubstrate onSTSReqCreateSubstrate = this.m_evSTSReqCreateSubstrate;
 			if (onSTSReqCreateSubstrate != null)
 			{
-				onSTSReqCreateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
+				onSTSReqCreateSubstrate(nMsgId, sSubstLocID, sSubstrateID);
 			}
 		}
 
-		private void Fire_STSReqDeleteSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID)
+		private void Fire_STSReqDeleteSubstrate(int nMsgId, string sSubstLocID, string sSubstrateID)
 		{
 			OnSTSReqDeleteSubstrate onSTSReqDeleteSubstrate = this.m_evSTSReqDeleteSubstrate;
 			if (onSTSReqDeleteSubstrate != null)
 			{
-				onSTSReqDeleteSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID);
+				onSTSReqDeleteSubstrate(nMsgId, sSubstLocID, sSubstrateID);
 			}
 		}
 
 		/// <summary>
 		/// The type and the two state codes are forwarded as raw ints with no range check here.
 		/// </summary>
-		private void Fire_STSReqUpdateSuIntPtrate(int nMsgId, string sSubstLocID, string sSuIntPtrateID, int nSubstType, int nTransportState, int nProcessingState)
+		private void Fire_STSReqUpdateSubstrate(int nMsgId, string sSubstLocID, string sSubstrateID, int nSubstType, int nTransportState, int nProcessingState)
 		{
 			OnSTSReqUpdateSubstrate onSTSReqUpdateSubstrate = this.m_evSTSReqUpdateSubstrate;
 			if (onSTSReqUpdateSubstrate != null)
 			{
-				onSTSReqUpdateSubstrate(nMsgId, sSubstLocID, sSuIntPtrateID, nSubstType, nTransportState, nProcessingState);
+				onSTSReqUpdateSubstrate(nMsgId, sSubstLocID, sSubstrateID, nSubstType, nTransportState, nProcessingState);
 			}
 		}
 
-		private void Fire_STSRspCancelSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
+		private void Fire_STSRspCancelSubstrate(string sSubstLocID, string sSubstrateID, int nResult)
 		{
 			OnSTSRspCancelSubstrate onSTSRspCancelSubstrate = this.m_evSTSRspCancelSubstrate;
 			if (onSTSRspCancelSubstrate != null)
 			{
-				onSTSRspCancelSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
+				onSTSRspCancelSubstrate(sSubstLocID, sSubstrateID, nResult);
 			}
 		}
 
-		private void Fire_STSRspCreateSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
+		private void Fire_STSRspCreateSubstrate(string sSubstLocID, string sSubstrateID, int nResult)
 		{
 			OnSTSRspCreateSubstrate onSTSRspCreateSubstrate = this.m_evSTSRspCreateSubstrate;
 			if (onSTSRspCreateSubstrate != null)
 			{
-				onSTSRspCreateSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
+				onSTSRspCreateSubstrate(sSubstLocID, sSubstrateID, nResult);
 			}
 		}
 
-		private void Fire_STSRspDeleteSuIntPtrate(string sSubstLocID, string sSuIntPtrateID, int nResult)
+		private void Fire_STSRspDeleteSubstrate(string sSubstLocID, string sSubstrateID, int nResult)
 		{
 			OnSTSRspDeleteSubstrate onSTSRspDeleteSubstrate = this.OnSTSRspDeleteSubstrate;
 			if (onSTSRspDeleteSubstrate != null)
 			{
-				onSTSRspDeleteSubstrate(sSubstLocID, sSuIntPtrateID, nResult);
+				onSTSRspDeleteSubstrate(sSubstLocID, sSubstrateID, nResult);
 			}
 		}
 
@@ -826,12 +826,12 @@ namespace XGEM300PRO.Library
 		/// <summary>
 		/// Forwards the new substrate's location, ID and initial state codes unchanged.
 		/// </summary>
-		private void Fire_STSSuIntPtrateCreated(string sSubstLocID, string sSuIntPtrateID, int nSubstType, int nTransportState, int nProcessingState)
+		private void Fire_STSSubstrateCreated(string sSubstLocID, string sSubstrateID, int nSubstType, int nTransportState, int nProcessingState)
 		{
 			OnSTSSubstrateCreated onSTSSubstrateCreated = this.OnSTSSubstrateCreated;
 			if (onSTSSubstrateCreated != null)
 			{
-				onSTSSubstrateCreated(sSubstLocID, sSuIntPtrateID, nSubstType, nTransportState, nProcessingState);
+				onSTSSubstrateCreated(sSubstLocID, sSubstrateID, nSubstType, nTransportState, nProcessingState);
 			}
 		}
 	}

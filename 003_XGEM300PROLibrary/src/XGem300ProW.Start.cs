@@ -100,7 +100,7 @@ namespace XGEM300PRO.Library
             m_gchCMSServiceReceived = Register("CMSServiceReceived", m_cbCMSServiceReceived = new CLR_ON_CMS_SERVICE_RECEIVED(Fire_CMSServiceReceived));
             m_gchCMSSlotMapStatusChanged = Register("CMSSlotMapStatusChanged", m_cbCMSSlotMapStatusChanged = new CLR_ON_CMS_SLOT_MAP_STATUS_CHANGED(Fire_CMSSlotMapStatusChanged));
             m_gchCMSSlotMapVerifyDisplay = Register("CMSSlotMapVerifyDisplay", m_cbCMSSlotMapVerifyDisplay = new CLR_ON_CMS_SLOT_MAP_VERIFY_DISPLAY(Fire_CMSSlotMapVerifyDisplay));
-            m_gchCMSSubstrateCountChanged = Register("CMSSubstrateCountChanged", m_cbCMSSubstrateCountChanged = new CLR_ON_CMS_SUBSTRATE_COUNT_CHANGED(Fire_CMSSuIntPtrateCountChanged));
+            m_gchCMSSubstrateCountChanged = Register("CMSSubstrateCountChanged", m_cbCMSSubstrateCountChanged = new CLR_ON_CMS_SUBSTRATE_COUNT_CHANGED(Fire_CMSSubstrateCountChanged));
             m_gchCMSTransferStateChanged = Register("CMSTransferStateChanged", m_cbCMSTransferStateChanged = new CLR_ON_CMS_TRANSFER_STATE_CHANGED(Fire_CMSTransferStateChanged));
             m_gchCMSUsageChanged = Register("CMSUsageChanged", m_cbCMSUsageChanged = new CLR_ON_CMS_USAGE_CHANGED(Fire_CMSUsageChanged));
             m_gchPJCreated = Register("PJCreated", m_cbPJCreated = new CLR_ON_PJ_CREATED(Fire_PJCreated));
@@ -141,16 +141,16 @@ namespace XGEM300PRO.Library
             m_gchSTSConfirmSucceeded = Register("STSConfirmSucceeded", m_cbSTSConfirmSucceeded = new CLR_ON_STS_CONFIRM_SUCCEEDED(Fire_STSConfirmSucceeded));
             m_gchSTSProcessingChanged = Register("STSProcessingChanged", m_cbSTSProcessingChanged = new CLR_ON_STS_PROCESSING_CHANGED(Fire_STSProcessingChanged));
             m_gchSTSReadingChanged = Register("STSReadingChanged", m_cbSTSReadingChanged = new CLR_ON_STS_READING_CHANGED(Fire_STSReadingChanged));
-            m_gchSTSReqCancelSubstrate = Register("STSReqCancelSubstrate", m_cbSTSReqCancelSubstrate = new CLR_ON_STS_REQ_CANCEL_SUBSTRATE(Fire_STSReqCancelSuIntPtrate));
-            m_gchSTSReqCreateSubstrate = Register("STSReqCreateSubstrate", m_cbSTSReqCreateSubstrate = new CLR_ON_STS_REQ_CREATE_SUBSTRATE(Fire_STSReqCreateSuIntPtrate));
-            m_gchSTSReqDeleteSubstrate = Register("STSReqDeleteSubstrate", m_cbSTSReqDeleteSubstrate = new CLR_ON_STS_REQ_DELETE_SUBSTRATE(Fire_STSReqDeleteSuIntPtrate));
-            m_gchSTSReqUpdateSubstrate = Register("STSReqUpdateSubstrate", m_cbSTSReqUpdateSubstrate = new CLR_ON_STS_REQ_UPDATE_SUBSTRATE(Fire_STSReqUpdateSuIntPtrate));
-            m_gchSTSRspCancelSubstrate = Register("STSRspCancelSubstrate", m_cbSTSRspCancelSubstrate = new CLR_ON_STS_RSP_CANCEL_SUBSTRATE(Fire_STSRspCancelSuIntPtrate));
-            m_gchSTSRspCreateSubstrate = Register("STSRspCreateSubstrate", m_cbSTSRspCreateSubstrate = new CLR_ON_STS_RSP_CREATE_SUBSTRATE(Fire_STSRspCreateSuIntPtrate));
-            m_gchSTSRspDeleteSubstrate = Register("STSRspDeleteSubstrate", m_cbSTSRspDeleteSubstrate = new CLR_ON_STS_RSP_DELETE_SUBSTRATE(Fire_STSRspDeleteSuIntPtrate));
+            m_gchSTSReqCancelSubstrate = Register("STSReqCancelSubstrate", m_cbSTSReqCancelSubstrate = new CLR_ON_STS_REQ_CANCEL_SUBSTRATE(Fire_STSReqCancelSubstrate));
+            m_gchSTSReqCreateSubstrate = Register("STSReqCreateSubstrate", m_cbSTSReqCreateSubstrate = new CLR_ON_STS_REQ_CREATE_SUBSTRATE(Fire_STSReqCreateSubstrate));
+            m_gchSTSReqDeleteSubstrate = Register("STSReqDeleteSubstrate", m_cbSTSReqDeleteSubstrate = new CLR_ON_STS_REQ_DELETE_SUBSTRATE(Fire_STSReqDeleteSubstrate));
+            m_gchSTSReqUpdateSubstrate = Register("STSReqUpdateSubstrate", m_cbSTSReqUpdateSubstrate = new CLR_ON_STS_REQ_UPDATE_SUBSTRATE(Fire_STSReqUpdateSubstrate));
+            m_gchSTSRspCancelSubstrate = Register("STSRspCancelSubstrate", m_cbSTSRspCancelSubstrate = new CLR_ON_STS_RSP_CANCEL_SUBSTRATE(Fire_STSRspCancelSubstrate));
+            m_gchSTSRspCreateSubstrate = Register("STSRspCreateSubstrate", m_cbSTSRspCreateSubstrate = new CLR_ON_STS_RSP_CREATE_SUBSTRATE(Fire_STSRspCreateSubstrate));
+            m_gchSTSRspDeleteSubstrate = Register("STSRspDeleteSubstrate", m_cbSTSRspDeleteSubstrate = new CLR_ON_STS_RSP_DELETE_SUBSTRATE(Fire_STSRspDeleteSubstrate));
             m_gchSTSSubstLocStateChanged = Register("STSSubstLocStateChanged", m_cbSTSSubstLocStateChanged = new CLR_ON_STS_SUBST_LOC_STATE_CHANGED(Fire_STSSubstLocStateChanged));
-            m_gchSTSSubstrateCreated = Register("STSSubstrateCreated", m_cbSTSSubstrateCreated = new CLR_ON_STS_SUBSTRATE_CREATED(Fire_STSSuIntPtrateCreated));
-            m_gchSTSSubstrateDeleted = Register("STSSubstrateDeleted", m_cbSTSSubstrateDeleted = new CLR_ON_STS_SUBSTRATE_DELETED(Fire_STSSuIntPtrateDeleted));
+            m_gchSTSSubstrateCreated = Register("STSSubstrateCreated", m_cbSTSSubstrateCreated = new CLR_ON_STS_SUBSTRATE_CREATED(Fire_STSSubstrateCreated));
+            m_gchSTSSubstrateDeleted = Register("STSSubstrateDeleted", m_cbSTSSubstrateDeleted = new CLR_ON_STS_SUBSTRATE_DELETED(Fire_STSSubstrateDeleted));
             m_gchSTSTransportChanged = Register("STSTransportChanged", m_cbSTSTransportChanged = new CLR_ON_STS_TRANSPORT_CHANGED(Fire_STSTransportChanged));
             m_gchEPTStateChanged = Register("EPTStateChanged", m_cbEPTStateChanged = new CLR_ON_EPT_STATE_CHANGED(Fire_EPTStateChanged));
 
