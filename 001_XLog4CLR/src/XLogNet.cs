@@ -102,8 +102,8 @@ namespace XLog4CLR
         public unsafe void EndLog() { XLog* s = m_pLog; if (s != null) { NativeMethods.EndLog(s); } }
 
         [HandleProcessCorruptedStateExceptions]
-        unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s) {
-            if (s) {
+        unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 this.DisposeManaged(); // 호출시 관리
             }
             else {

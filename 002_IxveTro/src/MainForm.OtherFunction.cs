@@ -31,15 +31,15 @@ namespace IxveTro
        private void ExcelOutput()
        {
          
-           SaveFileDialog asd = new SaveFileDialog();
-           asd.Filter = "Data Excel File (*.xls)|*.xls|All files (*.*)|*.*";
+           SaveFileDialog saveFileDialog = new SaveFileDialog();
+           saveFileDialog.Filter = "Data Excel File (*.xls)|*.xls|All files (*.*)|*.*";
 
            /// 다이얼로그 출력
-           if (asd.ShowDialog() != DialogResult.OK)
+           if (saveFileDialog.ShowDialog() != DialogResult.OK)
                return;
 
            // 파일명
-           String strFileName = asd.FileName;
+           String strFileName = saveFileDialog.FileName;
 
            Global.ShowProcessingEx("export of excel is now in operation..", IxveTro.UserCtl.ProcessingWndEx.eProcessWeight.Light, false);
            try
@@ -791,7 +791,7 @@ namespace IxveTro
                // extension.
                if (XtraMessageBox.Show(this, "Do you want to view the workbook?", "Workbook created", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                {
-                   Process.Start(asd.FileName);
+                   Process.Start(saveFileDialog.FileName);
                }
                // The completion entry is logged only after the view prompt has been answered.
                _dataManager.SetLog(String.Format("[Project] ExcelOutput is completed. FileName : {0}", strFileName));

@@ -637,13 +637,13 @@ namespace IxveTro
                 {
                     szProjectPath = System.IO.Path.Combine(szProjectDirectory, szProjectFullName);
 
-                    string str257 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(szProjectPath), szProjectFullName);
+                    string newProjectDir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(szProjectPath), szProjectFullName);
                     // The length check counts the new directory path plus 13 characters plus the
                     // project name again, and rejects anything over 259. For example, a
                     // 200-character directory path and a 40-character name give 200 + 13 + 40 =
                     // 253, which passes; a 50-character name gives 263, which is rejected before
                     // any directory is created.
-                    int totalpath = str257.Length + 13 + szProjectFullName.Length;
+                    int totalpath = newProjectDir.Length + 13 + szProjectFullName.Length;
                     if (totalpath > 259)
                     {
                         MainForm.This.SetOutputMessage(
@@ -657,7 +657,7 @@ namespace IxveTro
                     }
 
 
-                    System.IO.Directory.CreateDirectory(str257);
+                    System.IO.Directory.CreateDirectory(newProjectDir);
                     // Global.DirectoryCopy receives the new project folder first and the current
                     // project folder second. Keep this argument order in step with DirectoryCopy's
                     // signature, or the copy runs in the wrong direction.

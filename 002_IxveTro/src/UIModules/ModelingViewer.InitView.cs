@@ -184,7 +184,7 @@ namespace IxveTro.UIModules
             // then the E90 substrate count. The leading spaces and gaps line these fields up with
             // the second line. For example, lpCount 2 and subCount 25 give "[E87] <load port text>
             // : 2 ... [E90] <substrate text> : 25".
-            string text2 = string.Format("   [E87] {0} : {1}   {2} : {3}   {4} : {5}    [E90] {6} : {7}",
+            string e87CountText = string.Format("   [E87] {0} : {1}   {2} : {3}   {4} : {5}    [E90] {6} : {7}",
                                                             resourceGem300.GetString("modelingPart_LoadPort", System.Threading.Thread.CurrentThread.CurrentUICulture), lpCount,
                                                             resourceGem300.GetString("modelingPart_Internal", System.Threading.Thread.CurrentThread.CurrentUICulture), ibCount,
                                                             resourceGem300.GetString("modelingPart_External", System.Threading.Thread.CurrentThread.CurrentUICulture), ebCount,
@@ -192,14 +192,14 @@ namespace IxveTro.UIModules
 
             // The second line keeps the same column layout: FIMS, transfer and partition counts,
             // then the batch count under the E90 position.
-            string text3 = string.Format("             {0} : {1}   {2} : {3}   {4} : {5}             {6} : {7}",
+            string e90CountText = string.Format("             {0} : {1}   {2} : {3}   {4} : {5}             {6} : {7}",
                                                                          resourceGem300.GetString("modelingPart_FimsPort", System.Threading.Thread.CurrentThread.CurrentUICulture), fimsCount,
                                                                          resourceGem300.GetString("modelingPart_Transfer", System.Threading.Thread.CurrentThread.CurrentUICulture), transferCount,
                                                                          resourceGem300.GetString("modelingPart_Partition", System.Threading.Thread.CurrentThread.CurrentUICulture), parCount,
                                                                          resourceGem300.GetString("modelingPart_Batch", System.Threading.Thread.CurrentThread.CurrentUICulture), batCount);
 
-            lblE87Count.Text = text2;
-            lblE90Count.Text = text3;
+            lblE87Count.Text = e87CountText;
+            lblE90Count.Text = e90CountText;
         }
         #endregion
         #region LocID 변경 Check를 위한 Property Changed
