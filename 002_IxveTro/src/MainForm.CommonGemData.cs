@@ -58,7 +58,7 @@ namespace IxveTro
                         // Every generated item is tagged E90 here, including load port, carrier
                         // and partition ones. Loading_Sv_Exit_Check sets ModuleInfo again when it
                         // adds items, and it uses E87 for those types.
-                        item.ModuleInfo = SeccsConstant.STR_E90;
+                        item.ModuleInfo = SecsConstant.STR_E90;
                         item.VID = nSvId;
                         item.Name = sVName;
                         item.ValueFormat = vidData.ValueFormat;
@@ -97,7 +97,7 @@ namespace IxveTro
                         nSvId = (uint)(vidData.VID + nCount1 * (i - 1));
                         VIDData item = new VIDData();
                         item.KeyIndex = keyIndex++;
-                        item.ModuleInfo = SeccsConstant.STR_E90;
+                        item.ModuleInfo = SecsConstant.STR_E90;
                         item.VID = nSvId;
                         item.Name = sVName;
                         item.ValueFormat = vidData.ValueFormat;
@@ -132,7 +132,7 @@ namespace IxveTro
                         nSvId = (uint)(vidData.VID + nCount2 * (i - 1));
                         VIDData item = new VIDData();
                         item.KeyIndex = keyIndex++;
-                        item.ModuleInfo = SeccsConstant.STR_E90;
+                        item.ModuleInfo = SecsConstant.STR_E90;
                         item.VID = nSvId;
                         item.Name = sVName;
                         item.ValueFormat = vidData.ValueFormat;
@@ -174,7 +174,7 @@ namespace IxveTro
                         nSvId = (uint)(vidData.VID + nCount3 * (i - 1));
                         VIDData item = new VIDData();
                         item.KeyIndex = keyIndex++;
-                        item.ModuleInfo = SeccsConstant.STR_E90;
+                        item.ModuleInfo = SecsConstant.STR_E90;
                         item.VID = nSvId;
                         item.Name = sVName;
                         item.ValueFormat = vidData.ValueFormat;
@@ -209,7 +209,7 @@ namespace IxveTro
                         nSvId = (uint)(vidData.VID + nCount2 * (i - 1));
                         VIDData item = new VIDData();
                         item.KeyIndex = keyIndex++;
-                        item.ModuleInfo = SeccsConstant.STR_E90;
+                        item.ModuleInfo = SecsConstant.STR_E90;
                         item.VID = nSvId;
                         item.Name = sVName;
                         item.ValueFormat = vidData.ValueFormat;
@@ -300,7 +300,7 @@ namespace IxveTro
                             // the next merge, the match on vidData2.Link == vidData.Link then
                             // depends on the source Link being the same string.
                             vid.Link = "Substrate";
-                            vid.ModuleInfo = SeccsConstant.STR_E90;
+                            vid.ModuleInfo = SecsConstant.STR_E90;
                             vid.EqModeling = true;
                             // CreateMode is forced to true, which overrides the value copied from
                             // the source a few lines above. CheckAppliedVariable looks for
@@ -357,7 +357,7 @@ namespace IxveTro
                             vid.Link = "LoadPort";
                             // Load port, carrier and partition entries are stored as E87, while
                             // substrate and batch entries are stored as E90.
-                            vid.ModuleInfo = SeccsConstant.STR_E87;
+                            vid.ModuleInfo = SecsConstant.STR_E87;
                             vid.EqModeling = true;
                             vid.CreateMode = true;
 
@@ -409,7 +409,7 @@ namespace IxveTro
                             vid.UseFile = vidData.UseFile;
                             vid.CreateMode = vidData.CreateMode;
                             vid.Link = "Carrier";
-                            vid.ModuleInfo = SeccsConstant.STR_E87;
+                            vid.ModuleInfo = SecsConstant.STR_E87;
                             vid.EqModeling = true;
                             vid.CreateMode = true;
 
@@ -461,7 +461,7 @@ namespace IxveTro
                             vid.UseFile = vidData.UseFile;
                             vid.CreateMode = vidData.CreateMode;
                             vid.Link = "Batch";
-                            vid.ModuleInfo = SeccsConstant.STR_E90;
+                            vid.ModuleInfo = SecsConstant.STR_E90;
                             vid.EqModeling = true;
                             vid.CreateMode = true;
 
@@ -513,7 +513,7 @@ namespace IxveTro
                             vid.UseFile = vidData.UseFile;
                             vid.CreateMode = vidData.CreateMode;
                             vid.Link = "Partition";
-                            vid.ModuleInfo = SeccsConstant.STR_E87;
+                            vid.ModuleInfo = SecsConstant.STR_E87;
                             vid.EqModeling = true;
                             vid.CreateMode = true;
 
@@ -718,16 +718,16 @@ namespace IxveTro
             foreach (VIDData vidData in _updateDataManager.GEM300_SvList)
             {
                 _bUse = false;
-                if (vidData.ModuleInfo == SeccsConstant.STR_E40 && _dataManager.EqType.E40_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E40 && _dataManager.EqType.E40_Use)
                     _bUse = true;
 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E87 && _dataManager.EqType.E87_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E87 && _dataManager.EqType.E87_Use)
                     _bUse = true;
 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E90 && _dataManager.EqType.E90_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E90 && _dataManager.EqType.E90_Use)
                     _bUse = true;
                 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E94 && _dataManager.EqType.E94_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E94 && _dataManager.EqType.E94_Use)
                     _bUse = true;
 
                 if (_bUse == true)
@@ -754,16 +754,16 @@ namespace IxveTro
             foreach (VIDData vidData in _updateDataManager.GEM300_EcvList)
             {
                 _bUse = false;
-                if (vidData.ModuleInfo == SeccsConstant.STR_E40 && _dataManager.EqType.E40_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E40 && _dataManager.EqType.E40_Use)
                     _bUse = true;
 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E87 && _dataManager.EqType.E87_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E87 && _dataManager.EqType.E87_Use)
                     _bUse = true;
 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E90 && _dataManager.EqType.E90_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E90 && _dataManager.EqType.E90_Use)
                     _bUse = true;
                 
-                if (vidData.ModuleInfo == SeccsConstant.STR_E94 && _dataManager.EqType.E94_Use)
+                if (vidData.ModuleInfo == SecsConstant.STR_E94 && _dataManager.EqType.E94_Use)
                     _bUse = true;
 
                 if (_bUse == true)
@@ -793,7 +793,7 @@ namespace IxveTro
         {
             bool bResult = false;
 
-            if (_dataManager.GEM_APPLY_CEID_LIST.Count > NumericConstants.INT_0)
+            if (_dataManager.GEM_APPLY_CEID_LIST.Count > 0)
                 bResult = true;
             
             return bResult;
@@ -811,13 +811,13 @@ namespace IxveTro
             foreach (RPTIDData rptidData in _updateDataManager.GEM300_RptidList)
             {
                 bResult = false;
-                if (rptidData.ModuleInfo == SeccsConstant.STR_E40 && _dataManager.EqType.E40_Use)
+                if (rptidData.ModuleInfo == SecsConstant.STR_E40 && _dataManager.EqType.E40_Use)
                     bResult = true;
-                else if (rptidData.ModuleInfo == SeccsConstant.STR_E87 && _dataManager.EqType.E87_Use)
+                else if (rptidData.ModuleInfo == SecsConstant.STR_E87 && _dataManager.EqType.E87_Use)
                     bResult = true;
-                else if (rptidData.ModuleInfo == SeccsConstant.STR_E90 && _dataManager.EqType.E90_Use)
+                else if (rptidData.ModuleInfo == SecsConstant.STR_E90 && _dataManager.EqType.E90_Use)
                     bResult = true;
-                else if (rptidData.ModuleInfo == SeccsConstant.STR_E94 && _dataManager.EqType.E94_Use)
+                else if (rptidData.ModuleInfo == SecsConstant.STR_E94 && _dataManager.EqType.E94_Use)
                     bResult = true;
 
                 if (bResult == true)
@@ -854,13 +854,13 @@ namespace IxveTro
             foreach (CEIDData ceidData in _updateDataManager.GEM300_CeidList)
             {
                 bResult = false;
-                if (ceidData.ModuleInfo == SeccsConstant.STR_E40 && _dataManager.EqType.E40_Use)
+                if (ceidData.ModuleInfo == SecsConstant.STR_E40 && _dataManager.EqType.E40_Use)
                     bResult = true;
-                else if (ceidData.ModuleInfo == SeccsConstant.STR_E87 && _dataManager.EqType.E87_Use)
+                else if (ceidData.ModuleInfo == SecsConstant.STR_E87 && _dataManager.EqType.E87_Use)
                     bResult = true;
-                else if (ceidData.ModuleInfo == SeccsConstant.STR_E90 && _dataManager.EqType.E90_Use)
+                else if (ceidData.ModuleInfo == SecsConstant.STR_E90 && _dataManager.EqType.E90_Use)
                     bResult = true;
-                else if (ceidData.ModuleInfo == SeccsConstant.STR_E94 && _dataManager.EqType.E94_Use)
+                else if (ceidData.ModuleInfo == SecsConstant.STR_E94 && _dataManager.EqType.E94_Use)
                     bResult = true;
 
                 if (bResult == true)
@@ -894,12 +894,12 @@ namespace IxveTro
             bool bResult = false;
             foreach (VIDData vidData in _dataManager.SvList)
             {
-                if (vidData.CreateMode == true && vidData.ModuleInfo == SeccsConstant.STR_E87 && vidData.EqModeling == true)
+                if (vidData.CreateMode == true && vidData.ModuleInfo == SecsConstant.STR_E87 && vidData.EqModeling == true)
                 {
                     bResult = true;
                     break;
                 }
-                if (vidData.CreateMode == true && vidData.ModuleInfo == SeccsConstant.STR_E90 && vidData.EqModeling == true)
+                if (vidData.CreateMode == true && vidData.ModuleInfo == SecsConstant.STR_E90 && vidData.EqModeling == true)
                 {
                     bResult = true;
                     break;
@@ -957,22 +957,22 @@ namespace IxveTro
         public uint GET_LAST_CEID(string moduleInfo)
         {
             uint nSvId = 0;
-            if (string.Compare(moduleInfo, SeccsConstant.STR_E40, true) == 0)
+            if (string.Compare(moduleInfo, SecsConstant.STR_E40, true) == 0)
             {
                 _dataManager.GEM300_MAX_E40_CEID = _dataManager.GEM300_MAX_E40_CEID + 1;
                 nSvId = _dataManager.GEM300_MAX_E40_CEID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E87, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E87, true) == 0)
             {
                 _dataManager.GEM300_MAX_E87_CEID = _dataManager.GEM300_MAX_E87_CEID + 1;
                 nSvId = _dataManager.GEM300_MAX_E87_CEID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E90, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E90, true) == 0)
             {
                 _dataManager.GEM300_MAX_E90_CEID = _dataManager.GEM300_MAX_E90_CEID + 1;
                 nSvId = _dataManager.GEM300_MAX_E90_CEID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E94, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E94, true) == 0)
             {
                 _dataManager.GEM300_MAX_E94_CEID = _dataManager.GEM300_MAX_E94_CEID + 1;
                 nSvId = _dataManager.GEM300_MAX_E94_CEID;
@@ -986,22 +986,22 @@ namespace IxveTro
         public uint GET_LAST_SVID(string moduleInfo)
         {
             uint nSvId = 0;
-            if (string.Compare(moduleInfo, SeccsConstant.STR_E40, true) == 0)
+            if (string.Compare(moduleInfo, SecsConstant.STR_E40, true) == 0)
             {
                 _dataManager.GEM300_MAX_E40_SVID = _dataManager.GEM300_MAX_E40_SVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E40_SVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E87, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E87, true) == 0)
             {
                 _dataManager.GEM300_MAX_E87_SVID = _dataManager.GEM300_MAX_E87_SVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E87_SVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E90, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E90, true) == 0)
             {
                 _dataManager.GEM300_MAX_E90_SVID = _dataManager.GEM300_MAX_E90_SVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E90_SVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E94, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E94, true) == 0)
             {
                 _dataManager.GEM300_MAX_E94_SVID = _dataManager.GEM300_MAX_E94_SVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E94_SVID;
@@ -1015,22 +1015,22 @@ namespace IxveTro
         public uint GET_LAST_ECVID(string moduleInfo)
         {
             uint nSvId = 0;
-            if (string.Compare(moduleInfo, SeccsConstant.STR_E40, true) == 0)
+            if (string.Compare(moduleInfo, SecsConstant.STR_E40, true) == 0)
             {
                 _dataManager.GEM300_MAX_E40_ECVID = _dataManager.GEM300_MAX_E40_ECVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E40_ECVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E87, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E87, true) == 0)
             {
                 _dataManager.GEM300_MAX_E87_ECVID = _dataManager.GEM300_MAX_E87_ECVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E87_ECVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E90, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E90, true) == 0)
             {
                 _dataManager.GEM300_MAX_E90_ECVID = _dataManager.GEM300_MAX_E90_ECVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E90_ECVID;
             }
-            else if (string.Compare(moduleInfo, SeccsConstant.STR_E94, true) == 0)
+            else if (string.Compare(moduleInfo, SecsConstant.STR_E94, true) == 0)
             {
                 _dataManager.GEM300_MAX_E94_ECVID = _dataManager.GEM300_MAX_E94_ECVID + 1;
                 nSvId = _dataManager.GEM300_MAX_E94_ECVID;

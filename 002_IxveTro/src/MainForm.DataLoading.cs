@@ -133,12 +133,12 @@ namespace IxveTro
                                         // lower-case GUID does not match.
                                         if (strValue_Inifile.Trim().CompareTo("2FAB9416-6746-4E11-BAF2-E5A0EA209D22") == 0)
                                         {
-                                            _dataManager.ProjectAppType = 1;
+                                            _dataManager.ProjectAppType = AppTypes.GEM300;
                                             res = true;
                                         }
                                         else if (strValue_Inifile.Trim().CompareTo("3F042687-DFED-4DAB-BCE1-21A49C66C331") == 0)
                                         {
-                                            _dataManager.ProjectAppType = 0;
+                                            _dataManager.ProjectAppType = AppTypes.GEM;
                                             res = true;
                                         }
                                     }
@@ -282,7 +282,7 @@ namespace IxveTro
                     _dataManager.SetLog(string.Format("[Project] Read ModuleInfo is completed"));
 
                     //XGEM300
-                    if(_dataManager.ProjectAppType==1)
+                    if(_dataManager.ProjectAppType==AppTypes.GEM300)
                     {
                         Global.SetProcessing(80, "GEM300 Equipment Loading...");
                         // updateEqType is passed only to the equipment-type read, and only on the
@@ -310,7 +310,7 @@ namespace IxveTro
 
                     // Read_UpdateDB runs after all GEM300 tables are loaded and before the SML and
                     // config files are read.
-                    if(_dataManager.ProjectAppType==1) Read_UpdateDB();
+                    if(_dataManager.ProjectAppType==AppTypes.GEM300) Read_UpdateDB();
 
                     
 

@@ -154,7 +154,7 @@ namespace IxveTro
         {
             bool updated = false;
             List<string> modules = new List<string> { "E30" };
-            if (_dataManager.ProjectAppType == 1)
+            if (_dataManager.ProjectAppType == AppTypes.GEM300)
             {
                 if (_dataManager.EqType.E40_Use) modules.Add("E40");
                 if (_dataManager.EqType.E87_Use) modules.Add("E87");

@@ -60,7 +60,7 @@ namespace IxveTro
                 // ProjectAppType 1 adds the GEM300 steps: clearing the XWork folder and saving
                 // CEID, ECV, SV, equipment, location and modeling data. Failures in this branch
                 // are reported to the user, but result stays true.
-                if (_dataManager.ProjectAppType == 1)
+                if (_dataManager.ProjectAppType == AppTypes.GEM300)
                 {
                     //[Update.140408] X-Work Dir물리적으로 삭제하기
                     DeleteXWorkDirectory(_dataManager.ProjectXWorkPath);
@@ -756,7 +756,7 @@ namespace IxveTro
                 // and never shown to the user.
                 xgemWriter.WriteTo_XGemEqCfgFile(System.IO.Path.Combine(_dataManager.CfgPath, "Eq.cfg"));
                 //[Add.150714] mapping
-                if (_dataManager.ProjectAppType == 1)
+                if (_dataManager.ProjectAppType == AppTypes.GEM300)
                     xgemWriter.WriteTo_XGemFactoryCfgFile(System.IO.Path.Combine(_dataManager.CfgPath, "Factory.cfg"));
                 xgemWriter.WriteTo_XGemCfgFile(System.IO.Path.Combine(_dataManager.ProjectBasicPath, "XGem.cfg"));
 
@@ -783,9 +783,9 @@ namespace IxveTro
                             // IxveTroFile_Save, by contrast, an unknown type writes an
                             // empty value.
                             string projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22";
-                            if (_dataManager.ProjectAppType == 0)
+                            if (_dataManager.ProjectAppType == AppTypes.GEM)
                                 projectType = "3F042687-DFED-4DAB-BCE1-21A49C66C331";
-                            else if (_dataManager.ProjectAppType == 1)
+                            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
                                 projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22"; //[FFF.150717]
 
 
@@ -830,9 +830,9 @@ namespace IxveTro
                             string szVersion = ver.ToString();
 
                             string projectType = "";
-                            if (_dataManager.ProjectAppType == 0)
+                            if (_dataManager.ProjectAppType == AppTypes.GEM)
                                 projectType = "3F042687-DFED-4DAB-BCE1-21A49C66C331";
-                            else if (_dataManager.ProjectAppType == 1)
+                            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
                                 projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22"; //[FFF.150717]
 
                             streamWriter.WriteLine("[{0}]", "Settings");

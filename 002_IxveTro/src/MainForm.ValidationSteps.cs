@@ -589,7 +589,7 @@ namespace IxveTro
             try
             {
                 // New standard items are numbered on from the highest ID their module already has.
-                foreach (string module in new[] { SeccsConstant.STR_E40, SeccsConstant.STR_E87, SeccsConstant.STR_E90, SeccsConstant.STR_E94 })
+                foreach (string module in new[] { SecsConstant.STR_E40, SecsConstant.STR_E87, SecsConstant.STR_E90, SecsConstant.STR_E94 })
                 {
                     Func<GemData.VIDData, bool> inModule = x => string.Equals(x.ModuleInfo, module, StringComparison.OrdinalIgnoreCase);
                     typeof(DataManager).GetProperty("GEM300_MAX_" + module + "_CEID").SetValue(_dataManager, _dataManager.GEM300_CEIDList.Where(x => string.Equals(x.ModuleInfo, module, StringComparison.OrdinalIgnoreCase)).Select(x => x.CEID).DefaultIfEmpty().Max());

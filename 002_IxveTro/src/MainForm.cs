@@ -138,19 +138,19 @@ namespace IxveTro
             {
                 // Project app types 0, 1, 2 and 4 each get their own caption. Types 2 and 4 leave
                 // out the startup path, and any other value falls back to the XGem caption.
-                if (0 == _dataManager.ProjectAppType)
+                if (AppTypes.GEM == _dataManager.ProjectAppType)
                 {
                     this.Text = String.Format("{0} Configuration Tool [{1}] [{2}]", "XGem", _dataManager.ProjectStartupPath, _dataManager.ProjectName);
                 }
-                else if (1 == _dataManager.ProjectAppType)
+                else if (AppTypes.GEM300 == _dataManager.ProjectAppType)
                 {
                     this.Text = String.Format("{0} Configuration Tool [{1}] [{2}]", "XGem300", _dataManager.ProjectStartupPath, _dataManager.ProjectName);
                 }
-                else if (2 == _dataManager.ProjectAppType)
+                else if (AppTypes.EDA == _dataManager.ProjectAppType)
                 {
                     this.Text = String.Format("{0} Configuration Tool [{1}]", "XEDA", _dataManager.ProjectName);
                 }
-                else if (4 == _dataManager.ProjectAppType)
+                else if (AppTypes.GEM300EDA == _dataManager.ProjectAppType)
                 {
                     this.Text = String.Format("{0} Configuration Tool [{1}]", "XGEM300 + XEDA" , _dataManager.ProjectName);
                 }

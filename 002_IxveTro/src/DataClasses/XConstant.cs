@@ -15,16 +15,11 @@ namespace IxveTro
     /// <summary>
     /// Names of the SEMI standards a GEM300 variable or event belongs to (ModuleInfo).
     /// </summary>
-    public static class SeccsConstant
+    public static class SecsConstant
     {
         public const string STR_E40 = "E40";
         public const string STR_E87 = "E87";
         public const string STR_E90 = "E90";
         public const string STR_E94 = "E94";
-    }
-
-    public static class NumericConstants
-    {
-        public const int INT_0 = 0;
     }
 }

@@ -226,7 +226,7 @@ namespace IxveTro.Database
 						// Values are parsed as int and then cast, so a VID above int's range comes
 						// back through the wrap in Convert_Int.
 						vidData.VID = (uint)StrParser.Convert_Int(GetFieldValue("VID"), 0);
-						if (_dataManager.ProjectAppType == 1)
+						if (_dataManager.ProjectAppType == AppTypes.GEM300)
 						{
 							vidData.ModuleInfo = GetFieldValue("ModuleInfo");	
 							if (GetFieldValue("Modeling") == "True")
@@ -331,7 +331,7 @@ namespace IxveTro.Database
                         var valData = new XValue();
 						vidData.KeyIndex = StrParser.Convert_Int(GetFieldValue("KeyIndex"), 0);
 						vidData.VID = (uint)StrParser.Convert_Int(GetFieldValue("VID"), 0);
-						if (_dataManager.ProjectAppType == 1)
+						if (_dataManager.ProjectAppType == AppTypes.GEM300)
 						{
 							vidData.ModuleInfo = GetFieldValue("ModuleInfo");
 							// For ECV the modeling flag is stored in the Reserve1 column, not in a
@@ -534,7 +534,7 @@ namespace IxveTro.Database
 						StrEqType = "False";
 						StrEqModeling = sv.EqModeling == true ? "True" : "False";
 
-						if (_dataManager.ProjectAppType == 1)
+						if (_dataManager.ProjectAppType == AppTypes.GEM300)
 						{
 							//DB Insert
 							SqlCmd = "INSERT INTO SV_DVVAL (" +
@@ -579,7 +579,7 @@ namespace IxveTro.Database
 								"," + Reserve3 +
 								")";
 						}
-						else if (_dataManager.ProjectAppType == 0)
+						else if (_dataManager.ProjectAppType == AppTypes.GEM)
 						{
 							//DB Insert
 							SqlCmd = "INSERT INTO SV_DVVAL (" +
@@ -770,7 +770,7 @@ namespace IxveTro.Database
 							DefaultVal = ecv.DefaultValue;
 						}
 
-						if (_dataManager.ProjectAppType == 1)
+						if (_dataManager.ProjectAppType == AppTypes.GEM300)
 						{
 							// In this branch the modeling flag goes into the Reserve1 slot,
 							// matching where Read_VID looks for it.
@@ -816,7 +816,7 @@ namespace IxveTro.Database
 								"," + Reserve3 +
 								")";
 						}
-						else if (_dataManager.ProjectAppType == 0)
+						else if (_dataManager.ProjectAppType == AppTypes.GEM)
 						{
 							//DB Insert
 							SqlCmd = "INSERT INTO ECV  (" +
@@ -1288,7 +1288,7 @@ namespace IxveTro.Database
                         var ceidData = new GemData.CEIDData();
 
 						ceidData.KeyIndex = StrParser.Convert_Int(GetFieldValue("KeyIndex"), 0);
-						if (_dataManager.ProjectAppType == 1)
+						if (_dataManager.ProjectAppType == AppTypes.GEM300)
 						{
 							ceidData.ModuleInfo = GetFieldValue("ModuleInfo");
 							if (ceidData.ModuleInfo == null)

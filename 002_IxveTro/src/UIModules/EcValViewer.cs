@@ -59,11 +59,11 @@ namespace IxveTro.UIModules
 
             // ProjectAppType 0 hides the Module column and 1 shows it. Any other value leaves the
             // column's visibility unchanged.
-            if (_dataManager.ProjectAppType == 0)
+            if (_dataManager.ProjectAppType == AppTypes.GEM)
             {
                 colModuleInfo.Visible = false;
             }
-            else if (_dataManager.ProjectAppType == 1)
+            else if (_dataManager.ProjectAppType == AppTypes.GEM300)
             {
                 colModuleInfo.Visible = true;
             }

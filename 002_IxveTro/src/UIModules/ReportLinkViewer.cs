@@ -75,8 +75,8 @@ namespace IxveTro.UIModules
         /// <summary>Whether the project uses the GEM300 module (E40/E87/E90/E94) a link belongs to.</summary>
         internal static bool IsModuleUsed(EquipmentTypeData eqType, string module)
         {
-            return module == SeccsConstant.STR_E40 && eqType.E40_Use || module == SeccsConstant.STR_E87 && eqType.E87_Use
-                || module == SeccsConstant.STR_E90 && eqType.E90_Use || module == SeccsConstant.STR_E94 && eqType.E94_Use;
+            return module == SecsConstant.STR_E40 && eqType.E40_Use || module == SecsConstant.STR_E87 && eqType.E87_Use
+                || module == SecsConstant.STR_E90 && eqType.E90_Use || module == SecsConstant.STR_E94 && eqType.E94_Use;
         }
     }
 }
