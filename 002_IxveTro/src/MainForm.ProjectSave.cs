@@ -47,7 +47,7 @@ namespace IxveTro
             // while the SECS, user-defined message and file saves below still run.
             if (dbmanager.ConnectDB() == false)
             {
-                dbmanager.SQL_Password = _dataManager.MDB_Passworkd_Substitution; //[Update.140402] 패스워드에 default.mdb 예외 처리됨.
+                dbmanager.SQL_Password = _dataManager.MDB_Passworkd_Substitution; // 패스워드에 default.mdb 예외 처리됨.
                 dbmanager.ConnectDB();
             }
             // Everything inside this block needs the open connection. The connection is only
@@ -62,7 +62,7 @@ namespace IxveTro
                 // are reported to the user, but result stays true.
                 if (_dataManager.ProjectAppType == AppTypes.GEM300)
                 {
-                    //[Update.140408] X-Work Dir물리적으로 삭제하기
+                    // X-Work Dir물리적으로 삭제하기
                     DeleteXWorkDirectory(_dataManager.ProjectXWorkPath);
 
                     Global.SetProcessing(10, "GEM300 CEID Saving...");
@@ -572,7 +572,7 @@ namespace IxveTro
 
             // This must stay after the cfg and log writes. XGemProcessSave rewrites ConfigTool.ini
             // and closes it before the progress window ends.
-            XGemProcessSave(); //[Update.150210] ConfigTool.ini 파일 닫힌 후, 작성 오류 방지.
+            XGemProcessSave(); // ConfigTool.ini 파일 닫힌 후, 작성 오류 방지.
 
             // The progress window is closed only on this path. Any exception thrown above leaves
             // it open.
@@ -581,7 +581,7 @@ namespace IxveTro
             return result;
         }
 
-        private void DeleteXWorkDirectory(string sXWorkDirPath)  //[Update.140408]
+        private void DeleteXWorkDirectory(string sXWorkDirPath)
         {
             // Only the contents of the directory are removed; the directory itself stays. If the
             // directory is missing, nothing happens.
@@ -615,10 +615,10 @@ namespace IxveTro
             bool result = false;
             SaveFileDialog save = new SaveFileDialog();
             save.Title = "Project SaveAs";
-            save.InitialDirectory = System.IO.Path.Combine(_dataManager.AppStartupPath, "XProject");     //[Solution.140223]
+            save.InitialDirectory = System.IO.Path.Combine(_dataManager.AppStartupPath, "XProject");
             // This second assignment replaces the first, so the dialog always opens in the parent
             // folder of the current project's startup path.
-            save.InitialDirectory = System.IO.Path.GetDirectoryName(_dataManager.ProjectStartupPath);   //[Solution.140223]
+            save.InitialDirectory = System.IO.Path.GetDirectoryName(_dataManager.ProjectStartupPath);
             if (save.ShowDialog() == DialogResult.OK)
             {
                 _dataManager.SetLog(string.Format("[Project] SaveFileDialog result is ok"));
@@ -628,7 +628,6 @@ namespace IxveTro
                 string szProjectFullName = System.IO.Path.GetFileNameWithoutExtension(projectPath);
                 string szProjectPath = "";
 
-                //[Solution.140223]
                 string oldPath = System.IO.Path.Combine(_dataManager.ProjectStartupPath, _dataManager.ProjectName);
                 _dataManager.SetLog(string.Format("[Project] Project SaveAs is started. Project Path : {0}", _dataManager.ProjectStartupPath));
 
@@ -678,7 +677,6 @@ namespace IxveTro
                     _dataManager.SetLog("[Project] Failed to SaveAs. Directory does not exist.");
                     return result;
                 }
-                //[Solution.140223]
 
                 // The save writes the edits into the new copy, which becomes the open project.
                 _dataManager.ProjectStartupPath = szProjectPath;
@@ -729,7 +727,7 @@ namespace IxveTro
             }
 
             UpdateCaption(null);
-            SetEnabledMenu(false); //[Update.150506]
+            SetEnabledMenu(false);
             MainForm.This.SetOutputMessage(
                 new OutputData()
                 {
@@ -745,7 +743,7 @@ namespace IxveTro
 
         #region XGem Process Save
 
-        //[Update.140604] encoding 설정 in StreamWriter(fs, Encoding.Default)
+        // encoding 설정 in StreamWriter(fs, Encoding.Default)
         private void XGemProcessSave()
         {
             try
@@ -755,14 +753,13 @@ namespace IxveTro
                 // always written. Any exception here, including from the ini write, is only logged
                 // and never shown to the user.
                 xgemWriter.WriteTo_XGemEqCfgFile(System.IO.Path.Combine(_dataManager.CfgPath, "Eq.cfg"));
-                //[Add.150714] mapping
+                // mapping
                 if (_dataManager.ProjectAppType == AppTypes.GEM300)
                     xgemWriter.WriteTo_XGemFactoryCfgFile(System.IO.Path.Combine(_dataManager.CfgPath, "Factory.cfg"));
                 xgemWriter.WriteTo_XGemCfgFile(System.IO.Path.Combine(_dataManager.ProjectBasicPath, "XGem.cfg"));
 
                 string path = System.IO.Path.Combine(_dataManager.MessagePath, "ConfigTool.ini");
 
-                //[Update.191106]
                 using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
                     if (fs != null)
@@ -786,7 +783,7 @@ namespace IxveTro
                             if (_dataManager.ProjectAppType == AppTypes.GEM)
                                 projectType = "3F042687-DFED-4DAB-BCE1-21A49C66C331";
                             else if (_dataManager.ProjectAppType == AppTypes.GEM300)
-                                projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22"; //[FFF.150717]
+                                projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22";
 
 
                             streamWriter.WriteLine("[{0}]", "Settings");
@@ -815,7 +812,6 @@ namespace IxveTro
                 XGemCfgWriter xgemWriter = new XGemCfgWriter();
                 string path = System.IO.Path.Combine(_dataManager.MessagePath, "ConfigTool.ini");
 
-                //[Update.191106]
                 using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
                     if (fs != null)
@@ -833,7 +829,7 @@ namespace IxveTro
                             if (_dataManager.ProjectAppType == AppTypes.GEM)
                                 projectType = "3F042687-DFED-4DAB-BCE1-21A49C66C331";
                             else if (_dataManager.ProjectAppType == AppTypes.GEM300)
-                                projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22"; //[FFF.150717]
+                                projectType = "2FAB9416-6746-4E11-BAF2-E5A0EA209D22";
 
                             streamWriter.WriteLine("[{0}]", "Settings");
                             streamWriter.WriteLine("{0}={1}", "Enable Password", enablePassword_XGem);
