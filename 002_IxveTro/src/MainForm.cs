@@ -201,7 +201,7 @@ namespace IxveTro
                     {
                         // An empty string is the default, so a missing value skips the file
                         // version lookup instead of failing on a null path.
-                        execute_Process = (string)HKLM_SubKey.GetValue("Execute Process", (object)"");
+                        execute_Process = (string)HKLM_SubKey.GetValue("Execute Process", "");
                         if (!string.IsNullOrEmpty(execute_Process))
                         {
                             FileVersionInfo info = FileVersionInfo.GetVersionInfo(execute_Process);
@@ -216,7 +216,7 @@ namespace IxveTro
 
                     if (HKLM_SubKey != null)
                     {
-                        execute_Process = (string)HKLM_SubKey.GetValue("Execute Process", (object)"");
+                        execute_Process = (string)HKLM_SubKey.GetValue("Execute Process", "");
                         if (!string.IsNullOrEmpty(execute_Process))
                         {
                             FileVersionInfo info = FileVersionInfo.GetVersionInfo(execute_Process);

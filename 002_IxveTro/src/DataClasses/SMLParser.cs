@@ -821,7 +821,7 @@ namespace IxveTro.DataClasses
                 nEnd = sData.Length;
                 for (int i = nEnd - 1; i >= 0; i--)
                 {
-                    oData = GetPosData((int)i);
+                    oData = GetPosData(i);
                     if (oData != null)
                     {
                         nLen = nEnd - oData.nPos;

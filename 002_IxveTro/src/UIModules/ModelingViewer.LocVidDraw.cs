@@ -49,7 +49,7 @@ namespace IxveTro.UIModules
         {
             // Carrier numbers continue after the load ports: with 2 load ports, the first
             // carrier's variables get suffix 3.
-            int carCount = (int)this._dataManager.LoadPortList.Count + 1;
+            int carCount = this._dataManager.LoadPortList.Count + 1;
             int updateCount = 0;
 
             this.gridView_CarLocVID.BeginDataUpdate();

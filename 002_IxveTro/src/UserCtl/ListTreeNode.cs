@@ -98,8 +98,8 @@ namespace IxveTro.UserCtl
             InitializeComponent();
 
             // When focused text field, select all text
-            ((TextEdit)txtListCount).GotFocus += new EventHandler(textEdit_GotFocus);
-            ((TextEdit)txtDesc).GotFocus += new EventHandler(textEdit_GotFocus);
+            txtListCount.GotFocus += new EventHandler(textEdit_GotFocus);
+            txtDesc.GotFocus += new EventHandler(textEdit_GotFocus);
         }
 
         #region EventHandler - When focused text field, select all text
@@ -115,7 +115,7 @@ namespace IxveTro.UserCtl
             {
                 // Only a size of "1" or "n" stays editable and is narrowed to those two values;
                 // any other size is made read-only.
-                if (((TextEdit)txtListCount).Text == "n" || ((TextEdit)txtListCount).Text == "1")
+                if (txtListCount.Text == "n" || txtListCount.Text == "1")
                 {
                     txtListCount.Properties.Mask.EditMask = "(1|n)";
                     txtListCount.Properties.ReadOnly = false;
@@ -136,7 +136,7 @@ namespace IxveTro.UserCtl
                 args.AutoHide = false;
                 // A new Point() is the box's top-left corner, so the hint is anchored there in
                 // screen coordinates.
-                toolTipController.ShowHint(args, ((TextEdit)txtListCount).PointToScreen(new Point()));
+                toolTipController.ShowHint(args, txtListCount.PointToScreen(new Point()));
             }
 
             (sender as TextEdit).SelectAll();

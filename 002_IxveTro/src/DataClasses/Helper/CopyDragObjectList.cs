@@ -54,19 +54,19 @@ namespace IxveTro.DataClasses.Helper
             {
                 if (dragObject.Col > MaxCol)
                 {
-                    MaxCol = (int)dragObject.Col;
+                    MaxCol = dragObject.Col;
                 }
                 if (dragObject.Col < MinCol)
                 {
-                    MinCol = (int)dragObject.Col;
+                    MinCol = dragObject.Col;
                 }
                 if (dragObject.Row > MaxRow)
                 {
-                    MaxRow = (int)dragObject.Row;
+                    MaxRow = dragObject.Row;
                 }
                 if (dragObject.Row < MinRow)
                 {
-                    MinRow = (int)dragObject.Row;
+                    MinRow = dragObject.Row;
                 }
             }
 
