@@ -293,7 +293,6 @@ namespace IxveTro
                 }
             }
             //---------------------------------------- Carrier
-            Idx = 0;
             // In this branch and in the rebuild branch below, the list is cleared first.
             if (_updateDataManager.GEM300_Carrier_LinkSvList.Count * _dataManager.CarrierLocList.Count != _dataManager.GEM300_LinkCarList.Count)
             {
