@@ -209,7 +209,7 @@ namespace IxveTro.Tests
         }
 
         [Fact]
-        public void UpdateModeling_NumbersNewLinkVariables_AndKeepsOneSetPerCarrierLocation()
+        public void UpdateModeling_NumbersNewLinkVariables_AndKeepsOneSetPerLocation()
         {
             string prj;
             using (MainForm form = NewGem300Project(out prj))
@@ -217,14 +217,22 @@ namespace IxveTro.Tests
                 DM.LoadPortList.Add(new LoadPortData());
                 DM.CarrierLocList.Add(new CarrierLocData());
                 DM.CarrierLocList.Add(new CarrierLocData());
+                DM.BatchLocList.Add(new BatchLocData());
+                DM.BatchLocList.Add(new BatchLocData());
+                DM.PartitionList.Add(new PartitionData());
+                DM.PartitionList.Add(new PartitionData());
+                DM.SubstrateLocList.Add(new SubstrateLocData());
+                DM.SubstrateLocList.Add(new SubstrateLocData());
                 DM.GEM300_LinkLPList.Clear();
                 DM.GEM300_LinkCarList.Clear();
                 form.XGem300_UpdateModeling();
-                form.XGem300_UpdateModeling();
+                Assert.False(form.XGem300_UpdateModeling());
 
                 Assert.DoesNotContain(DM.GEM300_LinkLPList, v => v.VID == 0);
                 Assert.Equal(2 * UpdateDataManager.GetInstance().GEM300_Carrier_LinkSvList.Count, DM.GEM300_LinkCarList.Count);
                 Assert.Equal(DM.GEM300_LinkCarList.Count, DM.GEM300_LinkCarList.Select(v => v.Name).Distinct().Count());
+                foreach (var links in new[] { DM.GEM300_LinkBatList, DM.GEM300_LinkPartitionList, DM.GEM300_LinkSubList })
+                    Assert.Equal(links.Count, links.Select(v => v.Name).Distinct().Count());
             }
         }
 

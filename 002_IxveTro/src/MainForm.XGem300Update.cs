@@ -103,9 +103,6 @@ namespace IxveTro
         public bool XGem300_UpdateModeling()
         {
             int LoopCnt = 1;
-            int LocCnt = 1;
-            int BatCnt = 1;
-            int SubCnt = 1;
             int Idx = 0;
             string VarName = "";
             uint VarVID = 0;
@@ -419,50 +416,53 @@ namespace IxveTro
                 }
             }
             //---------------------------------------- Batch
-            Idx = 0;
-            // A count mismatch rebuilds the batch list from scratch. Names end in the 1-based
-            // template position, not in a batch-location number.
+            // A count mismatch rebuilds the batch list from scratch, one set per batch location.
+            // Names end in the location number.
             if (_updateDataManager.GEM300_Bach_LinkSvList.Count * _dataManager.BatchLocList.Count != _dataManager.GEM300_LinkBatList.Count)
             {
                 _dataManager.GEM300_LinkBatList.Clear();
                 int SV_Count = _updateDataManager.GEM300_Bach_LinkSvList.Count;
 
-                foreach (VIDData tempVID in _updateDataManager.GEM300_Bach_LinkSvList)
+                for (LoopCnt = 1; LoopCnt <= _dataManager.BatchLocList.Count; LoopCnt++)
                 {
-                    LoopCnt = BatCnt++;
-                    VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                    // The VID is E90_Init_VID + 2 × E90_Objects_Interval +
-                    // E90_Objects_Sub_Interval + (n−1) × E90_BatchLoc_Interval + Idx, where n is
-                    // the template position. With Init 2000, Objects 100, Sub 10 and BatchLoc 20,
-                    // templates 1 and 2 get 2210 and 2231.
-                    VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + _dataManager.InitLocIDData.E90_Objects_Sub_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_BatchLoc_Interval, 0)) + Idx);
-                    Idx++;
+                    Idx = 1;
+                    foreach (VIDData tempVID in _updateDataManager.GEM300_Bach_LinkSvList)
+                    {
+                        VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
+                        // The VID is E90_Init_VID + 2 × E90_Objects_Interval +
+                        // E90_Objects_Sub_Interval + (n−1) × E90_BatchLoc_Interval + Idx, where n is
+                        // the location number and Idx the 1-based template position. With Init 2000,
+                        // Objects 100, Sub 10 and BatchLoc 20, location 1 gets 2211, 2212 and
+                        // location 2 gets 2231, 2232.
+                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + _dataManager.InitLocIDData.E90_Objects_Sub_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_BatchLoc_Interval, 0)) + Idx);
+                        Idx++;
 
-                    VIDData InsertedSV = new VIDData();
+                        VIDData InsertedSV = new VIDData();
 
-                    InsertedSV.KeyIndex = 0;
-                    InsertedSV.ModuleInfo = "E90";
-                    InsertedSV.VID = VarVID;
-                    InsertedSV.Name = VarName;
-                    InsertedSV.ValueFormat = tempVID.ValueFormat;
-                    InsertedSV.ValueSize = tempVID.ValueSize;
-                    InsertedSV.DataType = tempVID.DataType;
-                    InsertedSV.Classification = tempVID.Classification;
-                    InsertedSV.Unit = tempVID.Unit;
-                    InsertedSV.MinValue = tempVID.MinValue;
-                    InsertedSV.MaxValue = tempVID.MaxValue;
-                    InsertedSV.DefaultValue = tempVID.DefaultValue;
-                    InsertedSV.Value = tempVID.Value;
-                    InsertedSV.Desc = tempVID.Desc;
-                    InsertedSV.Used = tempVID.Used;
-                    InsertedSV.CreateMode = tempVID.CreateMode;
-                    InsertedSV.UseFile = tempVID.UseFile;
+                        InsertedSV.KeyIndex = 0;
+                        InsertedSV.ModuleInfo = "E90";
+                        InsertedSV.VID = VarVID;
+                        InsertedSV.Name = VarName;
+                        InsertedSV.ValueFormat = tempVID.ValueFormat;
+                        InsertedSV.ValueSize = tempVID.ValueSize;
+                        InsertedSV.DataType = tempVID.DataType;
+                        InsertedSV.Classification = tempVID.Classification;
+                        InsertedSV.Unit = tempVID.Unit;
+                        InsertedSV.MinValue = tempVID.MinValue;
+                        InsertedSV.MaxValue = tempVID.MaxValue;
+                        InsertedSV.DefaultValue = tempVID.DefaultValue;
+                        InsertedSV.Value = tempVID.Value;
+                        InsertedSV.Desc = tempVID.Desc;
+                        InsertedSV.Used = tempVID.Used;
+                        InsertedSV.CreateMode = tempVID.CreateMode;
+                        InsertedSV.UseFile = tempVID.UseFile;
 
-                    InsertedSV.CarrierType = tempVID.CarrierType;
-                    InsertedSV.EqModeling = true;
-                    InsertedSV.Link = tempVID.ModuleInfo;
+                        InsertedSV.CarrierType = tempVID.CarrierType;
+                        InsertedSV.EqModeling = true;
+                        InsertedSV.Link = tempVID.ModuleInfo;
 
-                    _dataManager.GEM300_LinkBatList.Add(InsertedSV);
+                        _dataManager.GEM300_LinkBatList.Add(InsertedSV);
+                    }
                 }
 
                 bUpdated = true;
@@ -495,17 +495,70 @@ namespace IxveTro
                     _dataManager.GEM300_LinkBatList.Clear();
                     int SV_Count = _updateDataManager.GEM300_Bach_LinkSvList.Count;
 
-                    foreach (VIDData tempVID in _updateDataManager.GEM300_Bach_LinkSvList)
+                    for (LoopCnt = 1; LoopCnt <= _dataManager.BatchLocList.Count; LoopCnt++)
                     {
-                        LoopCnt = BatCnt++;
+                        Idx = 1;
+                        foreach (VIDData tempVID in _updateDataManager.GEM300_Bach_LinkSvList)
+                        {
+                            VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
+                            VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + _dataManager.InitLocIDData.E90_Objects_Sub_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_BatchLoc_Interval, 0)) + Idx);
+                            Idx++;
+
+                            VIDData InsertedSV = new VIDData();
+
+                            InsertedSV.KeyIndex = 0;
+                            InsertedSV.ModuleInfo = "E90";
+                            InsertedSV.VID = VarVID;
+                            InsertedSV.Name = VarName;
+                            InsertedSV.ValueFormat = tempVID.ValueFormat;
+                            InsertedSV.ValueSize = tempVID.ValueSize;
+                            InsertedSV.DataType = tempVID.DataType;
+                            InsertedSV.Classification = tempVID.Classification;
+                            InsertedSV.Unit = tempVID.Unit;
+                            InsertedSV.MinValue = tempVID.MinValue;
+                            InsertedSV.MaxValue = tempVID.MaxValue;
+                            InsertedSV.DefaultValue = tempVID.DefaultValue;
+                            InsertedSV.Value = tempVID.Value;
+                            InsertedSV.Desc = tempVID.Desc;
+                            InsertedSV.Used = tempVID.Used;
+                            InsertedSV.CreateMode = tempVID.CreateMode;
+                            InsertedSV.UseFile = tempVID.UseFile;
+
+                            InsertedSV.CarrierType = tempVID.CarrierType;
+                            InsertedSV.EqModeling = true;
+                            InsertedSV.Link = tempVID.ModuleInfo;
+
+                            _dataManager.GEM300_LinkBatList.Add(InsertedSV);
+                        }
+                    }
+
+                    bUpdated = true;
+                }
+            }
+            //---------------------------------------- Partition
+            // Each partition gets its own set of variables, and their names end in the partition
+            // number.
+            if (_updateDataManager.GEM300_Partition_LinkSvList.Count * _dataManager.PartitionList.Count != _dataManager.GEM300_LinkPartitionList.Count)
+            {
+                _dataManager.GEM300_LinkPartitionList.Clear();
+                int SV_Count = _updateDataManager.GEM300_Partition_LinkSvList.Count;
+
+                for (LoopCnt = 1; LoopCnt <= _dataManager.PartitionList.Count; LoopCnt++)
+                {
+                    Idx = 1;
+                    foreach (VIDData tempVID in _updateDataManager.GEM300_Partition_LinkSvList)
+                    {
                         VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + _dataManager.InitLocIDData.E90_Objects_Sub_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_BatchLoc_Interval, 0)) + Idx);
+                        // The VID is E87_Init_VID + 3 × E87_Objects_Interval +
+                        // E87_Objects_CarPar_Interval + (n−1) × E87_PartitionLoc_Interval + Idx. With
+                        // Init 1000, Objects 100, CarPar 10 and PartitionLoc 20, partition 1 gets
+                        // 1311, 1312 and partition 2 gets 1331, 1332.
+                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_CarPar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_PartitionLoc_Interval, 0)) + Idx);
                         Idx++;
 
                         VIDData InsertedSV = new VIDData();
-
                         InsertedSV.KeyIndex = 0;
-                        InsertedSV.ModuleInfo = "E90";
+                        InsertedSV.ModuleInfo = "E87";
                         InsertedSV.VID = VarVID;
                         InsertedSV.Name = VarName;
                         InsertedSV.ValueFormat = tempVID.ValueFormat;
@@ -526,55 +579,8 @@ namespace IxveTro
                         InsertedSV.EqModeling = true;
                         InsertedSV.Link = tempVID.ModuleInfo;
 
-                        _dataManager.GEM300_LinkBatList.Add(InsertedSV);
+                        _dataManager.GEM300_LinkPartitionList.Add(InsertedSV);
                     }
-
-                    bUpdated = true;
-                }
-            }
-            //---------------------------------------- Partition
-            Idx = 0;
-            // LocCnt is never incremented, so every partition name ends in "1". The location term
-            // (LoopCnt−1) × E87_PartitionLoc_Interval is always 0.
-            if (_updateDataManager.GEM300_Partition_LinkSvList.Count * _dataManager.PartitionList.Count != _dataManager.GEM300_LinkPartitionList.Count)
-            {
-                _dataManager.GEM300_LinkPartitionList.Clear();
-                int SV_Count = _updateDataManager.GEM300_Partition_LinkSvList.Count;
-
-                foreach (VIDData tempVID in _updateDataManager.GEM300_Partition_LinkSvList)
-                {
-                    LoopCnt = LocCnt;
-                    VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                    // The VID is E87_Init_VID + 3 × E87_Objects_Interval +
-                    // E87_Objects_CarPar_Interval + Idx. With Init 1000, Objects 100 and CarPar
-                    // 10, the templates get 1310, 1311 and so on.
-                    VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_CarPar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_PartitionLoc_Interval, 0)) + Idx);
-                    Idx++;
-
-                    VIDData InsertedSV = new VIDData();
-                    InsertedSV.KeyIndex = 0;
-                    InsertedSV.ModuleInfo = "E87";
-                    InsertedSV.VID = VarVID;
-                    InsertedSV.Name = VarName;
-                    InsertedSV.ValueFormat = tempVID.ValueFormat;
-                    InsertedSV.ValueSize = tempVID.ValueSize;
-                    InsertedSV.DataType = tempVID.DataType;
-                    InsertedSV.Classification = tempVID.Classification;
-                    InsertedSV.Unit = tempVID.Unit;
-                    InsertedSV.MinValue = tempVID.MinValue;
-                    InsertedSV.MaxValue = tempVID.MaxValue;
-                    InsertedSV.DefaultValue = tempVID.DefaultValue;
-                    InsertedSV.Value = tempVID.Value;
-                    InsertedSV.Desc = tempVID.Desc;
-                    InsertedSV.Used = tempVID.Used;
-                    InsertedSV.CreateMode = tempVID.CreateMode;
-                    InsertedSV.UseFile = tempVID.UseFile;
-
-                    InsertedSV.CarrierType = tempVID.CarrierType;
-                    InsertedSV.EqModeling = true;
-                    InsertedSV.Link = tempVID.ModuleInfo;
-
-                    _dataManager.GEM300_LinkPartitionList.Add(InsertedSV);
                 }
 
                 bUpdated = true;
@@ -606,16 +612,68 @@ namespace IxveTro
                     _dataManager.GEM300_LinkPartitionList.Clear();
                     int SV_Count = _updateDataManager.GEM300_Partition_LinkSvList.Count;
 
-                    foreach (VIDData tempVID in _updateDataManager.GEM300_Partition_LinkSvList)
+                    for (LoopCnt = 1; LoopCnt <= _dataManager.PartitionList.Count; LoopCnt++)
                     {
-                        LoopCnt = LocCnt;
+                        Idx = 1;
+                        foreach (VIDData tempVID in _updateDataManager.GEM300_Partition_LinkSvList)
+                        {
+                            VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
+                            VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_CarPar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_PartitionLoc_Interval, 0)) + Idx);
+                            Idx++;
+
+                            VIDData InsertedSV = new VIDData();
+                            InsertedSV.KeyIndex = 0;
+                            InsertedSV.ModuleInfo = "E87";
+                            InsertedSV.VID = VarVID;
+                            InsertedSV.Name = VarName;
+                            InsertedSV.ValueFormat = tempVID.ValueFormat;
+                            InsertedSV.ValueSize = tempVID.ValueSize;
+                            InsertedSV.DataType = tempVID.DataType;
+                            InsertedSV.Classification = tempVID.Classification;
+                            InsertedSV.Unit = tempVID.Unit;
+                            InsertedSV.MinValue = tempVID.MinValue;
+                            InsertedSV.MaxValue = tempVID.MaxValue;
+                            InsertedSV.DefaultValue = tempVID.DefaultValue;
+                            InsertedSV.Value = tempVID.Value;
+                            InsertedSV.Desc = tempVID.Desc;
+                            InsertedSV.Used = tempVID.Used;
+                            InsertedSV.CreateMode = tempVID.CreateMode;
+                            InsertedSV.UseFile = tempVID.UseFile;
+
+                            InsertedSV.CarrierType = tempVID.CarrierType;
+                            InsertedSV.EqModeling = true;
+                            InsertedSV.Link = tempVID.ModuleInfo;
+
+                            _dataManager.GEM300_LinkPartitionList.Add(InsertedSV);
+                        }
+                    }
+
+                    bUpdated = true;
+                }
+            }
+            //---------------------------------------- Substrate
+            // Each substrate location gets its own set, named with the location number. The VIDs
+            // are E90_Init_VID + E90_Objects_Interval + (n−1) × E90_SubstrateLoc_Interval + Idx.
+            // For example, 2000 + 100 with stride 10 gives 2101, 2102 for location 1 and 2111,
+            // 2112 for location 2.
+            if (_updateDataManager.GEM300_Substrate_LinkSvList.Count * _dataManager.SubstrateLocList.Count != _dataManager.GEM300_LinkSubList.Count)
+            {
+                _dataManager.GEM300_LinkSubList.Clear();
+                int SV_Count = _updateDataManager.GEM300_Substrate_LinkSvList.Count;
+
+                for (LoopCnt = 1; LoopCnt <= _dataManager.SubstrateLocList.Count; LoopCnt++)
+                {
+                    Idx = 1;
+                    foreach (VIDData tempVID in _updateDataManager.GEM300_Substrate_LinkSvList)
+                    {
                         VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E87_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E87_Objects_Interval, 0) + _dataManager.InitLocIDData.E87_Objects_CarPar_Interval + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E87_PartitionLoc_Interval, 0)) + Idx);
+                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_SubstrateLoc_Interval, 0)) + Idx);
                         Idx++;
 
                         VIDData InsertedSV = new VIDData();
+
                         InsertedSV.KeyIndex = 0;
-                        InsertedSV.ModuleInfo = "E87";
+                        InsertedSV.ModuleInfo = "E90";
                         InsertedSV.VID = VarVID;
                         InsertedSV.Name = VarName;
                         InsertedSV.ValueFormat = tempVID.ValueFormat;
@@ -636,53 +694,8 @@ namespace IxveTro
                         InsertedSV.EqModeling = true;
                         InsertedSV.Link = tempVID.ModuleInfo;
 
-                        _dataManager.GEM300_LinkPartitionList.Add(InsertedSV);
+                        _dataManager.GEM300_LinkSubList.Add(InsertedSV);
                     }
-
-                    bUpdated = true;
-                }
-            }
-            //---------------------------------------- Substrate
-            Idx = 0;
-            // SubCnt also stays 1, so substrate names end in "1". The VIDs are E90_Init_VID +
-            // E90_Objects_Interval + Idx. For example, 2000 + 100 gives 2100, 2101 and so on.
-            if (_updateDataManager.GEM300_Substrate_LinkSvList.Count * _dataManager.SubstrateLocList.Count != _dataManager.GEM300_LinkSubList.Count)
-            {
-                _dataManager.GEM300_LinkSubList.Clear();
-                int SV_Count = _updateDataManager.GEM300_Substrate_LinkSvList.Count;
-
-                foreach (VIDData tempVID in _updateDataManager.GEM300_Substrate_LinkSvList)
-                {
-                    LoopCnt = SubCnt;
-                    VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                    VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_SubstrateLoc_Interval, 0)) + Idx);
-                    Idx++;
-
-                    VIDData InsertedSV = new VIDData();
-
-                    InsertedSV.KeyIndex = 0;
-                    InsertedSV.ModuleInfo = "E90";
-                    InsertedSV.VID = VarVID;
-                    InsertedSV.Name = VarName;
-                    InsertedSV.ValueFormat = tempVID.ValueFormat;
-                    InsertedSV.ValueSize = tempVID.ValueSize;
-                    InsertedSV.DataType = tempVID.DataType;
-                    InsertedSV.Classification = tempVID.Classification;
-                    InsertedSV.Unit = tempVID.Unit;
-                    InsertedSV.MinValue = tempVID.MinValue;
-                    InsertedSV.MaxValue = tempVID.MaxValue;
-                    InsertedSV.DefaultValue = tempVID.DefaultValue;
-                    InsertedSV.Value = tempVID.Value;
-                    InsertedSV.Desc = tempVID.Desc;
-                    InsertedSV.Used = tempVID.Used;
-                    InsertedSV.CreateMode = tempVID.CreateMode;
-                    InsertedSV.UseFile = tempVID.UseFile;
-
-                    InsertedSV.CarrierType = tempVID.CarrierType;
-                    InsertedSV.EqModeling = true;
-                    InsertedSV.Link = tempVID.ModuleInfo;
-
-                    _dataManager.GEM300_LinkSubList.Add(InsertedSV);
                 }
 
                 bUpdated = true;
@@ -716,38 +729,41 @@ namespace IxveTro
                     _dataManager.GEM300_LinkSubList.Clear();
                     int SV_Count = _updateDataManager.GEM300_Substrate_LinkSvList.Count;
 
-                    foreach (VIDData tempVID in _updateDataManager.GEM300_Substrate_LinkSvList)
+                    for (LoopCnt = 1; LoopCnt <= _dataManager.SubstrateLocList.Count; LoopCnt++)
                     {
-                        LoopCnt = SubCnt;
-                        VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
-                        VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_SubstrateLoc_Interval, 0)) + Idx);
-                        Idx++;
+                        Idx = 1;
+                        foreach (VIDData tempVID in _updateDataManager.GEM300_Substrate_LinkSvList)
+                        {
+                            VarName = string.Format("{0}{1}", tempVID.Name, LoopCnt);
+                            VarVID = (uint)(StrParser.Convert_Int(_dataManager.EqType.E90_Init_VID, 0) + StrParser.Convert_Int(_dataManager.InitLocIDData.E90_Objects_Interval, 0) + ((LoopCnt - 1) * StrParser.Convert_Int(_dataManager.InitLocIDData.E90_SubstrateLoc_Interval, 0)) + Idx);
+                            Idx++;
 
-                        VIDData InsertedSV = new VIDData();
+                            VIDData InsertedSV = new VIDData();
 
-                        InsertedSV.KeyIndex = 0;
-                        InsertedSV.ModuleInfo = "E90";
-                        InsertedSV.VID = VarVID;
-                        InsertedSV.Name = VarName;
-                        InsertedSV.ValueFormat = tempVID.ValueFormat;
-                        InsertedSV.ValueSize = tempVID.ValueSize;
-                        InsertedSV.DataType = tempVID.DataType;
-                        InsertedSV.Classification = tempVID.Classification;
-                        InsertedSV.Unit = tempVID.Unit;
-                        InsertedSV.MinValue = tempVID.MinValue;
-                        InsertedSV.MaxValue = tempVID.MaxValue;
-                        InsertedSV.DefaultValue = tempVID.DefaultValue;
-                        InsertedSV.Value = tempVID.Value;
-                        InsertedSV.Desc = tempVID.Desc;
-                        InsertedSV.Used = tempVID.Used;
-                        InsertedSV.CreateMode = tempVID.CreateMode;
-                        InsertedSV.UseFile = tempVID.UseFile;
+                            InsertedSV.KeyIndex = 0;
+                            InsertedSV.ModuleInfo = "E90";
+                            InsertedSV.VID = VarVID;
+                            InsertedSV.Name = VarName;
+                            InsertedSV.ValueFormat = tempVID.ValueFormat;
+                            InsertedSV.ValueSize = tempVID.ValueSize;
+                            InsertedSV.DataType = tempVID.DataType;
+                            InsertedSV.Classification = tempVID.Classification;
+                            InsertedSV.Unit = tempVID.Unit;
+                            InsertedSV.MinValue = tempVID.MinValue;
+                            InsertedSV.MaxValue = tempVID.MaxValue;
+                            InsertedSV.DefaultValue = tempVID.DefaultValue;
+                            InsertedSV.Value = tempVID.Value;
+                            InsertedSV.Desc = tempVID.Desc;
+                            InsertedSV.Used = tempVID.Used;
+                            InsertedSV.CreateMode = tempVID.CreateMode;
+                            InsertedSV.UseFile = tempVID.UseFile;
 
-                        InsertedSV.CarrierType = tempVID.CarrierType;
-                        InsertedSV.EqModeling = true;
-                        InsertedSV.Link = tempVID.ModuleInfo;
+                            InsertedSV.CarrierType = tempVID.CarrierType;
+                            InsertedSV.EqModeling = true;
+                            InsertedSV.Link = tempVID.ModuleInfo;
 
-                        _dataManager.GEM300_LinkSubList.Add(InsertedSV);
+                            _dataManager.GEM300_LinkSubList.Add(InsertedSV);
+                        }
                     }
 
                     bUpdated = true;
