@@ -196,6 +196,7 @@ static GridView Grid(ViewerBase viewer, string name = "gridView") { return Get<G
             Assert.Contains(_dm.UnitList, u => u.Name == "Pascal" && u.Symbol == "Pa" && u.Desc == "pressure");
             viewer = Show<UnitViewer>("iUnit");
             ExportImport(viewer, _dm.UnitList, u => u.Name + "/" + u.Symbol + "/" + u.Desc);
+            viewer.LanguageConvert();
         }
 
         /// <summary>The focused unit deleted: the property grid shows the unit focused in its place.</summary>

@@ -46,6 +46,7 @@ namespace IxveTro.UIModules
 
         public void LanguageConvert()
         {
+            resourceGem = new ResourceManager("IxveTro300.Language.CN.Gem.UnitViewer", System.Reflection.Assembly.GetExecutingAssembly());
             // Unit Viewer
             colName.Caption = resourceGem.GetString("colName", Thread.CurrentThread.CurrentUICulture);
             rowName.Properties.Caption = resourceGem.GetString("colName", Thread.CurrentThread.CurrentUICulture);
