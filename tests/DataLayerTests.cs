@@ -126,6 +126,9 @@ namespace IxveTro.Tests
             Assert.Equal(2, _dm.SECSMessage.m_lstSecsMsg.Count);
             Assert.False(_dm.SECSMessage.AddSecsMsg(_dm.SECSMessage.m_lstSecsMsg[1]));
             Assert.Equal("SVID", _dm.SECSMessage.GetDicByName("svid").sName);
+            _dm.UserDefineMessage.InitSml(_dm.ProjectVersion);
+            _dm.UserDefineMessage.ReadSml(path);
+            Assert.Equal(2, _dm.UserDefineMessage.m_lstSecsMsg.Count);
             Assert.Equal(-10000, new SMLReader().Read_File(Path.Combine(_dm.MessagePath, "None.sml"), "SECS"));
         }
 

@@ -2726,14 +2726,16 @@ namespace IxveTro.DataClasses
             return bResult;
         }
         /// <summary>
-        /// ClearAll also empties m_lstType, so InitSml must run again before the text is analysed.
-        /// Read errors are only logged, and the parser is left empty.
+        /// ClearAll also empties m_lstType, so InitSml must run again before the text is analysed,
+        /// and the item dictionary, which is rebuilt from the project's data item dictionary as
+        /// SMLReader does. Read errors are only logged, and the parser is left empty.
         /// </summary>
         public void ReadSml(string sPath)
         {
             try
             {
                 ClearAll();
+                DataManager.GetInstance().SetDataItemDictionary();
                 string sResult = "";
                 using (FileStream sr = new FileStream(sPath, FileMode.Open, FileAccess.Read))
                 {
